@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class c2DSideScroller_LevelBoundary : MonoBehaviour {
+
+    public bool isTopLeft;
+
+	// Use this for initialization
+	void Awake () {
+
+        if (isTopLeft)
+        {
+            cLevelBoundManager.TopLet = transform.position; 
+        }else
+        {
+            cLevelBoundManager.BottomRight = transform.position;
+        }
+	}
+	
+    /// <summary>
+    /// Start runs after this object's Awake, so the position is stored before the marker switches
+    /// itself off.
+    /// </summary>
+    void Start()
+    {
+        //Destroy myself.
+        gameObject.SetActive(false);
+        Destroy(this);
+    }
+
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Opens this shop with no other dialogue.
+/// </summary>
+public class cDia_Rogue_Alchemy : cDia
+{
+    protected override void diaConstruct_Entry()
+    {
+        addShop(DBShopTQ.rRogue_Alchemy);
+    }
+}

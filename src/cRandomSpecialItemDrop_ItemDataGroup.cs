@@ -1,0 +1,26 @@
+public class cRandomSpecialItemDrop_ItemDataGroup
+{
+    /* Instance Variables */
+    public int mItemDataArray_Total;
+    /// <summary>
+    /// Only the first mItemDataArray_Total entries are valid. Slots beyond that stay null.
+    /// </summary>
+    public cItemData[] mItemDataArray;
+
+    public cRandomSpecialItemDrop_ItemDataGroup(int arraySizeIn)
+    {
+        mItemDataArray = new cItemData[arraySizeIn];
+    }
+
+    public void addItem(cItemData itemDataIn)
+    {
+        // When full, the array grows to ten more than the current count.
+        if (mItemDataArray_Total >= mItemDataArray.Length)
+        {
+            System.Array.Resize<cItemData>(ref mItemDataArray, mItemDataArray_Total + 10);
+        }
+
+        mItemDataArray[mItemDataArray_Total] = itemDataIn;
+        mItemDataArray_Total++;
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Hour entries for one weekday. Their order sets priority when windows overlap.
+/// </summary>
+public class cScheduleDay
+{
+    public cScheduleHour[] mScheduleHour;
+
+    public cScheduleDay(cScheduleHour[] scheduleHourIn = null)
+    {
+        mScheduleHour = scheduleHourIn;
+    }
+
+}
