@@ -37,7 +37,7 @@ public class DBDialogue
 	/// Also links the dialogue to the source character when one is given, and returns that same
 	/// character so calls can be chained or assigned.
 	/// </summary>
-	public static cCharacterData cr(cDia d, cCharacterData sourceCharacter, cQuestData relatedQuestIn = null, cShopData shopDataIn = null)
+	public static cCharacterData cr(cDia d, cCharacterData sourceCharacter = null, cQuestData relatedQuestIn = null, cShopData shopDataIn = null)
 	{
 		mData[mTotal] = d;
 		d.mQuestRelated = relatedQuestIn;

@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public class DBEntityTQ : DBEntity
+public partial class DBEntityTQ : DBEntity
 {
     public override void loadDatabase()
     {

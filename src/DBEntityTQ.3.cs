@@ -5,10 +5,6 @@ public partial class DBEntityTQ : DBEntity
 	/// <summary>
 	/// All static state below is shared by every definition call, so entity entries are
 	/// order-dependent: each call reads whatever the previous calls left here.
-	/// </summary>
-	public static DBEntityTQ mSpecificClassInstance = null;
-
-	/// <summary>
 	/// These fields carry state from one crEntity call to the next. A following entry with the
 	/// prefab name "same" then reuses this prefab and its unique prefab data, and gets the next
 	/// skin number.

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Entity.Render;
 
 public partial class DBEntityTQ : DBEntity
 {

@@ -2850,10 +2850,10 @@ public partial class DBItemTQ : DBItem
 		rDeathmare_Gloves = DefineItem (inInv, "gauntlet_magemedium6");
 		rDragon_WeaveGloves = DefineItem (inInv, "gloves_dragon");
 		rDragon_ToothHandCharms = DefineItem (inInv, "tooth_handcharms_dragon");
-		// These two fields get the engine's shared empty item instead of a database row. Any code
+		// These two fields get the shared empty item (rEmptyItem) instead of a database row. Any code
 		// that tells items apart by identity will see both as that one empty item.
-		rDemonSoul_Gloves = EngineCommon.mEmptyItem;
-		rDawnWarlock_HandCharms = EngineCommon.mEmptyItem;
+		rDemonSoul_Gloves = rEmptyItem;
+		rDawnWarlock_HandCharms = rEmptyItem;
 
 
 		//Mage Leggings
@@ -3469,10 +3469,10 @@ public partial class DBItemTQ : DBItem
 		// length 56. A new group means growing that array size, or the assignment throws
 		// IndexOutOfRangeException.
 		mRandomSpecialItemDrop_ItemDataGroups[0].mDataGroupName = "Rats";
-		mRandomSpecialItemDrop_ItemDataGroups[0].mItems.Add(rRatEye);
-		mRandomSpecialItemDrop_ItemDataGroups[0].mItems.Add(rRatGoldenFur);
-		mRandomSpecialItemDrop_ItemDataGroups[0].mItems.Add(rRatTail);
-		mRandomSpecialItemDrop_ItemDataGroups[0].mItems.Add(rRatTooth);
+		mRandomSpecialItemDrop_ItemDataGroups[0].addItem(rRatEye);
+		mRandomSpecialItemDrop_ItemDataGroups[0].addItem(rRatGoldenFur);
+		mRandomSpecialItemDrop_ItemDataGroups[0].addItem(rRatTail);
+		mRandomSpecialItemDrop_ItemDataGroups[0].addItem(rRatTooth);
 		// Only the Rats and Spiders groups set this flag. All the other groups leave it at
 		// whatever the group class defaults to.
 		mRandomSpecialItemDrop_ItemDataGroups[0].mOnlyCommonLevelsToDrop = true;
@@ -3480,450 +3480,450 @@ public partial class DBItemTQ : DBItem
 		//Spiders
 		mRandomSpecialItemDrop_ItemDataGroups[1] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[1].mDataGroupName = "Spiders";
-		mRandomSpecialItemDrop_ItemDataGroups[1].mItems.Add(rSpiderLeg);
-		mRandomSpecialItemDrop_ItemDataGroups[1].mItems.Add(rSpiderWeb);
-		mRandomSpecialItemDrop_ItemDataGroups[1].mItems.Add(rSpiderQueenSac);
+		mRandomSpecialItemDrop_ItemDataGroups[1].addItem(rSpiderLeg);
+		mRandomSpecialItemDrop_ItemDataGroups[1].addItem(rSpiderWeb);
+		mRandomSpecialItemDrop_ItemDataGroups[1].addItem(rSpiderQueenSac);
 		mRandomSpecialItemDrop_ItemDataGroups[1].mOnlyCommonLevelsToDrop = true;
 
 		//Snakes
 		mRandomSpecialItemDrop_ItemDataGroups[2] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[2].mDataGroupName = "Snakes";
-		mRandomSpecialItemDrop_ItemDataGroups[2].mItems.Add(rSnakeSkin_Green);
-		mRandomSpecialItemDrop_ItemDataGroups[2].mItems.Add(rSnakeSkin_Gold);
-		mRandomSpecialItemDrop_ItemDataGroups[2].mItems.Add(rSnakeSkin_Red);
-		mRandomSpecialItemDrop_ItemDataGroups[2].mItems.Add(rSnakeSkin_Dessert);
-		mRandomSpecialItemDrop_ItemDataGroups[2].mItems.Add(rSnakeSkin_Rainbow);
-		mRandomSpecialItemDrop_ItemDataGroups[2].mItems.Add(rSnakeFang);
-		mRandomSpecialItemDrop_ItemDataGroups[2].mItems.Add(rSerpentTongue);
-		mRandomSpecialItemDrop_ItemDataGroups[2].mItems.Add(rSerpentCrown);
+		mRandomSpecialItemDrop_ItemDataGroups[2].addItem(rSnakeSkin_Green);
+		mRandomSpecialItemDrop_ItemDataGroups[2].addItem(rSnakeSkin_Gold);
+		mRandomSpecialItemDrop_ItemDataGroups[2].addItem(rSnakeSkin_Red);
+		mRandomSpecialItemDrop_ItemDataGroups[2].addItem(rSnakeSkin_Dessert);
+		mRandomSpecialItemDrop_ItemDataGroups[2].addItem(rSnakeSkin_Rainbow);
+		mRandomSpecialItemDrop_ItemDataGroups[2].addItem(rSnakeFang);
+		mRandomSpecialItemDrop_ItemDataGroups[2].addItem(rSerpentTongue);
+		mRandomSpecialItemDrop_ItemDataGroups[2].addItem(rSerpentCrown);
 
 		//Bats
 		mRandomSpecialItemDrop_ItemDataGroups[3] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[3].mDataGroupName = "Bats";
-		mRandomSpecialItemDrop_ItemDataGroups[3].mItems.Add(rBatWing);
-		mRandomSpecialItemDrop_ItemDataGroups[3].mItems.Add(rBatFang);
-		mRandomSpecialItemDrop_ItemDataGroups[3].mItems.Add(rBatEar);
+		mRandomSpecialItemDrop_ItemDataGroups[3].addItem(rBatWing);
+		mRandomSpecialItemDrop_ItemDataGroups[3].addItem(rBatFang);
+		mRandomSpecialItemDrop_ItemDataGroups[3].addItem(rBatEar);
 
 		//Slimes
 		mRandomSpecialItemDrop_ItemDataGroups[4] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[4].mDataGroupName = "Slimes";
-		mRandomSpecialItemDrop_ItemDataGroups[4].mItems.Add(rSlipperySlime);
-		mRandomSpecialItemDrop_ItemDataGroups[4].mItems.Add(rGooPlauged);
-		mRandomSpecialItemDrop_ItemDataGroups[4].mItems.Add(rGooPoison);
-		mRandomSpecialItemDrop_ItemDataGroups[4].mItems.Add(rSaltsCursed);
-		mRandomSpecialItemDrop_ItemDataGroups[4].mItems.Add(rSaltsFire);
-		mRandomSpecialItemDrop_ItemDataGroups[4].mItems.Add(rSaltsEarthed);
-		mRandomSpecialItemDrop_ItemDataGroups[4].mItems.Add(rFlexibleSkin);
-		mRandomSpecialItemDrop_ItemDataGroups[4].mItems.Add(rLivingMuscle);
+		mRandomSpecialItemDrop_ItemDataGroups[4].addItem(rSlipperySlime);
+		mRandomSpecialItemDrop_ItemDataGroups[4].addItem(rGooPlauged);
+		mRandomSpecialItemDrop_ItemDataGroups[4].addItem(rGooPoison);
+		mRandomSpecialItemDrop_ItemDataGroups[4].addItem(rSaltsCursed);
+		mRandomSpecialItemDrop_ItemDataGroups[4].addItem(rSaltsFire);
+		mRandomSpecialItemDrop_ItemDataGroups[4].addItem(rSaltsEarthed);
+		mRandomSpecialItemDrop_ItemDataGroups[4].addItem(rFlexibleSkin);
+		mRandomSpecialItemDrop_ItemDataGroups[4].addItem(rLivingMuscle);
 
 		//Mosh
 		mRandomSpecialItemDrop_ItemDataGroups[5] = new cRandomSpecialItemDrop_ItemDataGroup();
 		// The comment above this group says Mosh, but the group is the two fungus saps and is
 		// named Mushrooms.
 		mRandomSpecialItemDrop_ItemDataGroups[5].mDataGroupName = "Mushrooms";
-		mRandomSpecialItemDrop_ItemDataGroups[5].mItems.Add(rFungus);
-		mRandomSpecialItemDrop_ItemDataGroups[5].mItems.Add(rFungusDecaying);
+		mRandomSpecialItemDrop_ItemDataGroups[5].addItem(rFungus);
+		mRandomSpecialItemDrop_ItemDataGroups[5].addItem(rFungusDecaying);
 
 		//Crabs
 		mRandomSpecialItemDrop_ItemDataGroups[6] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[6].mDataGroupName = "Crabs";
-		mRandomSpecialItemDrop_ItemDataGroups[6].mItems.Add(rCrabHorn);
-		mRandomSpecialItemDrop_ItemDataGroups[6].mItems.Add(rCrabLeg);
-		mRandomSpecialItemDrop_ItemDataGroups[6].mItems.Add(rCrabIceEye);
-		mRandomSpecialItemDrop_ItemDataGroups[6].mItems.Add(rCrabFireShell);
+		mRandomSpecialItemDrop_ItemDataGroups[6].addItem(rCrabHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[6].addItem(rCrabLeg);
+		mRandomSpecialItemDrop_ItemDataGroups[6].addItem(rCrabIceEye);
+		mRandomSpecialItemDrop_ItemDataGroups[6].addItem(rCrabFireShell);
 
 		//Wolves
 		mRandomSpecialItemDrop_ItemDataGroups[7] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[7].mDataGroupName = "Wolves";
-		mRandomSpecialItemDrop_ItemDataGroups[7].mItems.Add(rWolfPelt);
-		mRandomSpecialItemDrop_ItemDataGroups[7].mItems.Add(rWolfTail);
-		mRandomSpecialItemDrop_ItemDataGroups[7].mItems.Add(rWolfFang);
-		mRandomSpecialItemDrop_ItemDataGroups[7].mItems.Add(rBlackWolfHeart);
+		mRandomSpecialItemDrop_ItemDataGroups[7].addItem(rWolfPelt);
+		mRandomSpecialItemDrop_ItemDataGroups[7].addItem(rWolfTail);
+		mRandomSpecialItemDrop_ItemDataGroups[7].addItem(rWolfFang);
+		mRandomSpecialItemDrop_ItemDataGroups[7].addItem(rBlackWolfHeart);
 
 		//Curious Grubs
 		mRandomSpecialItemDrop_ItemDataGroups[8] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[8].mDataGroupName = "Curious Grubs";
-		mRandomSpecialItemDrop_ItemDataGroups[8].mItems.Add(rGrubFat);
-		mRandomSpecialItemDrop_ItemDataGroups[8].mItems.Add(rGrubEgg);
+		mRandomSpecialItemDrop_ItemDataGroups[8].addItem(rGrubFat);
+		mRandomSpecialItemDrop_ItemDataGroups[8].addItem(rGrubEgg);
 
 		//Goblin Moths
 		mRandomSpecialItemDrop_ItemDataGroups[9] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[9].mDataGroupName = "Goblin Moths";
-		mRandomSpecialItemDrop_ItemDataGroups[9].mItems.Add(rMothWing);
-		mRandomSpecialItemDrop_ItemDataGroups[9].mItems.Add(rMothEyeIce);
-		mRandomSpecialItemDrop_ItemDataGroups[9].mItems.Add(rMothDustDark);
+		mRandomSpecialItemDrop_ItemDataGroups[9].addItem(rMothWing);
+		mRandomSpecialItemDrop_ItemDataGroups[9].addItem(rMothEyeIce);
+		mRandomSpecialItemDrop_ItemDataGroups[9].addItem(rMothDustDark);
 
 		//Aligators
 		mRandomSpecialItemDrop_ItemDataGroups[10] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[10].mDataGroupName = "Aligators";
-		mRandomSpecialItemDrop_ItemDataGroups[10].mItems.Add(rAligatorTooth);
-		mRandomSpecialItemDrop_ItemDataGroups[10].mItems.Add(rAligatorSkin);
-		mRandomSpecialItemDrop_ItemDataGroups[10].mItems.Add(rSilerAligatorSkin);
+		mRandomSpecialItemDrop_ItemDataGroups[10].addItem(rAligatorTooth);
+		mRandomSpecialItemDrop_ItemDataGroups[10].addItem(rAligatorSkin);
+		mRandomSpecialItemDrop_ItemDataGroups[10].addItem(rSilerAligatorSkin);
 
 		//Naric
 		mRandomSpecialItemDrop_ItemDataGroups[11] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[11].mDataGroupName = "Naric";
-		mRandomSpecialItemDrop_ItemDataGroups[11].mItems.Add(rNaricScale);
-		mRandomSpecialItemDrop_ItemDataGroups[11].mItems.Add(rNaricScaleFire);
-		mRandomSpecialItemDrop_ItemDataGroups[11].mItems.Add(rNaricHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[11].addItem(rNaricScale);
+		mRandomSpecialItemDrop_ItemDataGroups[11].addItem(rNaricScaleFire);
+		mRandomSpecialItemDrop_ItemDataGroups[11].addItem(rNaricHorn);
 
 		//Lurtaks
 		mRandomSpecialItemDrop_ItemDataGroups[12] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[12].mDataGroupName = "Lurtaks";
-		mRandomSpecialItemDrop_ItemDataGroups[12].mItems.Add(rLurtakBlubber);
-		mRandomSpecialItemDrop_ItemDataGroups[12].mItems.Add(rLurtakTongue);
-		mRandomSpecialItemDrop_ItemDataGroups[12].mItems.Add(rLurtakHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[12].addItem(rLurtakBlubber);
+		mRandomSpecialItemDrop_ItemDataGroups[12].addItem(rLurtakTongue);
+		mRandomSpecialItemDrop_ItemDataGroups[12].addItem(rLurtakHorn);
 
 		//Falhorn
 		mRandomSpecialItemDrop_ItemDataGroups[13] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[13].mDataGroupName = "Falhorns";
-		mRandomSpecialItemDrop_ItemDataGroups[13].mItems.Add(rFalhornFeather);
-		mRandomSpecialItemDrop_ItemDataGroups[13].mItems.Add(rFalhornEgg);
+		mRandomSpecialItemDrop_ItemDataGroups[13].addItem(rFalhornFeather);
+		mRandomSpecialItemDrop_ItemDataGroups[13].addItem(rFalhornEgg);
 
 		//Rainbird
 		mRandomSpecialItemDrop_ItemDataGroups[14] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[14].mDataGroupName = "Rainbirds";
-		mRandomSpecialItemDrop_ItemDataGroups[14].mItems.Add(rRainbirdFeather);
-		mRandomSpecialItemDrop_ItemDataGroups[14].mItems.Add(rRainbirdEgg);
+		mRandomSpecialItemDrop_ItemDataGroups[14].addItem(rRainbirdFeather);
+		mRandomSpecialItemDrop_ItemDataGroups[14].addItem(rRainbirdEgg);
 
 		//Kusmuti
 		mRandomSpecialItemDrop_ItemDataGroups[15] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[15].mDataGroupName = "Kusmutis";
-		mRandomSpecialItemDrop_ItemDataGroups[15].mItems.Add(rKusmutiTongue);
-		mRandomSpecialItemDrop_ItemDataGroups[15].mItems.Add(rKusmutiHeart);
+		mRandomSpecialItemDrop_ItemDataGroups[15].addItem(rKusmutiTongue);
+		mRandomSpecialItemDrop_ItemDataGroups[15].addItem(rKusmutiHeart);
 
 		//Lamohttel
 		mRandomSpecialItemDrop_ItemDataGroups[16] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[16].mDataGroupName = "Lamotthels";
-		mRandomSpecialItemDrop_ItemDataGroups[16].mItems.Add(rLamohttelFace);
-		mRandomSpecialItemDrop_ItemDataGroups[16].mItems.Add(rLamohttelWool);
+		mRandomSpecialItemDrop_ItemDataGroups[16].addItem(rLamohttelFace);
+		mRandomSpecialItemDrop_ItemDataGroups[16].addItem(rLamohttelWool);
 
 		//Goblins
 		mRandomSpecialItemDrop_ItemDataGroups[17] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[17].mDataGroupName = "Goblins";
-		mRandomSpecialItemDrop_ItemDataGroups[17].mItems.Add(rGoblinEye);
-		mRandomSpecialItemDrop_ItemDataGroups[17].mItems.Add(rGoblinEar);
-		mRandomSpecialItemDrop_ItemDataGroups[17].mItems.Add(rGoblinBlood);
-		mRandomSpecialItemDrop_ItemDataGroups[17].mItems.Add(rGoblinSkin);
+		mRandomSpecialItemDrop_ItemDataGroups[17].addItem(rGoblinEye);
+		mRandomSpecialItemDrop_ItemDataGroups[17].addItem(rGoblinEar);
+		mRandomSpecialItemDrop_ItemDataGroups[17].addItem(rGoblinBlood);
+		mRandomSpecialItemDrop_ItemDataGroups[17].addItem(rGoblinSkin);
 
 		//Kobold
 		mRandomSpecialItemDrop_ItemDataGroups[18] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[18].mDataGroupName = "Kobolds";
-		mRandomSpecialItemDrop_ItemDataGroups[18].mItems.Add(rKoboldNose);
-		mRandomSpecialItemDrop_ItemDataGroups[18].mItems.Add(rKoboldTongue);
-		mRandomSpecialItemDrop_ItemDataGroups[18].mItems.Add(rKoboldFoot);
-		mRandomSpecialItemDrop_ItemDataGroups[18].mItems.Add(rKoboldSalts);
+		mRandomSpecialItemDrop_ItemDataGroups[18].addItem(rKoboldNose);
+		mRandomSpecialItemDrop_ItemDataGroups[18].addItem(rKoboldTongue);
+		mRandomSpecialItemDrop_ItemDataGroups[18].addItem(rKoboldFoot);
+		mRandomSpecialItemDrop_ItemDataGroups[18].addItem(rKoboldSalts);
 
 		//Curfien's
 		mRandomSpecialItemDrop_ItemDataGroups[19] = new cRandomSpecialItemDrop_ItemDataGroup();
 		// The group name includes an apostrophe. Anything that matches groups by name has to use
 		// this exact string.
 		mRandomSpecialItemDrop_ItemDataGroups[19].mDataGroupName = "Curfian's";
-		mRandomSpecialItemDrop_ItemDataGroups[19].mItems.Add(rCurfianSkin);
-		mRandomSpecialItemDrop_ItemDataGroups[19].mItems.Add(rCurfianSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[19].mItems.Add(rCurfianSoulFragment);
-		mRandomSpecialItemDrop_ItemDataGroups[19].mItems.Add(rCurfianBone);
+		mRandomSpecialItemDrop_ItemDataGroups[19].addItem(rCurfianSkin);
+		mRandomSpecialItemDrop_ItemDataGroups[19].addItem(rCurfianSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[19].addItem(rCurfianSoulFragment);
+		mRandomSpecialItemDrop_ItemDataGroups[19].addItem(rCurfianBone);
 
 		//Rhagdolos
 		mRandomSpecialItemDrop_ItemDataGroups[20] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[20].mDataGroupName = "Rhagdolos";
-		mRandomSpecialItemDrop_ItemDataGroups[20].mItems.Add(rRhagdolosHair);
-		mRandomSpecialItemDrop_ItemDataGroups[20].mItems.Add(rRhagdolosHorn);
-		mRandomSpecialItemDrop_ItemDataGroups[20].mItems.Add(rRhagdolosBrain);
-		mRandomSpecialItemDrop_ItemDataGroups[20].mItems.Add(rRhagdolosHide);
+		mRandomSpecialItemDrop_ItemDataGroups[20].addItem(rRhagdolosHair);
+		mRandomSpecialItemDrop_ItemDataGroups[20].addItem(rRhagdolosHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[20].addItem(rRhagdolosBrain);
+		mRandomSpecialItemDrop_ItemDataGroups[20].addItem(rRhagdolosHide);
 
 		//Skinrit
 		mRandomSpecialItemDrop_ItemDataGroups[21] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[21].mDataGroupName = "Skinrit";
-		mRandomSpecialItemDrop_ItemDataGroups[21].mItems.Add(rSkinritBone);
-		mRandomSpecialItemDrop_ItemDataGroups[21].mItems.Add(rSkinritFin);
-		mRandomSpecialItemDrop_ItemDataGroups[21].mItems.Add(rSkinritScale);
-		mRandomSpecialItemDrop_ItemDataGroups[21].mItems.Add(rSkinritSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[21].addItem(rSkinritBone);
+		mRandomSpecialItemDrop_ItemDataGroups[21].addItem(rSkinritFin);
+		mRandomSpecialItemDrop_ItemDataGroups[21].addItem(rSkinritScale);
+		mRandomSpecialItemDrop_ItemDataGroups[21].addItem(rSkinritSkull);
 
 		//Minotaurs
 		mRandomSpecialItemDrop_ItemDataGroups[22] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[22].mDataGroupName = "Minotaurs";
-		mRandomSpecialItemDrop_ItemDataGroups[22].mItems.Add(rMinotaurHorn);
-		mRandomSpecialItemDrop_ItemDataGroups[22].mItems.Add(rMinotaurHoof);
-		mRandomSpecialItemDrop_ItemDataGroups[22].mItems.Add(rMinotaurFur);
-		mRandomSpecialItemDrop_ItemDataGroups[22].mItems.Add(rMinotaurSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[22].addItem(rMinotaurHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[22].addItem(rMinotaurHoof);
+		mRandomSpecialItemDrop_ItemDataGroups[22].addItem(rMinotaurFur);
+		mRandomSpecialItemDrop_ItemDataGroups[22].addItem(rMinotaurSkull);
 
 		//Trolls
 		mRandomSpecialItemDrop_ItemDataGroups[23] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[23].mDataGroupName = "Trolls";
-		mRandomSpecialItemDrop_ItemDataGroups[23].mItems.Add(rTrollkynSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[23].mItems.Add(rTrollkynHand);
-		mRandomSpecialItemDrop_ItemDataGroups[23].mItems.Add(rTrollkynEye);
-		mRandomSpecialItemDrop_ItemDataGroups[23].mItems.Add(rTrollkynTooth);
+		mRandomSpecialItemDrop_ItemDataGroups[23].addItem(rTrollkynSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[23].addItem(rTrollkynHand);
+		mRandomSpecialItemDrop_ItemDataGroups[23].addItem(rTrollkynEye);
+		mRandomSpecialItemDrop_ItemDataGroups[23].addItem(rTrollkynTooth);
 
 		//Naiads
 		mRandomSpecialItemDrop_ItemDataGroups[24] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[24].mDataGroupName = "Naiads";
-		mRandomSpecialItemDrop_ItemDataGroups[24].mItems.Add(rNaiadWing);
-		mRandomSpecialItemDrop_ItemDataGroups[24].mItems.Add(rNaiadBlessing);
-		mRandomSpecialItemDrop_ItemDataGroups[24].mItems.Add(rNaiadSpirit);
-		mRandomSpecialItemDrop_ItemDataGroups[24].mItems.Add(rNaiadSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[24].addItem(rNaiadWing);
+		mRandomSpecialItemDrop_ItemDataGroups[24].addItem(rNaiadBlessing);
+		mRandomSpecialItemDrop_ItemDataGroups[24].addItem(rNaiadSpirit);
+		mRandomSpecialItemDrop_ItemDataGroups[24].addItem(rNaiadSkull);
 
 		//Dead Stuff
 		mRandomSpecialItemDrop_ItemDataGroups[25] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[25].mDataGroupName = "Dead Stuff";
-		mRandomSpecialItemDrop_ItemDataGroups[25].mItems.Add(rBone);
-		mRandomSpecialItemDrop_ItemDataGroups[25].mItems.Add(rBoneBewitched);
-		mRandomSpecialItemDrop_ItemDataGroups[25].mItems.Add(rBoneCursed);
-		mRandomSpecialItemDrop_ItemDataGroups[25].mItems.Add(rSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[25].mItems.Add(rSkullDying);
-		mRandomSpecialItemDrop_ItemDataGroups[25].mItems.Add(rSkullFragile);
+		mRandomSpecialItemDrop_ItemDataGroups[25].addItem(rBone);
+		mRandomSpecialItemDrop_ItemDataGroups[25].addItem(rBoneBewitched);
+		mRandomSpecialItemDrop_ItemDataGroups[25].addItem(rBoneCursed);
+		mRandomSpecialItemDrop_ItemDataGroups[25].addItem(rSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[25].addItem(rSkullDying);
+		mRandomSpecialItemDrop_ItemDataGroups[25].addItem(rSkullFragile);
 
 		//Elemental Salts
 		mRandomSpecialItemDrop_ItemDataGroups[26] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[26].mDataGroupName = "Elemental Salts";
-		mRandomSpecialItemDrop_ItemDataGroups[26].mItems.Add(rSpiritSaltsFire);
-		mRandomSpecialItemDrop_ItemDataGroups[26].mItems.Add(rSpiritSaltsIce);
-		mRandomSpecialItemDrop_ItemDataGroups[26].mItems.Add(rSpiritSaltsEarth);
-		mRandomSpecialItemDrop_ItemDataGroups[26].mItems.Add(rSpiritSaltsDark);
-		mRandomSpecialItemDrop_ItemDataGroups[26].mItems.Add(rSpiritSaltsLight);
-		mRandomSpecialItemDrop_ItemDataGroups[26].mItems.Add(rSpiritSaltsGlowing);
+		mRandomSpecialItemDrop_ItemDataGroups[26].addItem(rSpiritSaltsFire);
+		mRandomSpecialItemDrop_ItemDataGroups[26].addItem(rSpiritSaltsIce);
+		mRandomSpecialItemDrop_ItemDataGroups[26].addItem(rSpiritSaltsEarth);
+		mRandomSpecialItemDrop_ItemDataGroups[26].addItem(rSpiritSaltsDark);
+		mRandomSpecialItemDrop_ItemDataGroups[26].addItem(rSpiritSaltsLight);
+		mRandomSpecialItemDrop_ItemDataGroups[26].addItem(rSpiritSaltsGlowing);
 
 
 		//Demons
 		mRandomSpecialItemDrop_ItemDataGroups[27] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[27].mDataGroupName = "Demons";
-		mRandomSpecialItemDrop_ItemDataGroups[27].mItems.Add(rDemonWing);
-		mRandomSpecialItemDrop_ItemDataGroups[27].mItems.Add(rDemonHorn);
-		mRandomSpecialItemDrop_ItemDataGroups[27].mItems.Add(rDemonWingBlack);
-		mRandomSpecialItemDrop_ItemDataGroups[27].mItems.Add(rDemonHornBlack);
+		mRandomSpecialItemDrop_ItemDataGroups[27].addItem(rDemonWing);
+		mRandomSpecialItemDrop_ItemDataGroups[27].addItem(rDemonHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[27].addItem(rDemonWingBlack);
+		mRandomSpecialItemDrop_ItemDataGroups[27].addItem(rDemonHornBlack);
 
 		//Hellhounds
 		mRandomSpecialItemDrop_ItemDataGroups[28] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[28].mDataGroupName = "Hellhounds";
-		mRandomSpecialItemDrop_ItemDataGroups[28].mItems.Add(rHellhoundBreath);
+		mRandomSpecialItemDrop_ItemDataGroups[28].addItem(rHellhoundBreath);
 
 		//Macabre
 		mRandomSpecialItemDrop_ItemDataGroups[29] = new cRandomSpecialItemDrop_ItemDataGroup();
 		// The comment above says Macabre, but the group is named Arctic Spectres. The Lichs group
 		// below sits under a Macabre comment as well.
 		mRandomSpecialItemDrop_ItemDataGroups[29].mDataGroupName = "Arctic Spectres";
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rGhostSoul);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rGhostBlood);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rGhostBone);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rWraithGem);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rWraithSoul);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rSpiritWalkerHeart);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rSpiritWalkerHeartLight);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rDeadknightShard);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rDeadknightSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rDeadknightSoul);
-		mRandomSpecialItemDrop_ItemDataGroups[29].mItems.Add(rDeadknightHeart);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rGhostSoul);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rGhostBlood);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rGhostBone);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rWraithGem);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rWraithSoul);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rSpiritWalkerHeart);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rSpiritWalkerHeartLight);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rDeadknightShard);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rDeadknightSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rDeadknightSoul);
+		mRandomSpecialItemDrop_ItemDataGroups[29].addItem(rDeadknightHeart);
 
 		//Felworms
 		mRandomSpecialItemDrop_ItemDataGroups[30] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[30].mDataGroupName = "Felworms";
-		mRandomSpecialItemDrop_ItemDataGroups[30].mItems.Add(rFelwormHide);
-		mRandomSpecialItemDrop_ItemDataGroups[30].mItems.Add(rFelwormHideGold);
-		mRandomSpecialItemDrop_ItemDataGroups[30].mItems.Add(rFelwormHideDark);
-		mRandomSpecialItemDrop_ItemDataGroups[30].mItems.Add(rFelwormScale);
-		mRandomSpecialItemDrop_ItemDataGroups[30].mItems.Add(rFelwormScaleGold);
-		mRandomSpecialItemDrop_ItemDataGroups[30].mItems.Add(rFelwormScaleDark);
-		mRandomSpecialItemDrop_ItemDataGroups[30].mItems.Add(rFelwormHornGold);
-		mRandomSpecialItemDrop_ItemDataGroups[30].mItems.Add(rFelwormHornDark);
+		mRandomSpecialItemDrop_ItemDataGroups[30].addItem(rFelwormHide);
+		mRandomSpecialItemDrop_ItemDataGroups[30].addItem(rFelwormHideGold);
+		mRandomSpecialItemDrop_ItemDataGroups[30].addItem(rFelwormHideDark);
+		mRandomSpecialItemDrop_ItemDataGroups[30].addItem(rFelwormScale);
+		mRandomSpecialItemDrop_ItemDataGroups[30].addItem(rFelwormScaleGold);
+		mRandomSpecialItemDrop_ItemDataGroups[30].addItem(rFelwormScaleDark);
+		mRandomSpecialItemDrop_ItemDataGroups[30].addItem(rFelwormHornGold);
+		mRandomSpecialItemDrop_ItemDataGroups[30].addItem(rFelwormHornDark);
 
 		//HorScremmers
 		mRandomSpecialItemDrop_ItemDataGroups[31] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[31].mDataGroupName = "HorScremmers";
-		mRandomSpecialItemDrop_ItemDataGroups[31].mItems.Add(rHorScremmerBone);
-		mRandomSpecialItemDrop_ItemDataGroups[31].mItems.Add(rHorScremmerDarkHeart);
-		mRandomSpecialItemDrop_ItemDataGroups[31].mItems.Add(rHorScremmerTusk);
+		mRandomSpecialItemDrop_ItemDataGroups[31].addItem(rHorScremmerBone);
+		mRandomSpecialItemDrop_ItemDataGroups[31].addItem(rHorScremmerDarkHeart);
+		mRandomSpecialItemDrop_ItemDataGroups[31].addItem(rHorScremmerTusk);
 
 
 		//Macabre
 		mRandomSpecialItemDrop_ItemDataGroups[32] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[32].mDataGroupName = "Lichs";
-		mRandomSpecialItemDrop_ItemDataGroups[32].mItems.Add(rLichFang);
-		mRandomSpecialItemDrop_ItemDataGroups[32].mItems.Add(rLichBlood);
-		mRandomSpecialItemDrop_ItemDataGroups[32].mItems.Add(rLichSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[32].mItems.Add(rLichSpirit);
+		mRandomSpecialItemDrop_ItemDataGroups[32].addItem(rLichFang);
+		mRandomSpecialItemDrop_ItemDataGroups[32].addItem(rLichBlood);
+		mRandomSpecialItemDrop_ItemDataGroups[32].addItem(rLichSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[32].addItem(rLichSpirit);
 		// The vampire drops are part of the Lichs group, since there is no vampire group of their
 		// own.
-		mRandomSpecialItemDrop_ItemDataGroups[32].mItems.Add(rVampireBlood);
-		mRandomSpecialItemDrop_ItemDataGroups[32].mItems.Add(rVampireBone);
+		mRandomSpecialItemDrop_ItemDataGroups[32].addItem(rVampireBlood);
+		mRandomSpecialItemDrop_ItemDataGroups[32].addItem(rVampireBone);
 
 		//Sinrock Territory
 		mRandomSpecialItemDrop_ItemDataGroups[33] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[33].mDataGroupName = "Sinrock Monsters";
-		mRandomSpecialItemDrop_ItemDataGroups[33].mItems.Add(rBaneShard);
-		mRandomSpecialItemDrop_ItemDataGroups[33].mItems.Add(rBaneCrystal);
-		mRandomSpecialItemDrop_ItemDataGroups[33].mItems.Add(rBaneRock);
+		mRandomSpecialItemDrop_ItemDataGroups[33].addItem(rBaneShard);
+		mRandomSpecialItemDrop_ItemDataGroups[33].addItem(rBaneCrystal);
+		mRandomSpecialItemDrop_ItemDataGroups[33].addItem(rBaneRock);
 
 		//Fungus Bog
 		mRandomSpecialItemDrop_ItemDataGroups[34] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[34].mDataGroupName = "Pincake";
-		mRandomSpecialItemDrop_ItemDataGroups[34].mItems.Add(rPincakeMushroom);
+		mRandomSpecialItemDrop_ItemDataGroups[34].addItem(rPincakeMushroom);
 
 		//Grintel
 		mRandomSpecialItemDrop_ItemDataGroups[35] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[35].mDataGroupName = "Grintels";
-		mRandomSpecialItemDrop_ItemDataGroups[35].mItems.Add(rGrintelHeart);
-		mRandomSpecialItemDrop_ItemDataGroups[35].mItems.Add(rGrintelMysticBone);
+		mRandomSpecialItemDrop_ItemDataGroups[35].addItem(rGrintelHeart);
+		mRandomSpecialItemDrop_ItemDataGroups[35].addItem(rGrintelMysticBone);
 
 
 		//Lyncs
 		mRandomSpecialItemDrop_ItemDataGroups[36] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[36].mDataGroupName = "Lyncs";
-		mRandomSpecialItemDrop_ItemDataGroups[36].mItems.Add(rLyncSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[36].mItems.Add(rLyncWing);
+		mRandomSpecialItemDrop_ItemDataGroups[36].addItem(rLyncSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[36].addItem(rLyncWing);
 		// The Apion drops are in the Lyncs group.
-		mRandomSpecialItemDrop_ItemDataGroups[36].mItems.Add(rEyeOfApion);
-		mRandomSpecialItemDrop_ItemDataGroups[36].mItems.Add(rApionTentacle);
+		mRandomSpecialItemDrop_ItemDataGroups[36].addItem(rEyeOfApion);
+		mRandomSpecialItemDrop_ItemDataGroups[36].addItem(rApionTentacle);
 
 		//Serphini
 		mRandomSpecialItemDrop_ItemDataGroups[37] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[37].mDataGroupName = "Serphini";
-		mRandomSpecialItemDrop_ItemDataGroups[37].mItems.Add(rSerphiniScale);
-		mRandomSpecialItemDrop_ItemDataGroups[37].mItems.Add(rSerphiniScaleFire);
-		mRandomSpecialItemDrop_ItemDataGroups[37].mItems.Add(rSerphiniScaleIce);
-		mRandomSpecialItemDrop_ItemDataGroups[37].mItems.Add(rSerphiniScaleDark);
-		mRandomSpecialItemDrop_ItemDataGroups[37].mItems.Add(rSerphiniScaleLight);
+		mRandomSpecialItemDrop_ItemDataGroups[37].addItem(rSerphiniScale);
+		mRandomSpecialItemDrop_ItemDataGroups[37].addItem(rSerphiniScaleFire);
+		mRandomSpecialItemDrop_ItemDataGroups[37].addItem(rSerphiniScaleIce);
+		mRandomSpecialItemDrop_ItemDataGroups[37].addItem(rSerphiniScaleDark);
+		mRandomSpecialItemDrop_ItemDataGroups[37].addItem(rSerphiniScaleLight);
 
 		//Thalope
 		mRandomSpecialItemDrop_ItemDataGroups[38] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[38].mDataGroupName = "Thalope";
-		mRandomSpecialItemDrop_ItemDataGroups[38].mItems.Add(rThalopeHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[38].addItem(rThalopeHorn);
 
 		//Toisen
 		mRandomSpecialItemDrop_ItemDataGroups[39] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[39].mDataGroupName = "Toisen";
-		mRandomSpecialItemDrop_ItemDataGroups[39].mItems.Add(rToisenShell);
-		mRandomSpecialItemDrop_ItemDataGroups[39].mItems.Add(rToisenHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[39].addItem(rToisenShell);
+		mRandomSpecialItemDrop_ItemDataGroups[39].addItem(rToisenHorn);
 
 		//Hirn
 		mRandomSpecialItemDrop_ItemDataGroups[40] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[40].mDataGroupName = "Hirns";
-		mRandomSpecialItemDrop_ItemDataGroups[40].mItems.Add(rHirnScale);
-		mRandomSpecialItemDrop_ItemDataGroups[40].mItems.Add(rHirnScaleDull);
-		mRandomSpecialItemDrop_ItemDataGroups[40].mItems.Add(rHirnScaleTropical);
-		mRandomSpecialItemDrop_ItemDataGroups[40].mItems.Add(rHirnHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[40].addItem(rHirnScale);
+		mRandomSpecialItemDrop_ItemDataGroups[40].addItem(rHirnScaleDull);
+		mRandomSpecialItemDrop_ItemDataGroups[40].addItem(rHirnScaleTropical);
+		mRandomSpecialItemDrop_ItemDataGroups[40].addItem(rHirnHorn);
 
 		//Orijaw
 		mRandomSpecialItemDrop_ItemDataGroups[41] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[41].mDataGroupName = "Orijaw";
-		mRandomSpecialItemDrop_ItemDataGroups[41].mItems.Add(rOrijawTooth);
-		mRandomSpecialItemDrop_ItemDataGroups[41].mItems.Add(rOrijawTongue);
+		mRandomSpecialItemDrop_ItemDataGroups[41].addItem(rOrijawTooth);
+		mRandomSpecialItemDrop_ItemDataGroups[41].addItem(rOrijawTongue);
 
 		//Balhounds
 		mRandomSpecialItemDrop_ItemDataGroups[42] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[42].mDataGroupName = "Balhounds";
-		mRandomSpecialItemDrop_ItemDataGroups[42].mItems.Add(rBalhoundHorn);
-		mRandomSpecialItemDrop_ItemDataGroups[42].mItems.Add(rBalhoundHeart);
+		mRandomSpecialItemDrop_ItemDataGroups[42].addItem(rBalhoundHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[42].addItem(rBalhoundHeart);
 
 		//Unigriff
 		mRandomSpecialItemDrop_ItemDataGroups[43] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[43].mDataGroupName = "Unigriff";
-		mRandomSpecialItemDrop_ItemDataGroups[43].mItems.Add(rUnigriffWing);
-		mRandomSpecialItemDrop_ItemDataGroups[43].mItems.Add(rUnigriffHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[43].addItem(rUnigriffWing);
+		mRandomSpecialItemDrop_ItemDataGroups[43].addItem(rUnigriffHorn);
 
 		//Manticore
 		mRandomSpecialItemDrop_ItemDataGroups[44] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[44].mDataGroupName = "Manticore";
-		mRandomSpecialItemDrop_ItemDataGroups[44].mItems.Add(rManticoreHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[44].addItem(rManticoreHorn);
 
 		//Honoriut
 		mRandomSpecialItemDrop_ItemDataGroups[45] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[45].mDataGroupName = "Honoriut";
-		mRandomSpecialItemDrop_ItemDataGroups[45].mItems.Add(rHonoriutTooth);
-		mRandomSpecialItemDrop_ItemDataGroups[45].mItems.Add(rHonoriutHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[45].addItem(rHonoriutTooth);
+		mRandomSpecialItemDrop_ItemDataGroups[45].addItem(rHonoriutHorn);
 
 		//Klhon Bards
 		mRandomSpecialItemDrop_ItemDataGroups[46] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[46].mDataGroupName = "Klhon Bards";
-		mRandomSpecialItemDrop_ItemDataGroups[46].mItems.Add(rKlhonBard_Pipe);
-		mRandomSpecialItemDrop_ItemDataGroups[46].mItems.Add(rKlhonBard_Jaw);
+		mRandomSpecialItemDrop_ItemDataGroups[46].addItem(rKlhonBard_Pipe);
+		mRandomSpecialItemDrop_ItemDataGroups[46].addItem(rKlhonBard_Jaw);
 
 		//Sattaricus
 		mRandomSpecialItemDrop_ItemDataGroups[47] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[47].mDataGroupName = "Sattaricus";
-		mRandomSpecialItemDrop_ItemDataGroups[47].mItems.Add(rSattaricusBlade);
-		mRandomSpecialItemDrop_ItemDataGroups[47].mItems.Add(rSattaricusGel);
+		mRandomSpecialItemDrop_ItemDataGroups[47].addItem(rSattaricusBlade);
+		mRandomSpecialItemDrop_ItemDataGroups[47].addItem(rSattaricusGel);
 
 		//Pulpyt
 		mRandomSpecialItemDrop_ItemDataGroups[48] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[48].mDataGroupName = "Pulpyt";
-		mRandomSpecialItemDrop_ItemDataGroups[48].mItems.Add(rPulpytSap);
-		mRandomSpecialItemDrop_ItemDataGroups[48].mItems.Add(rPulpytTalon);
+		mRandomSpecialItemDrop_ItemDataGroups[48].addItem(rPulpytSap);
+		mRandomSpecialItemDrop_ItemDataGroups[48].addItem(rPulpytTalon);
 
 		//Florun
 		mRandomSpecialItemDrop_ItemDataGroups[49] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[49].mDataGroupName = "Florun";
-		mRandomSpecialItemDrop_ItemDataGroups[49].mItems.Add(rFlorunPetalFire);
-		mRandomSpecialItemDrop_ItemDataGroups[49].mItems.Add(rFlorunPetalIce);
-		mRandomSpecialItemDrop_ItemDataGroups[49].mItems.Add(rFlorunPetalEarth);
-		mRandomSpecialItemDrop_ItemDataGroups[49].mItems.Add(rFlorunFirePollen);
-		mRandomSpecialItemDrop_ItemDataGroups[49].mItems.Add(rFlorunIcePollen);
-		mRandomSpecialItemDrop_ItemDataGroups[49].mItems.Add(rFlorunEarthPollen);
+		mRandomSpecialItemDrop_ItemDataGroups[49].addItem(rFlorunPetalFire);
+		mRandomSpecialItemDrop_ItemDataGroups[49].addItem(rFlorunPetalIce);
+		mRandomSpecialItemDrop_ItemDataGroups[49].addItem(rFlorunPetalEarth);
+		mRandomSpecialItemDrop_ItemDataGroups[49].addItem(rFlorunFirePollen);
+		mRandomSpecialItemDrop_ItemDataGroups[49].addItem(rFlorunIcePollen);
+		mRandomSpecialItemDrop_ItemDataGroups[49].addItem(rFlorunEarthPollen);
 
 		//Mangrove
 		mRandomSpecialItemDrop_ItemDataGroups[50] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[50].mDataGroupName = "Mangrove";
-		mRandomSpecialItemDrop_ItemDataGroups[50].mItems.Add(rTreefoxEar);
-		mRandomSpecialItemDrop_ItemDataGroups[50].mItems.Add(rTreefoxSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[50].mItems.Add(rMutantBone);
-		mRandomSpecialItemDrop_ItemDataGroups[50].mItems.Add(rMutantGoo);
+		mRandomSpecialItemDrop_ItemDataGroups[50].addItem(rTreefoxEar);
+		mRandomSpecialItemDrop_ItemDataGroups[50].addItem(rTreefoxSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[50].addItem(rMutantBone);
+		mRandomSpecialItemDrop_ItemDataGroups[50].addItem(rMutantGoo);
 
 		//Wine Wolf
 		mRandomSpecialItemDrop_ItemDataGroups[51] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[51].mDataGroupName = "Wine Wolf";
-		mRandomSpecialItemDrop_ItemDataGroups[51].mItems.Add(rWineWolf_Fang);
+		mRandomSpecialItemDrop_ItemDataGroups[51].addItem(rWineWolf_Fang);
 
 		//Desert
 		mRandomSpecialItemDrop_ItemDataGroups[52] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[52].mDataGroupName = "Desert Drops";
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rSandcrawler_Scale);
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rSandcrawler_Horn);
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rDesertWorm_Guts);
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rSandCreeper_Dust);
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rCamelHoof);
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rCamelHump);
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rCactusSap);
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rCactusSpike);
-		mRandomSpecialItemDrop_ItemDataGroups[52].mItems.Add(rSandHopperTail);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rSandcrawler_Scale);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rSandcrawler_Horn);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rDesertWorm_Guts);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rSandCreeper_Dust);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rCamelHoof);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rCamelHump);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rCactusSap);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rCactusSpike);
+		mRandomSpecialItemDrop_ItemDataGroups[52].addItem(rSandHopperTail);
 
 		//Snow
 		mRandomSpecialItemDrop_ItemDataGroups[53] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[53].mDataGroupName = "Snow Drops";
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rSnowball);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rYetiSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rYetiGem);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rYetiClaw);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rSnowTrawlerSkull);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rSnowTrawlerHair);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rIceShard);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rFrostSpawn_Wing);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rFrostSpawn_Heart);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rIceDemonJaw);
-		mRandomSpecialItemDrop_ItemDataGroups[53].mItems.Add(rIceDemonClaw);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rSnowball);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rYetiSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rYetiGem);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rYetiClaw);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rSnowTrawlerSkull);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rSnowTrawlerHair);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rIceShard);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rFrostSpawn_Wing);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rFrostSpawn_Heart);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rIceDemonJaw);
+		mRandomSpecialItemDrop_ItemDataGroups[53].addItem(rIceDemonClaw);
 
 		//Wyvern
 		mRandomSpecialItemDrop_ItemDataGroups[54] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[54].mDataGroupName = "Wyvern's";
-		mRandomSpecialItemDrop_ItemDataGroups[54].mItems.Add(rWyvernWingGreen);
-		mRandomSpecialItemDrop_ItemDataGroups[54].mItems.Add(rWyvernWingDark);
-		mRandomSpecialItemDrop_ItemDataGroups[54].mItems.Add(rWyvernWingLight);
-		mRandomSpecialItemDrop_ItemDataGroups[54].mItems.Add(rWyvernWingBlood);
-		mRandomSpecialItemDrop_ItemDataGroups[54].mItems.Add(rHypocronBeak);
-		mRandomSpecialItemDrop_ItemDataGroups[54].mItems.Add(rHypocronSting);
+		mRandomSpecialItemDrop_ItemDataGroups[54].addItem(rWyvernWingGreen);
+		mRandomSpecialItemDrop_ItemDataGroups[54].addItem(rWyvernWingDark);
+		mRandomSpecialItemDrop_ItemDataGroups[54].addItem(rWyvernWingLight);
+		mRandomSpecialItemDrop_ItemDataGroups[54].addItem(rWyvernWingBlood);
+		mRandomSpecialItemDrop_ItemDataGroups[54].addItem(rHypocronBeak);
+		mRandomSpecialItemDrop_ItemDataGroups[54].addItem(rHypocronSting);
 
 		//Dragons
 		mRandomSpecialItemDrop_ItemDataGroups[55] = new cRandomSpecialItemDrop_ItemDataGroup();
 		mRandomSpecialItemDrop_ItemDataGroups[55].mDataGroupName = "Dragons";
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rDragonHorn);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rDragonScaleFire);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rDragonScaleIce);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rDragonScaleEarth);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rDragonScaleDark);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rDragonScaleLight);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rDragonScaleGold);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rDragonMoltenCore);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rValchistHorn);
-		mRandomSpecialItemDrop_ItemDataGroups[55].mItems.Add(rValchistHeart);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rDragonHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rDragonScaleFire);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rDragonScaleIce);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rDragonScaleEarth);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rDragonScaleDark);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rDragonScaleLight);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rDragonScaleGold);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rDragonMoltenCore);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rValchistHorn);
+		mRandomSpecialItemDrop_ItemDataGroups[55].addItem(rValchistHeart);
 	}
 
 

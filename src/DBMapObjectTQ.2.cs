@@ -7,7 +7,7 @@ using Spine.Unity;
 /// Map object catalogue for this game. It registers every placeable entry in one pass through
 /// loadDatabase, and each entry is written into the field passed by ref.
 /// </summary>
-public class DBMapObjectTQ : DBMapObject
+public partial class DBMapObjectTQ : DBMapObject
 {
 	 /// <summary>
 	 /// Order matters here. Prefabs and array sizes are set up first, then every entry is created,
@@ -50,7 +50,7 @@ public class DBMapObjectTQ : DBMapObject
 
 		//1. Map Structure
 		//1.1 Obstructions
-		DBMapObject.mBaseTypesRequireUpdate[(int)eBaseType.MinecartSwitchable] = true;
+		DBMapObject.mBaseTypesRequireUpdate[DBMapObject.BASETYPE_MINECARTMOUNT] = true;
 		// The shared default sound set and the breakable set are built from the same break and hit
 		// sounds. Changing one does not change the other, because they are separate instances.
 		DBMapObject.mDefaultAudioCollection = new cAudioCollection_MapObject(null, cAudioSFXTQ.sMO_BreakGeneric, cAudioSFXTQ.sMO_Hit);

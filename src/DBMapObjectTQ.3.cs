@@ -1,26 +1,8 @@
 using System.IO;
 using UnityEngine;
 
-public class DBMapObjectTQ: DBMapObject
+public partial class DBMapObjectTQ: DBMapObject
 {
-    private static GameObject prefab_MapObject_Box_100;
-    private static GameObject prefab_MapObject_Box_90;
-    private static GameObject prefab_MapObject_Box_70;
-    private static GameObject prefab_MapObject_Box_50;
-    private static GameObject prefab_MapObject_Breakable;
-
-    private static GameObject prefab_MapObject_Circle_100;
-    private static GameObject prefab_MapObject_Circle_90;
-    private static GameObject prefab_MapObject_Circle_70;
-    private static GameObject prefab_MapObject_Circle_50;
-
-    private static GameObject prefab_MapObject_NoCollision_OrInteraction;
-    private static GameObject prefab_MapObject_NoCollision_HasInteraction;
-
-    private static GameObject prefab_MapObject_WideCollisionL;
-
-    public static cAudioCollection_MapObject mAudioCollection_Breakable;
-
     public static cMapObjectData crU
     (
         ref cMapObjectData dataIn, 
@@ -100,7 +82,7 @@ public class DBMapObjectTQ: DBMapObject
         }
 
         // Base types 8 and 9 always use the breakable prefab, even when a unique prefab is passed
-        // in. These same two types also get refresherTriggersAfterApplied in the cr call below.
+        // in.
         if (baseTypeIn == 8 || baseTypeIn == 9)
         {
             uniquePrefabIn = prefab_MapObject_Breakable;
@@ -124,7 +106,7 @@ public class DBMapObjectTQ: DBMapObject
             }
         }
 
-        DBMapObject.cr(ref dataIn, null, baseTypeIn, spriteNameIn, uniquePrefabIn, render_FlipXFor180, render_FlipXForRotationAngles, renderTypeIn == 1, null, lightIn, spriteOffsetZIn, visibleBlockType, subTypeIn: subTypeIn, uniquePrefab_SkinNameIn: uniquePrefab_SkinNameIn, uniquePrefab_UserVisibleNameToUse: userVisibleNameIn, placementOffsetWhenLoadX: placementOffsetWhenLoadX, placementOffsetWhenLoadY: placementOffsetWhenLoadY, spineAnimInitial: spineAnim_OnInit, refresherTriggersAfterApplied: baseTypeIn == 8 || baseTypeIn == 9, flipTypeIn: flipTypeIn);
+        DBMapObject.cr(ref dataIn, null, baseTypeIn, spriteNameIn, uniquePrefabIn, render_FlipXFor180, render_FlipXForRotationAngles, renderTypeIn == 1, null, lightIn, spriteOffsetZIn, visibleBlockType, subTypeIn: subTypeIn, uniquePrefabSkinNameIn: uniquePrefab_SkinNameIn, userVisibleName: userVisibleNameIn, placementOffsetWhenLoadX: placementOffsetWhenLoadX, placementOffsetWhenLoadY: placementOffsetWhenLoadY, spineAnim_OnInitIn: spineAnim_OnInit, flipTypeIn: flipTypeIn);
         
         // Only base type 8 gets the breakable sounds. Type 9 shares the prefab but not the audio.
         if (baseTypeIn == 8)

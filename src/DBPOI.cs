@@ -467,6 +467,7 @@ public class cPOIData {
 
     public string mAnimationName = "";
 	public int mIndexInDatabase;
+	public int getID() { return mIndexInDatabase; }
 	
 	public int mType;
 	public Sprite mSprite_ForWorldMapIcon;

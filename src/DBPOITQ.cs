@@ -475,7 +475,7 @@ public class DBPOITQ : DBPOI
     public static cPOIData crSettlement(int indexLabelIn_NOTUSED, ref cPOIData refIn, string nameIn, bool hasProsperityData = true, cReward rewardOnComplete = null, bool hasBeenDiscoveredByDefault = false)
     {
         // The settlement reward stays null unless a caller passes one.
-        refIn = cr(indexLabelIn_NOTUSED, 5, null, hasBeenDiscoveredByDefault: hasBeenDiscoveredByDefault, prosperityDataIn: hasProsperityData ? new cProsperityData() : null, rewardOnCompleteIn: rewardOnComplete);
+        refIn = cr(indexLabelIn_NOTUSED, 5, null, hasBeenDiscoveredByDefault: hasBeenDiscoveredByDefault, prosperityDataIn: hasProsperityData ? new cProsperityData() : null, rewardOnComplete: rewardOnComplete);
         refIn.mLanguage = cLanguage.lang(nameIn, "", "");
         refIn.mLanguage.mNameWithColor = cTextCol.gold(nameIn);
         return refIn;
@@ -499,7 +499,7 @@ public class DBPOITQ : DBPOI
         // data and a reward.
         int typeIn = canBeCompleteted ? 6 : 1;
 
-        refIn = cr(indexLabelIn_NOTUSED, typeIn, null, hasBeenDiscoveredByDefault: false, prosperityDataIn: new cProsperityData(), rewardOnCompleteIn: null);
+        refIn = cr(indexLabelIn_NOTUSED, typeIn, null, hasBeenDiscoveredByDefault: false, prosperityDataIn: new cProsperityData(), rewardOnComplete: null);
         refIn.mLanguage = cLanguage.lang(nameIn, "", "");
         refIn.mLanguage.mNameWithColor = cTextCol.goldOrange(nameIn);
         refIn.mDungeonLevel = levelIn;

@@ -3,7 +3,6 @@ using UnityEngine.Tilemaps;
 using System;
 
 using static DBEntity;
-using static DBRandomItemGeneration;
 using static DBItem;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
-using Entity;
 
-public class DBProjectileTQ : DBProjectile
+public partial class DBProjectileTQ : DBProjectile
 {
     public override void loadDatabase()
     {

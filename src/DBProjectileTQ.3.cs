@@ -1,21 +1,7 @@
 using UnityEngine;
 
-public class DBProjectileTQ : DBProjectile
+public partial class DBProjectileTQ : DBProjectile
 {
-    public const int SPELLS_PLAGUE          = 16;
-    public static cCombat_WeaponHitData     mWorkingWeaponHitData;
-    public static cMapPosition              mWorkingMapPositionTemp;
-    public static cProjectileData_Container mScriptedAttack_WeaponBurst;
-    public static cProjectileData_Container mScriptedAttack_WeaponBurst_Arrow;
-
-    //Scripted Abilities: Projectile / EntityTemplate-linked
-    public static cProjectileData_Container mAbility_EarthQuake;
-    public static cSpineHelper_ManualSkin_EfficientSlot mAbility_EarthQuake_SpineSkinEfficientSlot_Stone;
-    public static string[] mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names;
-
-    //Scripted Abilities: Projectile Only
-    public static cProjectileData_Container mAbility_LightBanish;
-
 
   //--
 	public cProjectileData cr9D3n(cProjectile_GamePrefab prefabIn, int baseTypeIn, bool isRangedAttack, float probabilityIn,

@@ -640,9 +640,9 @@ public partial class DBProjectileTQ : DBProjectile
 					{
 						cUtil.spine_ChangeAttachment(projectile.mAnimation_SpineHelper.mSkeleton, projectileData.mNPCSpell_SpineAttachmentNames_Special_EfficientSlot, ref projectileData.mNPCSpell_SpineAttachmentNames_Special[cUtil.randomInt(projectileData.mNPCSpell_SpineAttachmentNames_Special.Length)]);
 					}
-					// Ability-area traps are spawned with priority so that they are not skipped
-					// when projectile spawning is limited.
-					projectile.initFromNewData_(null, mWorkingMapPositionTemp, zero, sourceEntityIn, null, damageMult, 1f, 1f, 1f, null, null, (float)j * delay, null, genericSpawn: false, strengthMult, null, bIsPriority: true);
+					// Spawned as an item trap: no random spawn offset and no parenting to the
+					// source entity.
+					projectile.initFromNewData_(null, mWorkingMapPositionTemp, zero, sourceEntityIn, null, damageMult, 1f, 1f, 1f, null, null, (float)j * delay, null, genericSpawn: false, strengthMult, null, isFromItemTrap: true);
 				}
 				return true;
 			}

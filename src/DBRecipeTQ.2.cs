@@ -1,4 +1,4 @@
-public class DBRecipeTQ : DBRecipe
+public partial class DBRecipeTQ : DBRecipe
 {
     public override void loadDatabase() {
         // Reserves 900 recipe slots before any recipe is created. Every cr* call below takes one

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public class DBRecipeTQ : DBRecipe
+public partial class DBRecipeTQ : DBRecipe
 {
     #region RECIPES
 
@@ -140,13 +140,6 @@ public class DBRecipeTQ : DBRecipe
         itemRequirements = new cItemData[] { i1, i2, i3, i4 };
         quantityRequirements = new int[] { (int)Mathf.Max(quan1, 1), (int)Mathf.Max(quan2, 1), (int)Mathf.Max(quan3, 1), (int)Mathf.Max(quan4, 1) };
     }
-
-    /// <summary>
-    /// Shared between all instances and only reset by a tier change or by crAmmo. Calling crWeap
-    /// again for the tier just used continues its count instead of starting over.
-    /// </summary>
-    static int mTierCurrent = 0;
-    static int mTierCurrentCount = 0;
 
     public const int MASTERY_TOTALNEEDED_JEWELERY = 15;
 

@@ -1,8 +1,12 @@
 using System.IO;
 using UnityEngine;
 
-public class DBRecipeTQ : DBRecipe
+public partial class DBRecipeTQ : DBRecipe
 {
+    /// <summary>
+    /// Shared between all instances and only reset by a tier change or by crAmmo. Calling crWeap
+    /// again for the tier just used continues its count instead of starting over.
+    /// </summary>
     static int mTierCurrent = -1;
     static int mTierCurrentCount = 0;
 

@@ -1,5 +1,3 @@
-using Kryz.CharacterStats;
-using Kryz.Tweening;
 using UnityEngine;
 using UnityEngine.Tilemaps;
 

@@ -9,10 +9,10 @@ public class c2DSideScroller_LevelBoundary : MonoBehaviour {
 
         if (isTopLeft)
         {
-            cLevelBoundManager.TopLet = transform.position; 
+            cLevelBoundManager.set_TopLet(transform.position); 
         }else
         {
-            cLevelBoundManager.BottomRight = transform.position;
+            cLevelBoundManager.set_BottomRight(transform.position);
         }
 	}
 	

@@ -1,6 +1,4 @@
 using UnityEngine;
-using NinthDawnEnums;
-using NinthDawn;
 using UnityEngine.SceneManagement;
 using Spine;
 
@@ -217,7 +215,7 @@ public class cActionManager
 			{
 				if (cCore.mAppState_Current is cAppState_MainMenu == true)
 				{
-					cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.state_Set(ACTION_GAMESTATE_SPLASH_LOADRESOURCES);
+					cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.state_Set(cWindow_MainMenu_GameSaveSlots.STATE_CHOOSEGAMESAVE);
 				}
 				return true;
 			}
@@ -269,7 +267,7 @@ public class cActionManager
             }
             else if (actionIn.mActionIndex == ACTION_GAMESTATE_GAME_GOBACKTOMAINMENU)
             {
-                cASyncManager.setState(ACTION_SYSTEMBUTTON_INTERACT);
+                cASyncManager.setState(cASyncManager.STATE_GOBACKTOMAINMENU);
                 return true;
             }
             else if (actionIn.mActionIndex == ACTION_GAMESTATE_GAME_PLAYER2_LEAVE)
@@ -568,7 +566,7 @@ public class cActionManager
 			}
 			else if (actionIn.mActionIndex == GAME_ABILITY_GIVECOIN)
             {
-                cGameChanger.ability_GiveCoin_SpecificPlayer(actionIn.mCustomInt1, sourceEntityIn);
+                cGameChanger.ability_GiveCoin_SpecificPlayer(actionIn.mCustomInt1, sourceEntityIn, true);
                 return true;
             }
             else if (actionIn.mActionIndex == GAME_ABILITY_UNLOCKFULFIL)
@@ -583,7 +581,7 @@ public class cActionManager
 			}
 			else if (actionIn.mActionIndex == GAME_CHARACTER_RELATIONSHIP_MOD)
 			{
-				cGameChanger.character_RelationshipWithPlayer_Modify(NinthDawnEnums.DBCharacter.getSafe(actionIn.mCustomInt1), actionIn.mCustomFloat1);
+				cGameChanger.character_RelationshipWithPlayer_Modify(DBCharacter.getSafe(actionIn.mCustomInt1), actionIn.mCustomFloat1);
 				return true;
 			}
 			else if (actionIn.mActionIndex == GAME_REVIVE)
@@ -613,7 +611,7 @@ public class cActionManager
 			}
 			else if (actionIn.mActionIndex == GAME_ATTRIBUTE_GIVE)
 			{
-				return cGameChanger.attributes_Give(entityIn, actionIn.mCustomInt1, actionIn.mCustomInt2);
+				return cGameChanger.attributes_Give(entityIn, actionIn.mCustomInt1, actionIn.mCustomInt2, true, true);
 			}
 			else if (actionIn.mActionIndex == GAME_FISHING_GIVEUPCATCHING_FULFIL)
 			{
@@ -712,17 +710,17 @@ public class cActionManager
 				// Only status_Add writes lCardSummon, and this handler never reads it.
 				// mCustomFloat1 times strength is the amount, and mCustomInt2 of 1 turns the last
 				// flag on.
-				cGameChanger.status_Add(entityIn, NinthDawnEnums.DBStatus.getSafe(actionIn.mCustomInt1), ref lCardSummon, actionIn.mCustomFloat1 * strengthMultIn, true, sourceEntityIn, actionIn.mCustomInt2 == 1);
+				cGameChanger.status_Add(entityIn, DBStatus.getSafe(actionIn.mCustomInt1), ref lCardSummon, actionIn.mCustomFloat1 * strengthMultIn, true, sourceEntityIn, actionIn.mCustomInt2 == 1);
 				return true;
 			}
 			else if (actionIn.mActionIndex == GAME_STATUS_GIVE_ALLPLAYERS)
 			{
-				cGameChanger.status_Add_AllPlayers(NinthDawnEnums.DBStatus.getSafe(actionIn.mCustomInt1), actionIn.mCustomFloat1 * strengthMultIn, true, actionIn.mCustomInt2 == 1);
+				cGameChanger.status_Add_AllPlayers(DBStatus.getSafe(actionIn.mCustomInt1), actionIn.mCustomFloat1 * strengthMultIn, true, actionIn.mCustomInt2 == 1);
 				return true;
 			}
 			else if (actionIn.mActionIndex == GAME_STATUS_REMOVE)
 			{
-				cGameChanger.status_Remove(entityIn, NinthDawnEnums.DBStatus.getSafe(actionIn.mCustomInt1));
+				cGameChanger.status_Remove(entityIn, DBStatus.getSafe(actionIn.mCustomInt1));
 				return true;
 			}
 			else if (actionIn.mActionIndex == GAME_INTERACTION_LOOKFORNEW)
@@ -783,7 +781,7 @@ public class cActionManager
 			{
 				if (cWindow_Dialogue.mSpecificClassInstance != null)
 				{
-					cWindow_Dialogue.mSpecificClassInstance.skin_ChangeNow(actionIn.mCustomInt1);
+					cWindow_Dialogue.mSpecificClassInstance.skin_ChangeNow(actionIn.mCustomInt1, false);
 				}
 			}
 

@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 public class cActionManagerTQ : cActionManager
 {
 	#region Checked ID
-	public const int ACTION_ITEM_POTION_HP_S = 1000;
+	public const int ACTION_ITEM_POTION_HP_S = 2000;
 	public const int ACTION_ITEM_POTION_HP_M = 2001;
 	public const int ACTION_ITEM_POTION_HP_L = 2002;
 	public const int ACTION_ITEM_POTION_SPECIAL = 2003;

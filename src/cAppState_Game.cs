@@ -104,7 +104,7 @@ public class cAppState_Game : cAppState
 					lSelectedPlayerEntity.mSpineHelper_Base.mGameObject.SetActive(true);
 
 				//catch "new game" events where the player spawned dead
-				if (lSelectedPlayerEntity != null && lSelectedPlayerEntity.mPlayerData.mPlayerType == cPlayerData.PLAYERTYPE_HERO)
+				if (lSelectedPlayerEntity != null && lSelectedPlayerEntity.mPlayerData.mPlayerType == cPlayerData.TYPE_MAIN_PLAYER)
 				{
 					//"resync to companion"
 					if (lPlayer.mIsControllingCompanion_FromLoadedGameSaveFileUseOnly == true)
@@ -114,7 +114,7 @@ public class cAppState_Game : cAppState
 						if (lTempCheckCompanionEntity != null && lTempCheckCompanionEntity.mPlayerData.mPlayerState != 4)
 						{
 							lSelectedPlayerEntity = lTempCheckCompanionEntity;
-							lSelectedPlayerEntity.mPlayerData.setPlayerState(cPlayerData.PLAYERSTATE_NORMAL);
+							lSelectedPlayerEntity.mPlayerData.setPlayerState(cPlayerData.STATE_ACTIVE_IN_PARTY);
 						}
 					}
 					//"new game"
@@ -123,11 +123,11 @@ public class cAppState_Game : cAppState
 						cEntity lTempCheckCompanionEntity = cGameSaveManager.playerEntity_GetFirstCompanionEntity(false);
 						// When the saved hero is dead, control only moves to a companion that is
 						// alive and in the normal state.
-						if (lTempCheckCompanionEntity != null && lTempCheckCompanionEntity.mPlayerData.mPlayerState == cPlayerData.PLAYERSTATE_NORMAL && lTempCheckCompanionEntity.mIsDead == false)
+						if (lTempCheckCompanionEntity != null && lTempCheckCompanionEntity.mPlayerData.mPlayerState == cPlayerData.STATE_ACTIVE_IN_PARTY && lTempCheckCompanionEntity.mIsDead == false)
 						{
 							lSelectedPlayerEntity = lTempCheckCompanionEntity;
 							lPlayer.setCurrentlyControllingEntity(lSelectedPlayerEntity);
-							lSelectedPlayerEntity.mPlayerData.setPlayerState(cPlayerData.PLAYERSTATE_NORMAL);
+							lSelectedPlayerEntity.mPlayerData.setPlayerState(cPlayerData.STATE_ACTIVE_IN_PARTY);
 						}
 					}
 				}
@@ -136,7 +136,7 @@ public class cAppState_Game : cAppState
 				if (lSelectedPlayerEntity != null)
 				{
 					//
-					lSelectedPlayerEntity.mPlayerData.setPlayerState(cPlayerData.PLAYERSTATE_NORMAL);
+					lSelectedPlayerEntity.mPlayerData.setPlayerState(cPlayerData.STATE_ACTIVE_IN_PARTY);
 
 					//
 					cUtil.log("SETTING PLAYER! index=" + lPlayer.mPlayerIndexInContainer + ", etemp PT =" + lSelectedPlayerEntity.mPlayerData.mPlayerType);
@@ -212,7 +212,7 @@ public class cAppState_Game : cAppState
 
 			//Note = "getFirstCompanionEntity()" - disabled - "hides monsters that are controlled by game" :(
 			if (cGameSaveManager.mPlayerEntitiesInGameSave[i].mIsDead == false && cGameSaveManager.mPlayerEntitiesInGameSave[i].mControlledByPlayer != null && //
-			   (cGameSaveManager.mPlayerEntitiesInGameSave[i].mPlayerData.mPlayerState == cPlayerData.PLAYERSTATE_NORMAL))
+			   (cGameSaveManager.mPlayerEntitiesInGameSave[i].mPlayerData.mPlayerState == cPlayerData.STATE_ACTIVE_IN_PARTY))
 			{
 				lQualifyingEntities[lOrderCount] = cGameSaveManager.mPlayerEntitiesInGameSave[i];
 				lOrderCount ++;
@@ -227,7 +227,7 @@ public class cAppState_Game : cAppState
 				if (cGameSaveManager.mPlayerEntitiesInGameSave[i] != null)
 				{
 					cUtil.log(cTextCol.gold("Respawning all dead players on game load PlayerEntity#" + i + ", State=" + cGameSaveManager.mPlayerEntitiesInGameSave[i].mPlayerData.mPlayerState));
-					if (cGameSaveManager.mPlayerEntitiesInGameSave[i].mPlayerData.mPlayerState == cPlayerData.PLAYERSTATE_NORMAL ||
+					if (cGameSaveManager.mPlayerEntitiesInGameSave[i].mPlayerData.mPlayerState == cPlayerData.STATE_ACTIVE_IN_PARTY ||
 					    cGameSaveManager.mPlayerEntitiesInGameSave[i].mControlledByPlayer != null)
 					{
 						//
@@ -351,7 +351,7 @@ public class cAppState_Game : cAppState
 						else
 						{
 							lTempPlayerData.mCreatureParty_EntityList[in1].mIsDead = true;
-							lTempPlayerData.mCreatureParty_EntityList[in1].mCreaturePartyData.mEntityState_Current = cEntity.ENTITYSTATE_DEAD;
+							lTempPlayerData.mCreatureParty_EntityList[in1].mCreaturePartyData.mEntityState_Current = cEntityPlaceholder.STATE_DEAD;
 						}
 						//
 						lTempPlayerData.mCreatureParty_EntityList[in1].mCreaturePartyData.mTemporariliyNotInGame = false;
@@ -369,7 +369,7 @@ public class cAppState_Game : cAppState
 						//
 						lTempPlayerData.mCreatureParty_EntityList[in1].mCreaturePartyData.mTemporariliyNotInGame = true;
 						lTempPlayerData.mCreatureParty_EntityList[in1].mIsDead = true;
-						lTempPlayerData.mCreatureParty_EntityList[in1].mCreaturePartyData.mEntityState_Current = cEntity.ENTITYSTATE_DEAD;
+						lTempPlayerData.mCreatureParty_EntityList[in1].mCreaturePartyData.mEntityState_Current = cEntityPlaceholder.STATE_DEAD;
 						//
 						lTempPlayerData.mCreatureParty_EntityList[in1].transform.SetParent(cMapPresenter.mParentNode_Entity);
 					}

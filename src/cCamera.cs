@@ -508,7 +508,7 @@ public class cCamera : MonoBehaviour
 					//
 					//ADD THE BAIT AS A MIDPOINT
 					//
-					GameObject oTemp;
+					GameObject oTemp = null;
 					if (e.isFishing() && e.mPlayerData.mFishingGameData.hasActiveLureGameObject(out oTemp))
 					{
 						averageX += oTemp.transform.position.x;
@@ -523,7 +523,7 @@ public class cCamera : MonoBehaviour
 					{
 						// For walker mounts the map object is snapped onto the rider; for 2D RPG
 						// mounts the ridden entity is snapped and sorted in front.
-						if (e.mExtension_Mount.mCurrentMount_MapObject != null && e.mExtension_Automove != null && e.mExtension_Automove.mType == (int)eEntityAutomove.WALKER_TOP_DOWN_MINECRAFT)
+						if (e.mExtension_Mount.mCurrentMount_MapObject != null && e.mExtension_Automove != null && e.mExtension_Automove.mType == cEntityExtension_Automove.TYPE_MINECART)
 						{
 							//since he gets no follow script in this, take the position as his own which will walk next to
 							//it works this way because it's being worked out relative to where he is now. setting targets to 0 makes him walk there,

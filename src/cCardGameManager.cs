@@ -43,6 +43,7 @@ public class cCardGameManager
     public const int STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM = 41; // confirm the card chosen from the opponents deck
     public const int STATE_TAKE_CARD_FROM_OPPONENT_COMPLETE = 42; // the chosen card has been taken
     public const int STATE_REMATCH_PROMPT = 50; // sub=0 - show rematch buttons
+    public const int DIRECTION_MINUS1 = -1, DIRECTION_PLUS1 = 1; // page_Change steps
 
 
     public static int
@@ -184,7 +185,7 @@ public class cCardGameManager
     //::::::::
     //this stuff is also used for AI:
 
-    public static cCardGamePlayer getCardGamePlayerFromPlayerOrCharacter(cPlayer sourcePlayer, cCharacterData sourceCharacter)
+    public static cCardGamePlayer getCardGamePlayerFromPlayerOrCharacter(cPlayer sourcePlayer, cCharacterData sourceCharacter = null)
     {
         if (sourceCharacter != null)
         {
@@ -603,7 +604,7 @@ public class cCardGameManager
             cGameChanger.dialogue_ReqestFromInteraction(mPlayer_ThatRequestOriginallyCameFrom, mCharacterData_ThatRequestOriginallyCameFrom);
         }
         cWindow_BigBlack.mSpecificClassInstance.setActive(false, true);
-        DBPOI.discovery_SyncFromMapPosition(cCamera.mMapPosition, false, true);
+        DBPOI.discovery_SyncFromMapPosition(cCamera.mMapPosition, false, true, true);
         cWindow_Minimap.mSpecificClassInstance.sync(true, false);
         cAudioMusic.playDefaultOrRequestedMusicNowFromMapLoad();
     }

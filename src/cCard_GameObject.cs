@@ -493,7 +493,7 @@ public class cCard_GameObject : MonoBehaviour
     /// than at random, so the same slot always looks the same.
     /// </summary>
     public void syncToCard_FromCardPicker(int cardObjectIndexInContainerArrayIn, bool useHighContrastFrames,
-        bool showCrossCantSelect)
+        bool showCrossCantSelect = false)
     {
         if (mCardData == null){
             gameObject.SetActive(false);

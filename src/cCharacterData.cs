@@ -9,6 +9,7 @@ public class cCharacterData
     public string mName;
     public string mName_LowerCase;
     public int mIndexInDatabase;
+    public int getID() { return this.mIndexInDatabase; }
     public int mSubType;
     public bool mDeath_CanBeRevived;
     public cMapPosition mMapPosition_Current_;

@@ -301,7 +301,7 @@ public class cCommandManager
 	/// Returns a random equipment item in the given slot whose level is within 3 + level/5 of the
 	/// target level. For level 20 the range is ±7. Returns null if none match.
 	/// </summary>
-	public static cItem util_FindItemsOfTypeAndLevel(cInventory inv, int equipSlotIndex, int level, cSkillData[] skillData)
+	public static cItem util_FindItemsOfTypeAndLevel(cInventory inv, int equipSlotIndex, int level, params cSkillData[] skillData)
 	{
 		if (mWorkingItemArray == null)
 		{

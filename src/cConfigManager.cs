@@ -59,6 +59,7 @@ public class cConfigManager
 	/// </summary>
 	public static bool loadConfig()
 	{
+		cWindow_KeyboardRemap.load();
 		string path = getPath();
 		path = path + "configB.txt";
 		try

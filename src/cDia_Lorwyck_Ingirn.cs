@@ -10,8 +10,8 @@ public class cDia_Lorwyck_Ingirn : cDia
     public override bool cardGame_DoDialogueBeforeGeneric_ReturnTrueToPreventGenericDialogue()
     {
         string cardGameName = cLanguage.CARDGAME_NAME.mNameWithColor;
-        cCardInventoryData playerCardIventory = cDialogueManager.mSource_PlayerEntity.mPlayerData.mCardInventory;
-        cCardInventoryData npcCardIventory = cDialogueManager.mSource_TalkingToCharacter.mCardInventory;
+        cCardInventory_Player playerCardIventory = cDialogueManager.mSource_PlayerEntity.mPlayerData.mCardInventory;
+        cCardInventory_CharacterUnique npcCardIventory = cDialogueManager.mSource_TalkingToCharacter.mCardInventory;
 
         //overrode because priortity. We want the quest to show FIRST and before generic card playing dialogue, regardless of player card stats or stat requirements.
 
@@ -40,8 +40,8 @@ public class cDia_Lorwyck_Ingirn : cDia
             cSkillData sk0 = DBSkillTQ.rCraft_ArmourSmith;
 
             string cardGameName = cLanguage.CARDGAME_NAME.mNameWithColor;
-            cCardInventoryData playerCardIventory = cDialogueManager.mSource_PlayerEntity.mPlayerData.mCardInventory;
-            cCardInventoryData npcCardIventory = cDialogueManager.mSource_TalkingToCharacter.mCardInventory;
+            cCardInventory_Player playerCardIventory = cDialogueManager.mSource_PlayerEntity.mPlayerData.mCardInventory;
+            cCardInventory_CharacterUnique npcCardIventory = cDialogueManager.mSource_TalkingToCharacter.mCardInventory;
 
             // This one value sets both the number in the text and the threshold passed to the
             // check.

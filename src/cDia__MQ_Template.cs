@@ -71,10 +71,10 @@ public class cDia__MQ_Template : cDia
     /// </summary>
     void diaConstruct_HeadingToFirlun()
     {
-        DBItemTQ ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
-        DBPOITQ settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
-        DBCharacterTQ character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
-        DBSkillTQ skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
+        cItemData ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
+        cPOIData settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
+        cCharacterData character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
+        cSkillData skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
         
 
         add("XXXXXXXXXX"); // 0
@@ -147,10 +147,10 @@ public class cDia__MQ_Template : cDia
     /// </summary>
     void diaConstruct_Sub_HeadingToFirlun(out cDiaNode firstNode)
     {
-        DBItemTQ ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
-        DBPOITQ settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
-        DBCharacterTQ character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
-        DBSkillTQ skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
+        cItemData ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
+        cPOIData settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
+        cCharacterData character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
+        cSkillData skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
 
         firstNode = add("XXXXXXXXXX"); // 33
 
@@ -186,10 +186,10 @@ public class cDia__MQ_Template : cDia
 
     void diaConstruct_HeadingToElmson()
     {
-        DBItemTQ ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
-        DBPOITQ settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
-        DBCharacterTQ character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
-        DBSkillTQ skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
+        cItemData ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
+        cPOIData settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
+        cCharacterData character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
+        cSkillData skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
         
 
         add("XXXXXXXXXX"); // 35
@@ -258,10 +258,10 @@ public class cDia__MQ_Template : cDia
 
     void diaConstruct_Sub_HeadingToElmson(out cDiaNode firstNode)
     {
-        DBItemTQ ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
-        DBPOITQ settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
-        DBCharacterTQ character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
-        DBSkillTQ skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
+        cItemData ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
+        cPOIData settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
+        cCharacterData character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
+        cSkillData skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
 
         firstNode = add("XXXXXXXXXX"); // 68
 
@@ -297,10 +297,10 @@ public class cDia__MQ_Template : cDia
 
     void diaConstruct_HeadingToRhunden()
     {
-        DBItemTQ ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
-        DBPOITQ settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
-        DBCharacterTQ character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
-        DBSkillTQ skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
+        cItemData ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
+        cPOIData settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
+        cCharacterData character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
+        cSkillData skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
         
 
         add("XXXXXXXXXX"); // 36
@@ -374,10 +374,10 @@ public class cDia__MQ_Template : cDia
 
     void diaConstruct_HeadingToLorwyckCastle()
     {
-        DBItemTQ ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
-        DBPOITQ settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
-        DBCharacterTQ character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
-        DBSkillTQ skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
+        cItemData ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
+        cPOIData settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
+        cCharacterData character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
+        cSkillData skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
         
 
         add("XXXXXXXXXX"); // 22
@@ -450,10 +450,10 @@ public class cDia__MQ_Template : cDia
 
     void diaConstruct_HeadingToCoulstell()
     {
-        DBItemTQ ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
-        DBPOITQ settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
-        DBCharacterTQ character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
-        DBSkillTQ skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
+        cItemData ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
+        cPOIData settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
+        cCharacterData character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
+        cSkillData skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
         
 
         add("XXXXXXXXXX"); // 24
@@ -526,14 +526,14 @@ public class cDia__MQ_Template : cDia
 
     void diaConstruct_HeadingToHalstormCastle()
     {
-        DBItemTQ ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
-        DBPOITQ settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
-        DBCharacterTQ character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
-        DBSkillTQ skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
+        cItemData ingredient_FriedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
+        cPOIData settlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
+        cCharacterData character_Firlun = DBCharacterTQ.rFirlun_Hoppson;
+        cSkillData skill_Armour = DBSkillTQ.rCraft_ArmourSmith;
         
-        DBItemTQ item_RoyalIceKey = DBItemTQ.rQuestItem_IceMainKey;
-        DBPOITQ poi_HalstormCastle = DBPOITQ.rDungeon_HalstormCastle;
-        DBPOITQ poi_BohlgulMountain = DBPOITQ.rDungeon_BohlgulMountain;
+        cItemData item_RoyalIceKey = DBItemTQ.rQuestItem_IceMainKey;
+        cPOIData poi_HalstormCastle = DBPOITQ.rDungeon_HalstormCastle;
+        cPOIData poi_BohlgulMountain = DBPOITQ.rDungeon_BohlgulMountain;
         
         // The return values of these name lookups are thrown away and none of them feed into the
         // text added below.
@@ -615,9 +615,9 @@ public class cDia__MQ_Template : cDia
     /// </summary>
     void diaConstruct_HeadingToBohghulMountain()
     {
-        DBItemTQ item_RoyalIceKey = DBItemTQ.rQuestItem_IceMainKey;
-        DBPOITQ poi_HalstormCastle = DBPOITQ.rDungeon_HalstormCastle;
-        DBPOITQ poi_BohlgulMountain = DBPOITQ.rDungeon_BohlgulMountain;
+        cItemData item_RoyalIceKey = DBItemTQ.rQuestItem_IceMainKey;
+        cPOIData poi_HalstormCastle = DBPOITQ.rDungeon_HalstormCastle;
+        cPOIData poi_BohlgulMountain = DBPOITQ.rDungeon_BohlgulMountain;
         
         item_RoyalIceKey.getName();
         poi_HalstormCastle.getNameForDialogue();
@@ -649,9 +649,9 @@ public class cDia__MQ_Template : cDia
     /// </summary>
     void diaConstruct_HeadingToScornOfHell()
     {
-        DBCharacterTQ character_Erthil = DBCharacterTQ.rErthil;
-        DBPOITQ poi_ScornOfHell = DBPOITQ.rDungeon_ScornOfHell;
-        DBCharacterTQ character_KingLorwyck = DBCharacterTQ.rLorwyck_KingLorwyck;
+        cCharacterData character_Erthil = DBCharacterTQ.rErthil;
+        cPOIData poi_ScornOfHell = DBPOITQ.rDungeon_ScornOfHell;
+        cCharacterData character_KingLorwyck = DBCharacterTQ.rLorwyck_KingLorwyck;
 
         character_Erthil.getName();
         poi_ScornOfHell.getNameForDialogue();
@@ -683,9 +683,9 @@ public class cDia__MQ_Template : cDia
     /// </summary>
     void diaConstruct_KilledErthil()
     {
-        DBCharacterTQ character_Erthil = DBCharacterTQ.rErthil;
-        DBPOITQ poi_ScornOfHell = DBPOITQ.rDungeon_ScornOfHell;
-        DBCharacterTQ character_KingLorwyck = DBCharacterTQ.rLorwyck_KingLorwyck;
+        cCharacterData character_Erthil = DBCharacterTQ.rErthil;
+        cPOIData poi_ScornOfHell = DBPOITQ.rDungeon_ScornOfHell;
+        cCharacterData character_KingLorwyck = DBCharacterTQ.rLorwyck_KingLorwyck;
 
         character_Erthil.getName();
         poi_ScornOfHell.getNameForDialogue();
@@ -709,9 +709,9 @@ public class cDia__MQ_Template : cDia
     /// </summary>
     void diaConstruct_Complete()
     {
-        DBCharacterTQ character_Erthil = DBCharacterTQ.rErthil;
-        DBPOITQ poi_ScornOfHell = DBPOITQ.rDungeon_ScornOfHell;
-        DBCharacterTQ character_KingLorwyck = DBCharacterTQ.rLorwyck_KingLorwyck;
+        cCharacterData character_Erthil = DBCharacterTQ.rErthil;
+        cPOIData poi_ScornOfHell = DBPOITQ.rDungeon_ScornOfHell;
+        cCharacterData character_KingLorwyck = DBCharacterTQ.rLorwyck_KingLorwyck;
 
         character_Erthil.getName();
         poi_ScornOfHell.getNameForDialogue();

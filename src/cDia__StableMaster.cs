@@ -3,6 +3,7 @@
 /// pay the fee, stage 2 done.
 /// </summary>
 public class cDia__StableMaster : cDia {
+    const string HERE_sprCamel_Brown = "<sprite name=\"Camel_Brown\">", HERE_sprCamelSpoon = "<sprite name=\"CamelSpoon\">"; // inline TMP sprite tags
 
     /// <summary>
     /// Each branch returns, so only one stage's dialogue is built per conversation; a stage above 2
@@ -26,7 +27,7 @@ public class cDia__StableMaster : cDia {
         //Data...
         cItemData lRequiredItemData = DBItemTQ.rQuestItem_CamelLicense;
         cPOIData lRequired_POI = DBPOITQ.rDungeon_HoleOfKol;
-        cCharacterData_UniquePersonality lCharacterData_StableHand = DBCharacterTQ.rFirlun_Hoppson;
+        cCharacterData lCharacterData_StableHand = DBCharacterTQ.rFirlun_Hoppson;
         cSkillData lSkillData_Armour = DBSkillTQ.rCraft_ArmourSmith;
 
 
@@ -154,7 +155,7 @@ public class cDia__StableMaster : cDia {
         // keeper's reconsidered offer depends on.
         int lQuantityNeeded = 100000;//100,000!
         cPOIData lRequired_POI = DBPOITQ.rSettlement_Ashwick;
-        cCharacterData_UniquePersonality lCharacterData_StableHand = DBCharacterTQ.rFirlun_Hoppson;
+        cCharacterData lCharacterData_StableHand = DBCharacterTQ.rFirlun_Hoppson;
         cSkillData lSkillData_Armour = DBSkillTQ.rCraft_ArmourSmith;
 
 

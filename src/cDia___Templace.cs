@@ -92,7 +92,7 @@ public class cDia___Templace : cDia {
         //Data...
         cItemData lItemData_Salad = DBItemTQ.rCooking_FriedRatTailSalad;
         cPOIData lPOIData_Mine = DBPOITQ.rDungeon_YorgunMine;
-        cCharacterData_UniquePersonality lCharacterData = DBCharacterTQ.rFirlun_Hoppson;
+        cCharacterData lCharacterData = DBCharacterTQ.rFirlun_Hoppson;
         cSkillData lSkillData_Armour = DBSkillTQ.rCraft_ArmourSmith;
 
 
@@ -150,7 +150,7 @@ public class cDia___Templace : cDia {
         //Data...
         cItemData lItemData_Salad = DBItemTQ.rCooking_FriedRatTailSalad;
         cPOIData lPOIData_Town = DBPOITQ.rSettlement_Ashwick;
-        cCharacterData_UniquePersonality lCharacterData = DBCharacterTQ.rFirlun_Hoppson;
+        cCharacterData lCharacterData = DBCharacterTQ.rFirlun_Hoppson;
         cSkillData lSkillData_Armour = DBSkillTQ.rCraft_ArmourSmith;
 
 

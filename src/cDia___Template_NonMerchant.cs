@@ -19,7 +19,7 @@ public class cDia___Template_NonMerchant : cDia {
         //Data...
         cItemData lItemData_Salad = DBItemTQ.rCooking_FriedRatTailSalad;
         cPOIData lPOIData_Mine = DBPOITQ.rDungeon_YorgunMine;
-        cCharacterData_UniquePersonality lCharacterData_JunkDaler = DBCharacterTQ.rFirlun_Hoppson;
+        cCharacterData lCharacterData_JunkDaler = DBCharacterTQ.rFirlun_Hoppson;
         cSkillData lSkillData_Armour = DBSkillTQ.rCraft_ArmourSmith;
 
 
@@ -87,7 +87,7 @@ public class cDia___Template_NonMerchant : cDia {
         //Data...
         cItemData lItemData_Salad = DBItemTQ.rCooking_FriedRatTailSalad;
         cPOIData lPOIData_Town = DBPOITQ.rSettlement_Ashwick;
-        cCharacterData_UniquePersonality lCharacterData_JunkDaler = DBCharacterTQ.rFirlun_Hoppson;
+        cCharacterData lCharacterData_JunkDaler = DBCharacterTQ.rFirlun_Hoppson;
         cSkillData lSkillData_Armour = DBSkillTQ.rCraft_ArmourSmith;
 
 

@@ -275,7 +275,7 @@ public class cDialogueManager
 
         // NORMAL replies are shown as spoken text first and advance on the next continue; other
         // node types are processed directly without advancing past them.
-        if (choiceNode.mType == (int)cDiaNode.TYPE.NORMAL)
+        if (choiceNode.mType == cDiaNode.TYPE_NORMAL)
             mDia_Current.mHasFinishedWithCurrentNode = true;
         else
             mDia_Current.mHasFinishedWithCurrentNode = false;
@@ -320,7 +320,7 @@ public class cDialogueManager
 
         state_Set(STATE_PROCESSING_CURRENT);
 
-        if (processNode.mType == (int)cDiaNode.TYPE.NORMAL)
+        if (processNode.mType == cDiaNode.TYPE_NORMAL)
         {
             choice_Clear(true);
 
@@ -343,7 +343,7 @@ public class cDialogueManager
             // Actions are queued and only run when the dialogue completes.
             mDia_Current.actionsToProcess_AddQueued_DONTUSETHISFROMDIALOGUECONSTRUCT(processNode.mAction);
         }
-        else if (processNode.mType == (int)cDiaNode.TYPE.CHOICE)
+        else if (processNode.mType == cDiaNode.TYPE_CHOICE)
         {
             choice_Clear(true);
 
@@ -373,7 +373,7 @@ public class cDialogueManager
             mDia_Current.mHasFinishedWithCurrentNode = true;
             mDia_Current.actionsToProcess_AddQueued_DONTUSETHISFROMDIALOGUECONSTRUCT(processNode.mAction);
         }
-        else if (processNode.mType == (int)cDiaNode.TYPE.EVENT_OPENSHOP)
+        else if (processNode.mType == cDiaNode.TYPE_SHOP)
         {
             cGameChanger.shop_Request(processNode.mShopData, mSource_Player, mSource_TalkingToCharacter);
             mDia_Current.mHasFinishedWithCurrentNode = true;
@@ -382,7 +382,7 @@ public class cDialogueManager
             // Shop and bank end the conversation straight away after queuing their action.
             dia_HandleComplete(true);
         }
-        else if (processNode.mType == (int)cDiaNode.TYPE.EVENT_OPENBANK)
+        else if (processNode.mType == cDiaNode.TYPE_BANK)
         {
             cGameChanger.bank_Request(mSource_PlayerEntity);
             mDia_Current.mHasFinishedWithCurrentNode = true;
@@ -390,7 +390,7 @@ public class cDialogueManager
             mDia_Current.actionsToProcess_AddQueued_DONTUSETHISFROMDIALOGUECONSTRUCT(processNode.mAction);
             dia_HandleComplete(true);
         }
-        else if (processNode.mType == (int)cDiaNode.TYPE.DIANODE_CONSTRUCTION_FUNCTION)
+        else if (processNode.mType == cDiaNode.TYPE_DIACONSTRUCTIONFUNCTION)
         {
             cDiaNode nextNode;
             // The function chooses the next node; the construction node itself queues no action
@@ -402,7 +402,7 @@ public class cDialogueManager
 
             dia_Flow_RequestContinue();
         }
-        else if (processNode.mType == (int)cDiaNode.TYPE.JUST_WAIT)
+        else if (processNode.mType == cDiaNode.TYPE_WAIT)
         {
             mDia_Current.mHasFinishedWithCurrentNode = true;
 
@@ -411,7 +411,7 @@ public class cDialogueManager
             // skipped frame.
             waiting_Set(processNode.mWaitTime);
         }
-        else if (processNode.mType == (int)cDiaNode.TYPE.CLOSE)
+        else if (processNode.mType == cDiaNode.TYPE_HIDEDIALOGUEBOX)
         {
             mDia_Current.mHasFinishedWithCurrentNode = true;
 
@@ -420,7 +420,7 @@ public class cDialogueManager
             // Closing hides the window and continues with the next node once it is fully closed.
             state_Set(STATE_WAITING_FOR_DIALOGUE_WINDOW_TO_FULLY_CLOSE);
         }
-        else if (processNode.mType == (int)cDiaNode.TYPE.CUTSCENENODE_PROCESS)
+        else if (processNode.mType == cDiaNode.TYPE_CUTSCENE_EVENT)
         {
             mDia_Current.mHasFinishedWithCurrentNode = true;
 

@@ -1,5 +1,3 @@
-using cgc;
-using cigt;
 using UnityEngine;
 using UnityEngine.UI;
 

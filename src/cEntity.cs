@@ -104,6 +104,7 @@ public class cEntity : MonoBehaviour
     [NonSerialized] public bool mLegitimateKill = true;
     [NonSerialized] public bool mAI_HasJUSTComeIntoScope = false;
     [NonSerialized] public int mAI_SubRoutine;
+    public const int AIACTION_INTERACT_PERCEIVED = 500; // sub-routine set by cutscenes on a confronting NPC: immortal and always talkable
     [NonSerialized] public cEntity mAI_CombatTarget;
     [NonSerialized] public cEntity mAI_FollowTarget;
     [NonSerialized] public cMapPosition mAI_WanderPosition;
@@ -691,7 +692,7 @@ public class cEntity : MonoBehaviour
         return mEntityData.mFaction.mIsImmortal;
     }
 
-    public void resetFromJustTeleported(bool resetInteruptTrack)
+    public void resetFromJustTeleported(bool resetInteruptTrack = false)
     {
         //delete from current step
         automove_Delete();
@@ -757,7 +758,7 @@ public class cEntity : MonoBehaviour
         return mEntityData.mAIType >= 200 && mEntityData.mAIType < 299;
     }
 
-    public bool isOK(bool includeDeath)
+    public bool isOK(bool includeDeath = true)
     {
         if (mIsActive == false) return false;
         // With includeDeath false, a dead entity still counts as OK. Falling, inactive entities
@@ -1590,7 +1591,7 @@ public class cEntity : MonoBehaviour
         mCombat_CooldownMS = itemDataIn.mCooldown_DelayMS * extraMultIn; //frame lag will be flat on first check
     }
 
-    public cMapHPBar mapHPBar_Get(bool createIfNull)
+    public cMapHPBar mapHPBar_Get(bool createIfNull = true)
     {
         if (mMapHPBar == null && createIfNull == true)
         {
@@ -1686,7 +1687,7 @@ public class cEntity : MonoBehaviour
         entityName_Get(true).setText(ref mEntityData.mName, this, cColor.mColor_Text_Red, 0.8f);
     }
 
-    public cEntityExtension_Automove automove_Get(bool createIfNull)
+    public cEntityExtension_Automove automove_Get(bool createIfNull = true)
     {
         if (mExtension_Automove == null)
         {
@@ -2177,7 +2178,7 @@ public class cEntity : MonoBehaviour
         recalc_Entity(true);
     }
 
-    public void recalc_Entity(bool resyncGUIIfOpen)
+    public void recalc_Entity(bool resyncGUIIfOpen = true)
     {
         // Buff-derived fields are reset to their neutral values before the player or creature
         // recalc and the status pass add to them. Every source must be additive.
@@ -2420,7 +2421,7 @@ public class cEntity : MonoBehaviour
     }
 
     //CONTAINER
-    public static cEntity container_SpawnNew_AsPlayer(cPlayer playerIn)
+    public static cEntity container_SpawnNew_AsPlayer(cPlayer playerIn = null)
     {
         // Player spawns never reuse pooled slots. They always append a new entry and set the
         // in-use mark to the full total, so players sit inside the range that loops iterate.

@@ -38,7 +38,7 @@ public class cEntityExtension_Automove
     /// Leap and fly-away store a unit direction; walk-to and minecart store a world target
     /// position.
     /// </summary>
-    public void set(int typeIn, Vector3 targetOrDirectionIn, float speedMultIn, float timeLeft, cAction actionOnCompleteIn = null, bool processCompleteActionEvenIfTimeOut = true, cAction actionOnTimeOut = null)
+    public void set(int typeIn, Vector3 targetOrDirectionIn, float speedMultIn, float timeLeft = TIMEOUT_WALK_5s, cAction actionOnCompleteIn = null, bool processCompleteActionEvenIfTimeOut = true, cAction actionOnTimeOut = null)
     {
         if (typeIn == TYPE_LEAP || typeIn == TYPE_BIRD_FLY_AWAY)
         {

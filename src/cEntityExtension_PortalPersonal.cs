@@ -220,12 +220,12 @@ public class cEntityExtension_PortalPersonal
         {
             if (mStaticContainer[i].mIsActive_)
             {
-                if(mStaticContainer[i].mMapPosition_Source.isInRange(requestedMapPositionIn))
+                if(mStaticContainer[i].mMapPosition_Source.isInRange(requestedMapPositionIn, 1f, 1f))
                 {
                     mapPositionTargetRefIn = mStaticContainer[i].mMapPosition_Target;
                     return mStaticContainer[i];
                 }
-                else if (mStaticContainer[i].mMapPosition_Target.isInRange(requestedMapPositionIn))
+                else if (mStaticContainer[i].mMapPosition_Target.isInRange(requestedMapPositionIn, 1f, 1f))
                 {
                     mapPositionTargetRefIn = mStaticContainer[i].mMapPosition_Source;
                     mStaticContainer[i].mMarkedForDeletion = true;

@@ -146,7 +146,7 @@ public class cEntityExtension_Status
 
                 refreshingStatus.mTickDurationLeft = statusDataIn.mTick_Duration_Base;
 
-                if (processFirstTickNow && refreshingStatus.mStatusData.mBaseType == eBaseType.INTERVAL) 
+                if (processFirstTickNow && refreshingStatus.mStatusData.mBaseType == 0) 
                 {
                     cActionManager.processAction(refreshingStatus.mStatusData.mActionPerTick, mLinkedEntity, mLinkedEntity.mControlledByPlayer, mLinkedEntity.getCharacter(), refreshingStatus.mStrengthMult, null, null, null);
                 }

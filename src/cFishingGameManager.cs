@@ -677,7 +677,7 @@ public class cFishingGameManager
 			l.setActive(true);
 			l.transform.position = e.transform.position;
 
-			cPlayerWindow_Fishing_Casting w = p.mPlayerWindow.mWindow_Fishing_Casting;
+			cWindow_Fishing_Casting w = p.mPlayerWindow.mWindow_Fishing_Casting;
 			w.setActive(true, true);
 
 			l.syncToCasting_AboutTo(true);
@@ -812,7 +812,7 @@ public class cFishingGameManager
 			f.mMinigame_Catching_PercChanger_FishRotation_Random.setCurrentAndTarget(cUtil.randomFloat(0f, 1f) - 1f, cUtil.randomFloat(0f, 2f) - 1f);
 			f.mMinigame_Catching_PercChanger_FishHorizontal_Random.setCurrentAndTarget(cUtil.randomFloat(0f, 1f), cUtil.randomFloat(0f, 1f));
 
-			cPlayerWindow_Fishing_Catching w = p.mPlayerWindow.mWindow_Fishing_Catching;
+			cWindow_Fishing_Catching w = p.mPlayerWindow.mWindow_Fishing_Catching;
 			w.sync(true, true);
 			return;
 		}

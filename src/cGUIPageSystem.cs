@@ -23,6 +23,7 @@ public class cGUIPageSystem
 
     private int mPage_Current = 0;
     private int mPage_Max = 1;
+    public const int PAGE_FIRST = 0;
 
     public Image mKeySprite_PageL;
     public Image mKeySprite_PageR;

@@ -59,14 +59,14 @@ public class cGUIProgressBar : MonoBehaviour
         gameObject.SetActive(valIn);
     }
 
-    public void set(float val, float max)
+    public void set(float val, float max = 1f)
     {
         // Unlike setImmediate this has no guard for max of 0. The bar moves toward the new target
         // over the following frames.
         mPercChanger.mTarget= Mathf.Clamp((float)val / max, 0, 1);
     }
 
-    public void setImmediate(float val, float max)
+    public void setImmediate(float val, float max = 1f)
     {
         // Calls init first so the original scale is known, even if this runs before Start.
         init();

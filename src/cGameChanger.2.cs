@@ -210,7 +210,7 @@ public partial class cGameChanger
 	/// may be in a mount transition. Any failure returns before state changes. Errors go to a
 	/// dialog from the player menu, otherwise to the visual log.
 	/// </summary>
-	public static void companion_ToggleControlling(cPlayer sourcePlayer, bool isFromPlayerMenu, bool showErrorMessages, bool isFromDeath)
+	public static void companion_ToggleControlling(cPlayer sourcePlayer, bool isFromPlayerMenu = false, bool showErrorMessages = true, bool isFromDeath = false)
 	{
 		if (sourcePlayer == null)
 		{

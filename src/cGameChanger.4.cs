@@ -482,7 +482,7 @@ public partial class cGameChanger
 	}
 	
 	
-	public static bool equip_RequestEquipItem(cItem itemIn, cEntity entityIn, int equipSlotIndexIn, bool attemptToFindFreeSlotIfNotSpecified, bool autoSyncAllPossibleGUINow, bool showErrorMessage, bool doSecondaryFunctionIfAlreadyEquipped = false)
+	public static bool equip_RequestEquipItem(cItem itemIn, cEntity entityIn, int equipSlotIndexIn, bool attemptToFindFreeSlotIfNotSpecified = true, bool autoSyncAllPossibleGUINow = true, bool showErrorMessage = true, bool doSecondaryFunctionIfAlreadyEquipped = false)
 	{
 		if (entityIn.mPlayerData == null)
 		return false;

@@ -4,8 +4,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Tilemaps;
-using static cResources;
-using static cDBZItem;
 public partial class cGameChanger {
 	//................................
 	public static void item_RequestTakeFromOtherInventoryGUI_ALLITEMS(cInventory inv, cEntity entity) {
@@ -284,7 +282,7 @@ public partial class cGameChanger {
 		// requirement is still processed and may spend coins.
 		return lock_DONTCALLMANUALLY_RequestUnlock_Attempt_ReturnTrueForUnlock(lockIn, e, (e==null) ? null : e.mPlayerData, false, ref mLock_WorkingErrorString);
 	}
-	public static bool lock_RequestUnlock_ReturnTrueForUnlocked(cLock lockIn, cEntity e, bool JUST_CHECKING, bool autoShowLockHelpIfCant) {
+	public static bool lock_RequestUnlock_ReturnTrueForUnlocked(cLock lockIn, cEntity e, bool JUST_CHECKING = false, bool autoShowLockHelpIfCant = true) {
 		return lock_RequestUnlock_ReturnTrueForUnlocked(lockIn, e, JUST_CHECKING, autoShowLockHelpIfCant, ref mLock_WorkingErrorString);
 	}
 	/// <summary>
@@ -404,7 +402,7 @@ public partial class cGameChanger {
 			// Every other living, in-game player is moved onto the source's tile on their current
 			// map first. The group then leaves from one spot before the shared teleport below.
 			foreach (cEntity e in cGameSaveManager.mPlayerEntitiesInGameSave) {
-				if (e != null && e != eSource && e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.mPlayerState == cEnumsTQ.mPlayerState_InGame) {
+				if (e != null && e != eSource && e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.mPlayerState == cPlayerData.STATE_ACTIVE_IN_PARTY) {
 					teleport_SendEntityTo(e, eSource.mMapPosition.mX, eSource.mMapPosition.mY, e.mMapPosition.mMapIndex, false);
 					didChange = true;
 				}
@@ -423,7 +421,7 @@ public partial class cGameChanger {
 		if (eSource != null) { // spawns external copies in place
 			bool didChange = false;
 			foreach (cEntity e in cGameSaveManager.mPlayerEntitiesInGameSave) {
-				if (e != null && e != eSource && e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.mPlayerState == cEnumsTQ.mPlayerState_InGame) {
+				if (e != null && e != eSource && e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.mPlayerState == cPlayerData.STATE_ACTIVE_IN_PARTY) {
 					teleport_SendEntityTo(e, eSource.mMapPosition.mX, eSource.mMapPosition.mY, e.mMapPosition.mMapIndex, false);
 					didChange = true;
 				}
@@ -458,7 +456,7 @@ public partial class cGameChanger {
 		if (eSource != null) { // spawns external copies in place
 			bool didChange = false;
 			foreach (cEntity e in cGameSaveManager.mPlayerEntitiesInGameSave) {
-				if (e != null && e != eSource && e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.mPlayerState == cEnumsTQ.mPlayerState_InGame) {
+				if (e != null && e != eSource && e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.mPlayerState == cPlayerData.STATE_ACTIVE_IN_PARTY) {
 					teleport_SendEntityTo(e, eSource.mMapPosition.mX, eSource.mMapPosition.mY, e.mMapPosition.mMapIndex, false);
 					didChange = true;
 				}
@@ -548,7 +546,7 @@ public partial class cGameChanger {
 		// move runs.
 		e.automove_Get().set(0, mountR.transform.position, 1, 2.0f, null, true);
 		e.mountExtension_Get().setMount(mountR, true);
-		e.mountExtension_Get().setState(cEnumsTQ.mMountState_Entering);
+		e.mountExtension_Get().setState(cEntityExtension_Mount.MOUNTSTATE_ENTERING);
 		if (e.mControlledByPlayer != null) { e.mControlledByPlayer.movement_ResetMovementPhysics(); }
 		e.animation_PlayMount_Entering();
 		ability_RemoveStealthIfHaveIt(e);

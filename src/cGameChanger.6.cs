@@ -1,10 +1,6 @@
-using com.belsaria.timequest;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Assertions;
-using com.dss.sha256; 
-using static MaterialEffectsAPI;
-using DarkTonic.MasterAudio;
 using System;
 
 public partial class cGameChanger
@@ -171,7 +167,7 @@ public partial class cGameChanger
 		for (int a = 0; a < entitiesInGameSave.Length; a++)
 		{
 			e = entitiesInGameSave[a];
-			if (e != null && e != sourcePlayerEntity && e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.mPlayerState == cPlayerData.State.Active)
+			if (e != null && e != sourcePlayerEntity && e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.mPlayerState == cPlayerData.STATE_ACTIVE_IN_PARTY)
 			{
 				if (
 					e.mExtension_Mount == null ||
@@ -201,7 +197,7 @@ public partial class cGameChanger
 	}
 
 
-	public static void mount_RequestExit(cEntity e, cMapObject moDockingStation, bool autoDoAutoMove = true)
+	public static void mount_RequestExit(cEntity e, cMapObject moDockingStation = null, bool autoDoAutoMove = true)
 	{
 		if (e.mExtension_Mount == null || (e.mExtension_Mount.mCurrentMount == null && e.mExtension_Mount.mCurrentMount_MapObject == null))
 		{
@@ -883,7 +879,7 @@ public partial class cGameChanger
                         }
                         else
                         {
-							if(p.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.InputMethodPromp.JoypadController)
+							if(p.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.MOSTRECENTLYUSEDINPUTMETHOD_JOYPAD)
                             {
 								if (cUtil.isMobile())
 								{

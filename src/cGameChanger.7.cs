@@ -416,12 +416,12 @@ public partial class cGameChanger
 
     public static bool questStart(cQuestData q, cEntity sourceEntity)
     {
-        if ( q == null ) { cUtil.log("ERROR - cGameChaner.questStart(...) Quest is invalid"); return false; }
+        if ( q == null ) { cUtil.log("ERROR - cGameChanger.questStart(...) Quest is invalid"); return false; }
         // Only a quest that has not started can be started; a second call logs an error and
         // returns false.
-        if ( q.mState != sQuest.rNOTSTARTED ) { cUtil.log("ERROR - cGameChaner.questStart(...) Quest has already started. Quest="+q.mTitle); return false; }
+        if ( q.mState != DBQuest.STATE_INACTIVE ) { cUtil.log("ERROR - cGameChanger.questStart(...) Quest has already started. Quest="+q.mTitle); return false; }
 
-        q.mState = sQuest.rSTARTED;
+        q.mState = DBQuest.STATE_CHECKED;
 
         // A freshly started quest points at itself as its current node, so the quest log shows
         // only its root help text.
@@ -451,18 +451,18 @@ public partial class cGameChanger
 
         //Find child based on ID.
         cQuestData qChild = q.findChild(childSubIDIn);
-        if ( qChild == null ) { cUtil.log("ERROR - cGameChaner.questSet(...) Cant find child quest data. childSubIDIn="+childSubIDIn); return; }
+        if ( qChild == null ) { cUtil.log("ERROR - cGameChanger.questSet(...) Cant find child quest data. childSubIDIn="+childSubIDIn); return; }
         // Each child node can be checked only once. The parent is set to started even if it was
         // already started or completed.
-        if ( qChild.mState != sQuest.rNOTSTARTED ) { cUtil.log("ERROR - cGameChaner.questSet(...) Quest child is already checked! childSubIDIn="+childSubIDIn); return; }
+        if ( qChild.mState != DBQuest.STATE_INACTIVE ) { cUtil.log("ERROR - cGameChanger.questSet(...) Quest child is already checked! childSubIDIn="+childSubIDIn); return; }
 
         cUtil.log("Success! questChild=" + qChild.mTitle );
 
         //Quest Child set as checked.
-        qChild.mState = sQuest.rSTARTED;
+        qChild.mState = DBQuest.STATE_CHECKED;
 
         //Parent too
-        q.mState = sQuest.rSTARTED;
+        q.mState = DBQuest.STATE_CHECKED;
 
         q.mQuestCurrentlyAtNode = qChild;
 
@@ -484,7 +484,7 @@ public partial class cGameChanger
 
     private static void questSetAsComplete(cQuestData mainQuestData, cQuestData childQuestData)
     {
-        mainQuestData.mState = sQuest.rSUCCESSFUL_COMPLETE;
+        mainQuestData.mState = DBQuest.STATE_QUESTCOMPLETE_TOPNODEONLY;
 
         //Recalc region discovery %
         if ( mainQuestData.mBelongsToRegion != null && mainQuestData.mBelongsToRegion.mProsperityData != null )
@@ -585,7 +585,7 @@ public partial class cGameChanger
         }
     }
 
-    public static void reward_Give_AllPlayers(cReward r, bool showMessage, bool autoSyncGUI = true)
+    public static void reward_Give_AllPlayers(cReward r, bool showMessage = true, bool autoSyncGUI = true)
     {
         //Test on both players
         bool calcedFirstPlayerSFX = false;
@@ -606,7 +606,7 @@ public partial class cGameChanger
             cAudioSFX.play(cAudioSFXTQ.sEntity_RewardGet);
     }
 
-    private static void reward_Give__DontCallOutisdeAllPlayers(cPlayerData p, cReward r, bool showMessage, bool autoSyncGUI = true)
+    private static void reward_Give__DontCallOutisdeAllPlayers(cPlayerData p, cReward r, bool showMessage = true, bool autoSyncGUI = true)
     {
         if ( p == null || r == null ) return;
 

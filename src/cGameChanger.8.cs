@@ -364,8 +364,8 @@ public partial class cGameChanger
 		else
 			cTimeOfDayManager.setAsDaytime();
 
-		cWeatherManager.state_RandomiseNow_NormalOrRainOnly(true);
-		cLightManager.syncColor_IfInGame();
+		cWeatherManager.state_RandomiseNow_NormalOrRainOnly(true, false);
+		cLightManager.syncColor_IfInGame(true);
 
 		DBCharacter.setCharactersWhereTheyAreSupposedToBeInSchedule();
 		cMapPresenter.sync_Main();

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public partial class cGameChanger
 {
-	public static cGameChanger mInstance = null;
-
 	public static float mWorking_ModifyHP_AmoundModifiedRef = 0f;
 	public static float mWorking_ModifyHP_PrevHPBackup = 0f;
 	public static float mWorking_ModifyHP_PlayerMultiplyerMod = 0f;

@@ -276,7 +276,7 @@ public partial class cGameChanger
         {
             // The gate's placeholder flag value is used as the switch id, so opening a gate
             // toggles it; a gate already open closes.
-            switch_Process_AsToggle(nearestGate.mLinkedPlaceholder.mFlag.mInt1);
+            switch_Process_AsToggle(nearestGate.mLinkedPlaceholder.mFlag.mInt1, e);
         }
     }
 
@@ -533,7 +533,7 @@ public partial class cGameChanger
         else
         {
             string subBox = "";
-            if (playerEntity.mControlledByPlayer != null) cWindow_Message.mSpecificClassInstance.reqNew_OK(playerEntity.mControlledByPlayer, cLanguage.creature_CapturedFully_AndAddedToParty(newPFull, ref subBox), null, subBox);
+            if (playerEntity.mControlledByPlayer != null) cWindow_Message.mSpecificClassInstance.reqNew_OK(playerEntity.mControlledByPlayer, cLanguage.creature_CapturedFully_AndAddedToParty(newPFull, ref subBox, false), null, subBox);
         }
     }
 
@@ -614,7 +614,7 @@ public partial class cGameChanger
         e.setAsCreatureParty(c.mEntityData, DBFactionTQ.rCreatureSameTeam, c);
         e.mMapPosition.set(p.mLinkedEntity.mMapPosition);
         e.mEntityData = c.mEntityData;
-        e.initFromNewData();
+        e.initFromNewData(null, true, true);
 
         // Health saved when stored is restored, so a creature stored dead comes back dead.
         e.mStatHP_ = c.mStatHP_Stored;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using CalvaFen;
 using UnityEngine.SceneManagement;
 using System.Linq;
 
@@ -66,7 +65,7 @@ public partial class cGameChanger
 
             if (pIn.mLinkedEntity.mControlledByPlayer != null)
             {
-                pIn.mLinkedEntity.mControlledByPlayer.mPlayerWindow.mWindow_PlayerStats.syncAllToEntity(pIn.mLinkedEntity);
+                pIn.mLinkedEntity.mControlledByPlayer.mPlayerWindow.mWindow_PlayerStats.syncAllToEntity(pIn.mLinkedEntity, false, false);
 
                 // The EXP bar animates up to full and then back to zero to show the level-up,
                 // instead of sliding straight to the new value.
@@ -225,7 +224,7 @@ public partial class cGameChanger
             // A non-player that falls is killed without counting as a legitimate kill.
             e.setLegitimateKill_False();
             e.mIsFalling = false;
-            death_ForceKill_UsuallyForEnemyOnly(e);
+            death_ForceKill_UsuallyForEnemyOnly(e, true);
         }
     }
 

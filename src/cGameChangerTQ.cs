@@ -152,7 +152,7 @@ public partial class cGameChanger
 										// no target yet
 										cGameSaveManager.mPlayerEntitiesInGameSave[iii1].mAI_CombatTarget == null &&
 										// is this idea valid?
-										cAIManagerTQ.isCombatTargetValid(cGameSaveManager.mPlayerEntitiesInGameSave[iii1], sourceEntityIn))
+										cAIManagerTQ.isCombatTargetValid(cGameSaveManager.mPlayerEntitiesInGameSave[iii1], sourceEntityIn, true))
 									{
 										cAIManagerTQ.setCombatTarget(cGameSaveManager.mPlayerEntitiesInGameSave[iii1], sourceEntityIn);
 									}

@@ -122,7 +122,7 @@ public class cGameSaveManager
 	/// A low priority request is dropped while the cooldown is above zero. Any other request zeroes
 	/// the countdown, so the save happens on the next autoSave_Update.
 	/// </summary>
-	public static void autoSave_Request(bool lowPrioritySave_checkIfNotCalledTooSoonAfterLast_IgnoreIfHas) //ignoring if, if called too soon after last (autosave) save... Used for immediate autosaving during actions which need autosave (eg. book records)
+	public static void autoSave_Request(bool lowPrioritySave_checkIfNotCalledTooSoonAfterLast_IgnoreIfHas = false) //ignoring if, if called too soon after last (autosave) save... Used for immediate autosaving during actions which need autosave (eg. book records)
 	{
 		if (lowPrioritySave_checkIfNotCalledTooSoonAfterLast_IgnoreIfHas)
 		{
@@ -227,7 +227,7 @@ public class cGameSaveManager
 	/// Counts first and fills second so the array is exactly sized. For example, two OK players out
 	/// of three slots gives an array of length 2.
 	/// </summary>
-	public static cEntity[] playerEntity_GetAllActive_Slow(bool includeDeath) //returns null if none. beware slow speed (creationg memory)
+	public static cEntity[] playerEntity_GetAllActive_Slow(bool includeDeath = true) //returns null if none. beware slow speed (creationg memory)
 	{  
 		int total = 0;
 		for (int i = 0; i < mPlayerEntitiesInGameSave.Length; i++)
@@ -325,7 +325,7 @@ public class cGameSaveManager
 	/// Player type 3 is the companion. State 0 is always rejected. State 4 is rejected only when
 	/// mustBeUnlocked is true.
 	/// </summary>
-	public static cEntity playerEntity_GetFirstCompanionEntity(bool mustBeAlive, bool mustBeUnlocked, bool mustBeAcitve) //can return null
+	public static cEntity playerEntity_GetFirstCompanionEntity(bool mustBeAlive, bool mustBeUnlocked = false, bool mustBeAcitve = false) //can return null
 	{
 		if (mPlayerEntitiesInGameSave_Companion != null)
 		{
@@ -378,7 +378,7 @@ public class cGameSaveManager
 	/// The countdown resets before the can-save check, so a refused save still delays the next
 	/// autosave.
 	/// </summary>
-	public static bool saveCurrentGame(bool showSaveAnimation, bool savingAsNewGame = false)
+	public static bool saveCurrentGame(bool showSaveAnimation = true, bool savingAsNewGame = false)
 	{
 		mSavingAsNewGame = savingAsNewGame;
 

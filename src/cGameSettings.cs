@@ -86,6 +86,7 @@ public class cGameSettings
         new DBShopTQ();
         new DBSwitchTQ();
         new DBTreasureTQ();
+        new DBItemTQ();
         new DBMapTQ();
         new DBProjectileTQ();
         new DBDialogueTQ();

@@ -90,7 +90,7 @@ public class cGameSpecificFunctionsTQ : cGameSpecificFunctions
         {
             // Half of destroyed objects drop gold, and the destroying entity is passed along with
             // the drop.
-            cGameChanger.itemMap_SpawnOntoGround(mo.mMapPosition, DBItemTQ.rGold, (long)cUtil.randomInt(1,6), true, false, false, false, destroyedByEntity: mo.mDestroyedByEntity);
+            cGameChanger.itemMap_SpawnOntoGround(mo.mMapPosition, DBItemTQ.rGold, (long)cUtil.randomInt(1,6), true, false, false, false, homeToSourceEntity: mo.mDestroyedByEntity);
         }
     }
 

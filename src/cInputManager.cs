@@ -790,15 +790,15 @@ public class cInputManager
 				//---Equip Stats ---//
 				if (mDebugPresetType == WARRIORTEST)
 				{
-					for (int j = 0; j < DBEquipSlot.mTotal; j++) { cItem it = cCommandManager.util_FindItemsOfTypeAndLevel(e.mInventory, j, mDebugPresetLevel, DBSkillTQ.rMelee, DBSkillTQ.rArmourHeavy); if (it != null){ cGameChanger.equip_RequestEquipItem(it, e, j, silent:false, doRefresh:true, doSave:false);}}
+					for (int j = 0; j < DBEquipSlot.mTotal; j++) { cItem it = cCommandManager.util_FindItemsOfTypeAndLevel(e.mInventory, j, mDebugPresetLevel, DBSkillTQ.rMelee, DBSkillTQ.rArmourHeavy); if (it != null){ cGameChanger.equip_RequestEquipItem(it, e, j, true, true, true);}}
 				}
 				else if (mDebugPresetType == ROGUETEST)
 				{
-					for (int j = 0; j < DBEquipSlot.mTotal; j++) { cItem it = cCommandManager.util_FindItemsOfTypeAndLevel(e.mInventory, j, mDebugPresetLevel, DBSkillTQ.rBows, DBSkillTQ.rCrossbows, DBSkillTQ.rDaggers, DBSkillTQ.rArmourAgile); if (it != null){ cGameChanger.equip_RequestEquipItem(it, e, j, silent:false, doRefresh:true, doSave:false);}}
+					for (int j = 0; j < DBEquipSlot.mTotal; j++) { cItem it = cCommandManager.util_FindItemsOfTypeAndLevel(e.mInventory, j, mDebugPresetLevel, DBSkillTQ.rBows, DBSkillTQ.rCrossbows, DBSkillTQ.rDaggers, DBSkillTQ.rArmourAgile); if (it != null){ cGameChanger.equip_RequestEquipItem(it, e, j, true, true, true);}}
 				}
 				else if (mDebugPresetType == MAGETEST)
 				{
-					for (int j = 0; j < DBEquipSlot.mTotal; j++) { cItem it = cCommandManager.util_FindItemsOfTypeAndLevel(e.mInventory, j, mDebugPresetLevel, DBSkillTQ.rMagicalStaves, DBSkillTQ.rArmourMagic); if (it != null){ cGameChanger.equip_RequestEquipItem(it, e, j, silent:false, doRefresh:true, doSave:false);}}
+					for (int j = 0; j < DBEquipSlot.mTotal; j++) { cItem it = cCommandManager.util_FindItemsOfTypeAndLevel(e.mInventory, j, mDebugPresetLevel, DBSkillTQ.rMagicalStaves, DBSkillTQ.rArmourMagic); if (it != null){ cGameChanger.equip_RequestEquipItem(it, e, j, true, true, true);}}
 				}
 				
 				//Hotbar
@@ -1164,7 +1164,7 @@ public class cInputManager
 			// While mounted, Interact dismounts the entity instead of interacting, and only if
 			// interaction is allowed.
 			if(mLinkedPlayer.mCurrentlyControllingEntity != null && mLinkedPlayer.mCurrentlyControllingEntity.isInMount()) { if (interaction_CanProcessInteraction()) {cGameChanger.mount_RequestExit(mLinkedPlayer.mCurrentlyControllingEntity);} }
-			else if (iManager != null) { iManager.interaction_RequestProcess(alternativeButton:false); }
+			else if (iManager != null) { iManager.interaction_RequestProcess(false); }
 			return;
 		}
 		// The alternative interaction and the toggle are only read while the interaction manager
@@ -1174,7 +1174,7 @@ public class cInputManager
 			if (buttonWrapper_IsFreshPress_Interact_Alternative(true))
 			{
 				if (mLinkedPlayer.mCurrentlyControllingEntity != null && mLinkedPlayer.mCurrentlyControllingEntity.isInMount()) { if (interaction_CanProcessInteraction()) { cGameChanger.mount_RequestExit(mLinkedPlayer.mCurrentlyControllingEntity); }}
-				else { iManager.interaction_RequestProcess(alternativeButton:true); }
+				else { iManager.interaction_RequestProcess(true); }
 				return;
 			}
 			else if (buttonWrapper_IsFreshPress_InteractionToggle(true))

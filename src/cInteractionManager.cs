@@ -133,7 +133,7 @@ public class cInteractionManager : MonoBehaviour
         // interaction_RequestProcess_FromMobileButton.
         if (cUtil.isMobile() && cGUIModule_MobileInteraction.mInstance != null &&
                 mBelongToEntity.mControlledByPlayer != null &&
-                mBelongToEntity.mControlledByPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.INPUTMETHOD_MOBILE)
+                mBelongToEntity.mControlledByPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.MOSTRECENTLYUSEDINPUTMETHOD_TOUCH)
         {
             window.setActive(false, true);
 
@@ -562,7 +562,7 @@ public class cInteractionManager : MonoBehaviour
         }
 
         // Automated movement blocks interaction, except for the player-type automove.
-        if (mBelongToEntity.waypoint_HasOverride() || (mBelongToEntity.mExtension_Automove != null && mBelongToEntity.mExtension_Automove.mType != cEntity_Extension_Automove.TYPE_PLAYER))
+        if (mBelongToEntity.waypoint_HasOverride() || (mBelongToEntity.mExtension_Automove != null && mBelongToEntity.mExtension_Automove.mType != cEntityExtension_Automove.TYPE_MINECART))
         {
             return false;
         }

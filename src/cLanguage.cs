@@ -866,7 +866,7 @@ public class cLanguage
     /// </summary>
     public static string COMPANION_STATUS(cEntity e, cPlayer sourcePlayer)
     {
-        if (e.mPlayerData.mPlayerState == (int)cPlayerData.STATE.CONTROLLED)
+        if (e.mPlayerData.mPlayerState == cPlayerData.STATE_ACTIVE_IN_PARTY)
         {
             if(e.mControlledByPlayer == sourcePlayer)
                 return "\n"+e.mPlayerData.mPlayerName+": "+cTextCol.gold("Controlling");
@@ -883,7 +883,7 @@ public class cLanguage
         {
             if(e.mIsDead)
                 return "\n" + e.mPlayerData.mPlayerName + ": " + cTextCol.red("Dead");
-            else if (e.mPlayerData.mPlayerState == (int)cPlayerData.STATE.WAITING)
+            else if (e.mPlayerData.mPlayerState == cPlayerData.STATE_WAITING_ON_MAP)
                 return "\n" + e.mPlayerData.mPlayerName + ": Waiting";
             else
                 return "\n" + e.mPlayerData.mPlayerName + ": Inactive";
@@ -1682,43 +1682,43 @@ public class cLanguage
     /// </summary>
     public static string poi_TypeString(int typeIn)
     {
-        if(typeIn == cPOIData.TYPE_PROCEDURAL_GENERIC)
+        if(typeIn == DBPOI.BASETYPE_MYLOCATION)
         {
             return cTextCol.pinkStamina("Me");
         }
-        else if (typeIn == cPOIData.TYPE_DUNGEON)
+        else if (typeIn == DBPOI.BASETYPE_DUNGEON)
         {
             return cTextCol.red("Dungeon");
         }
-        else if (typeIn == cPOIData.TYPE_LADDER)
+        else if (typeIn == DBPOI.BASETYPE_LADDER)
         {
             return cTextCol.red("Ladder");
         }
-        else if (typeIn == cPOIData.TYPE_CASTLE)
+        else if (typeIn == DBPOI.BASETYPE_CASTLE)
         {
             return cTextCol.red("Castle");
         }
-        else if (typeIn == cPOIData.TYPE_FASTTRAVEL)
+        else if (typeIn == DBPOI.BASETYPE_FASTTRAVEL)
         {
             return cTextCol.gold("Fast Travel");
         }
-        else if (typeIn == cPOIData.TYPE_SETTLEMENT)
+        else if (typeIn == DBPOI.BASETYPE_SETTLEMENT)
         {
             return cTextCol.blue("Settlement");
         }
-        else if (typeIn == cPOIData.TYPE_FINAL_DUNGEON)
+        else if (typeIn == DBPOI.BASETYPE_DUNGEON_COMPLETEABLE)
         {
             return cTextCol.red("Dungeon");
         }
-        else if (typeIn == cPOIData.TYPE_PORTAL)
+        else if (typeIn == DBPOI.BASETYPE_PORTAL)
         {
             return cTextCol.blue("Portal");
         }
-        else if (typeIn == cPOIData.TYPE_CRYSTAL_ORB)
+        else if (typeIn == DBPOI.BASETYPE_WEATHERREGION)
         {
             return cTextCol.blue("Weather");
         }
-        else if (typeIn == cPOIData.TYPE_SPAWNPOINT)
+        else if (typeIn == DBPOI.BASETYPE_BLOODSPAWN)
         {
             return cTextCol.pinkStamina(BLOODSPAWNNAME);
         }

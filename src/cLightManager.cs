@@ -41,7 +41,7 @@ public class cLightManager {
         setColor(m.mLightingColor, !immediatelyIn);
     }
 
-    public static bool setColor(Color colIn, bool doSoftTransition) {
+    public static bool setColor(Color colIn, bool doSoftTransition = false) {
         mWorkingColor.set(colIn);
         return setColor(mWorkingColor, doSoftTransition);
     }

@@ -159,7 +159,7 @@ public class cMapManager : MonoBehaviour
     {
         cMapManager.mCarryOverEntityList_Total = 0;
     }
-    public static void carryOverEntityList_Add_CopyFromArray(cEntity[] entities, bool includeDeadEntities)
+    public static void carryOverEntityList_Add_CopyFromArray(cEntity[] entities, bool includeDeadEntities = false)
     {
         // The list is rebuilt from scratch each call; earlier entries are discarded.
         carryOverEntityList_Reset();
@@ -353,8 +353,8 @@ public class cMapManager : MonoBehaviour
                     mapObjectPlaceholder_Temp.mMapPosition.mY = reader.ReadSingle() + mapObjectPlaceholder_Temp.mMapObjectData.m2DRPG_PlacementWhenLoadOffsetY;
                     cChunkManager.mapObjectPlaceholder_Add(mapObjectPlaceholder_Temp);
                     //chests and ladders will be spread around evenly
-                    if (mapObjectPlaceholder_Temp.mMapObjectData.mBaseType == cMapObject.ELEMENT_TYPE_CHEST || mapObjectPlaceholder_Temp.mMapObjectData.mBaseType == cMapObject.ELEMENT_TYPE_LADDER
-                        || mapObjectPlaceholder_Temp.mMapObjectData.mBaseType == cMapObject.ELEMENT_TYPE_TELEPORT || mapObjectPlaceholder_Temp.mMapObjectData.mBaseType == cMapObject.ELEMENT_TYPE_WALL_ILLUSIONARY_REMOVEABLE)
+                    if (mapObjectPlaceholder_Temp.mMapObjectData.mBaseType == DBMapObject.BASETYPE_CHEST || mapObjectPlaceholder_Temp.mMapObjectData.mBaseType == DBMapObject.BASETYPE_LADDER_FLAG_MAPBASED
+                        || mapObjectPlaceholder_Temp.mMapObjectData.mBaseType == DBMapObject.BASETYPE_PORTAL || mapObjectPlaceholder_Temp.mMapObjectData.mBaseType == DBMapObject.BASETYPE_WALLCRACK)
                     {
                         // Chests, ladders, teleports and removable illusionary walls are all
                         // gathered into this list; it grows by 10 slots whenever it is full.

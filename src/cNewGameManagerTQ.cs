@@ -118,7 +118,7 @@ public class cNewGameManagerTQ : cNewGameManager
 		if( cGameSettings.MODE_ROGUELIKE )
 		{
 			cRogueManager.fullyInit();
-			cRogueManager.reset_ForNewGame_();
+			cRogueManager.reset_ForNewGame_(false);
 			cRandomMiniBoss.resetToEmpty_ForNewGame();
 		}
 
@@ -130,14 +130,14 @@ public class cNewGameManagerTQ : cNewGameManager
 		//Player0 SETUP
 		cEntity e0 = cGameSaveManager.playerEntity_Get(0, true);
 		reset_PlayerEntity(e0);
-		e0.mPlayerData.setPlayerType( (uint) cPlayerData.ePlayerType.Player0_MainPlayerCharacter );
-		e0.mPlayerData.setPlayerState((uint)cPlayerData.ePlayerState.Player);
+		e0.mPlayerData.setPlayerType(cPlayerData.TYPE_MAIN_PLAYER);
+		e0.mPlayerData.setPlayerState(cPlayerData.STATE_ACTIVE_IN_PARTY);
 
 		// Without the creation window player 0 keeps the reset template values instead of the
 		// chosen look and name.
 		if (cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance != null &&  cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule != null)
 		{
-			cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.copyCreationValuesOverToEntity(e0);
+			cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.copyCreationValuesOverToEntity(e0, true, false);
 		}
 		newGame_Create_Sub_SetupEntity(e0);
 
@@ -149,8 +149,8 @@ public class cNewGameManagerTQ : cNewGameManager
 		// Random appearance is applied after the name is set; the call receives only player data
 		// and may touch more than the name.
 		cGUIModule_PlayerCreation.setupEntityAsRandom(e1.mPlayerData);
-		e1.mPlayerData.setPlayerType((uint)cPlayerData.ePlayerType.Player1);
-		e1.mPlayerData.setPlayerState((uint)cPlayerData.ePlayerState.CompanionFollow);
+		e1.mPlayerData.setPlayerType(cPlayerData.TYPE_PLAYER_2);
+		e1.mPlayerData.setPlayerState(cPlayerData.STATE_BENCHED_AND_HIDDEN);
 		newGame_Create_Sub_SetupEntity(e1);
 
 
@@ -161,8 +161,8 @@ public class cNewGameManagerTQ : cNewGameManager
 		cGUIModule_PlayerCreation.setupEntityAsRandom(e2.mPlayerData);
 		// Player 2 is registered as the companion before it receives items and its position.
 		cGameSaveManager.mPlayerEntitiesInGameSave_Companion = e2;
-		e2.mPlayerData.setPlayerType((uint) cPlayerData.ePlayerType.Player2_CompanionCharacter);
-		e2.mPlayerData.setPlayerState((uint)cPlayerData.ePlayerState.CompanionWait);
+		e2.mPlayerData.setPlayerType(cPlayerData.TYPE_AI_COMPANION);
+		e2.mPlayerData.setPlayerState(cPlayerData.STATE_WAITING_ON_MAP_NOTUNLOCKEDYET);
 		// Only player 2 starts at the companion position; players 0 and 1 use
 		// NEWGAME_STARTINGPOSITION.
 		newGame_Create_Sub_SetupEntity(e2, NEWGAME_COMPANION_STARTINGPOSITION);

@@ -573,7 +573,7 @@ public class cPlayerWindowCollection : MonoBehaviour
 		}
 	}
 
-	public void closeAll_PlayerMenuType_Windows(cWindow[] exceptThese)
+	public void closeAll_PlayerMenuType_Windows(cWindow[] exceptThese = null)
 	{
 		// The flag is left false on exit rather than restored, so a caller that had set it must
 		// set it again after calling this.
@@ -892,7 +892,7 @@ public class cPlayerWindowCollection : MonoBehaviour
 		}
 	}
 
-	public void sync_SyncAllPlayerWindows_Everything(bool immediately)
+	public void sync_SyncAllPlayerWindows_Everything(bool immediately = false)
 	{
 		if (mLinkedPlayer == null)
 		{

@@ -95,7 +95,7 @@ public class cProjectile : MonoBehaviour
 								 cEntity sourceEntity = null,		cMapObject sourceMapObject = null,			float scaleIn = 1,					float extraSpeedMultIn = 1,
 								 float extraLifespanMultIn = 1,		float extraProjectForwardsByMultIn = 1,		Sprite spriteOverideIn = null,
 								 cCombat_WeaponHitData_Sub combat_WeaponHitDataIn = null,
-								 float delayActivationForMS = 0,	cEntity homingOnly_TargetEntity = null,		bool homingOnly_OverwriteDirection = true,
+								 float delayActivationForMS = 0,	cEntity homingOnly_TargetEntity = null,		bool genericSpawn = true,
 								 float strengthMultIn = 1,			cElementStats special_ElementStats_FromPlayerEntity_MagicElementsToCombine = null,	bool isFromItemTrap = false)
     {
         // A backstab is decided once at fire time from the player's stealth buff, not when the hit
@@ -105,7 +105,7 @@ public class cProjectile : MonoBehaviour
         mHomingOnly_TargetEntity = homingOnly_TargetEntity;
         // Homing direction is aimed from the source entity, not the spawn point, and only when a
         // source exists; otherwise the given direction stands.
-        if (mHomingOnly_TargetEntity != null && homingOnly_OverwriteDirection && sourceEntity != null)
+        if (mHomingOnly_TargetEntity != null && genericSpawn && sourceEntity != null)
         {
             Vector3 directionToTarget = mHomingOnly_TargetEntity.transform.position - sourceEntity.transform.position;
             // A source standing on its target gives a zero direction rather than a division by

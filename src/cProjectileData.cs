@@ -133,9 +133,9 @@ public class cProjectileData{
 	/// <summary>
 	/// Offsets are in Unity units. Calling this also turns on random spawn offsetting.
 	/// </summary>
-	public cProjectileData setSpawningOffset(float minX,float maxX,float minY,float maxY,bool if2dRPG_DontSpawnIfBlackOrWall=true){
+	public cProjectileData setSpawningOffset(float minX,float maxX,float minY,float maxY,bool isupyimplicit=true){
 		mSpawning_RandomOffset_Enabled=true;
-		mSpawning_RandomOffset_2DRPG_DontDoIfOnMapBlackOrWall=if2dRPG_DontSpawnIfBlackOrWall;
+		mSpawning_RandomOffset_2DRPG_DontDoIfOnMapBlackOrWall=isupyimplicit;
 		mSpawning_RandomOffset_PlusMinus_UnityUnits_MinX=minX;
 		mSpawning_RandomOffset_PlusMinus_UnityUnits_MinY=minY;
 		mSpawning_RandomOffset_PlusMinus_UnityUnits_MaxX=maxX;
@@ -154,14 +154,14 @@ public class cProjectileData{
 	/// A level requirement of -1 is the field default, meaning no spell data has been set.
 	/// </summary>
 	public cProjectileData setNPCSpellData(int levelRequirementIn,int scriptedAttackConclusion=0,int numberOfProjectiles=1,float delayPerPRojectileIteration=0,
-		cSpineHelper_ManualSkin_EfficientSlot spineAttachment_EfficientSlot=null,string[] spineAttachment_EfficientSlot_AttachmentNames=null,float summonDurationMultIn=1){
+		cSpineHelper_ManualSkin_EfficientSlot sps_sef=null,string[] sps_sef_sna=null,float a_npcspell_scale=1){
 		mNPCSpell_LevelRequirement=levelRequirementIn;
 		mNPCSpell_ScriptedAttack_Conclusion=scriptedAttackConclusion;
 		mNPCSpell_NumberOfProjectiles=numberOfProjectiles;
 		mNPCSpell_DelayPerProjectileIteration=delayPerPRojectileIteration;
-		mNPCSpell_SpineAttachmentNames_Special_EfficientSlot=spineAttachment_EfficientSlot;
-		mNPCSpell_SpineAttachmentNames_Special=spineAttachment_EfficientSlot_AttachmentNames;
-		mNPCSpell_Summon_DurationMult=summonDurationMultIn;
+		mNPCSpell_SpineAttachmentNames_Special_EfficientSlot=sps_sef;
+		mNPCSpell_SpineAttachmentNames_Special=sps_sef_sna;
+		mNPCSpell_Summon_DurationMult=a_npcspell_scale;
 		return this;
 	}
 }

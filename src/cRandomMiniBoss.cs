@@ -79,23 +79,23 @@ public class cRandomMiniBoss
 		{
 			return;
 		}
-		cEntityPlaceholder cEntityPlaceholder = cEntityPlaceholder.mStaticArray[Mathf.Clamp((int)(cRandomMiniBoss.mGeneratedMiniBoss_PlaceholderIndex * (float)cEntityPlaceholder.mStaticArrayTotal), 0, cEntityPlaceholder.mStaticArrayTotal - 1)];
-		if (!cRandomMiniBoss.isPlaceholderValidCandidateForMiniBoss(cEntityPlaceholder))
+		cEntityPlaceholder candidate = cEntityPlaceholder.mStaticArray[Mathf.Clamp((int)(cRandomMiniBoss.mGeneratedMiniBoss_PlaceholderIndex * (float)cEntityPlaceholder.mStaticArrayTotal), 0, cEntityPlaceholder.mStaticArrayTotal - 1)];
+		if (!cRandomMiniBoss.isPlaceholderValidCandidateForMiniBoss(candidate))
 		{
-			cEntityPlaceholder = null;
+			candidate = null;
 			for (int i = 0; i < 10; i++)
 			{
-				cEntityPlaceholder = cEntityPlaceholder.mStaticArray[cUtil.randomInt(0, cEntityPlaceholder.mStaticArrayTotal)];
-				if (cRandomMiniBoss.isPlaceholderValidCandidateForMiniBoss(cEntityPlaceholder))
+				candidate = cEntityPlaceholder.mStaticArray[cUtil.randomInt(0, cEntityPlaceholder.mStaticArrayTotal)];
+				if (cRandomMiniBoss.isPlaceholderValidCandidateForMiniBoss(candidate))
 				{
 					break;
 				}
-				cEntityPlaceholder = null;
+				candidate = null;
 			}
 		}
-		if (cEntityPlaceholder != null)
+		if (candidate != null)
 		{
-			cRandomMiniBoss.spawn_MiniBoss_PromoteEntityPlaceholder(cEntityPlaceholder);
+			cRandomMiniBoss.spawn_MiniBoss_PromoteEntityPlaceholder(candidate);
 		}
 	}
 

@@ -6,8 +6,13 @@ public class cRandomSpecialItemDrop_ItemDataGroup
     /// Only the first mItemDataArray_Total entries are valid. Slots beyond that stay null.
     /// </summary>
     public cItemData[] mItemDataArray;
+    public string mDataGroupName;
+    public bool mOnlyCommonLevelsToDrop;
+    public cItemData_RandomSpecialItemDrop_ItemDataGroups_GUID[] mItemAssign_Set;
 
-    public cRandomSpecialItemDrop_ItemDataGroup(int arraySizeIn)
+    public void SetItemAssign_Set(cItemData_RandomSpecialItemDrop_ItemDataGroups_GUID[] itemAssignIn) { mItemAssign_Set = itemAssignIn; }
+
+    public cRandomSpecialItemDrop_ItemDataGroup(int arraySizeIn = 10)
     {
         mItemDataArray = new cItemData[arraySizeIn];
     }

@@ -222,11 +222,11 @@ public class cRoguePath
         {
             // The up ladder exists from floor 2 onward at the entry point and is flagged with the
             // previous floor.
-            cMapObject up = cRogueManager.mapObject_SpawnFinal((int)(cRogueManager.mMapPosition_EntryPoint.mX), (int)cRogueManager.mMapPosition_EntryPoint.mY, DBMapObjectTQ.rLadder_Iron_U, null, false, true);
+            cMapObjectPlaceholder up = cRogueManager.mapObject_SpawnFinal((int)(cRogueManager.mMapPosition_EntryPoint.mX), (int)cRogueManager.mMapPosition_EntryPoint.mY, DBMapObjectTQ.rLadder_Iron_U, null, false, true);
             up.flag_Create(cRogueManager.mCurrentFloor - 1, 0);
         }
         // The down ladder is always placed at the path end and flagged with the next floor.
-        cMapObject down = cRogueManager.mapObject_SpawnFinal(mCurrX, mCurrY, DBMapObjectTQ.rLadder_Iron_D, null, false, true);
+        cMapObjectPlaceholder down = cRogueManager.mapObject_SpawnFinal(mCurrX, mCurrY, DBMapObjectTQ.rLadder_Iron_D, null, false, true);
         down.flag_Create(cRogueManager.mCurrentFloor + 1, 0);
 
         // +0.5 centres the end point on its tile.
@@ -611,7 +611,7 @@ public class cRoguePath
                         return true;
                     }
 
-                    if (tSmall.mRogueType == cRogueManager.rogueType.none)
+                    if (tSmall.mRogueType == cRogueManager.rogueType.empty)
                     {
                         return true;
                     }

@@ -1,7 +1,6 @@
 using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using ArabicSupport;
 
 /// <summary>
 /// Call unload before a scene change and load after it, so players are prepared and then resynced.

@@ -8,7 +8,7 @@ public class cScheduleDay
 {
     public cScheduleHour[] mScheduleHour;
 
-    public cScheduleDay(cScheduleHour[] scheduleHourIn = null)
+    public cScheduleDay(params cScheduleHour[] scheduleHourIn)
     {
         mScheduleHour = scheduleHourIn;
     }

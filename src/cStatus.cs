@@ -134,7 +134,7 @@ public class cStatus
             {
                 if (mBelongToEntityStatusExtension != null)
                 {
-                    mBelongToEntityStatusExtension.removeStatus(this);
+                    mBelongToEntityStatusExtension.removeStatus(this, true);
                 }
 
                 return false;

@@ -73,7 +73,7 @@ public class cUFOBeam : MonoBehaviour {
 
 	// **************************************************************************** update
 	public void updateManual (bool isMountActiveIn) {
-		cEntity ePlayer = cPlayer.getMainPlayer();
+		cPlayer ePlayer = cPlayer.getMainPlayer();
 		// While the mount is active with a player present, nothing turns the beam on here.
 		if (isMountActiveIn && ePlayer != null) {
 			cUtil.log("TODO: Get back beam button");

@@ -335,7 +335,7 @@ public class cWindow_CardGame : cWindow
     /// is recycled while still in use. Returns null only when the array is empty or holds nothing
     /// but ignoreThisOne.
     /// </summary>
-    public cCardBattleMarker_GameObject battleMarker_FindFree(cCardBattleMarker_GameObject ignoreThisOne)
+    public cCardBattleMarker_GameObject battleMarker_FindFree(cCardBattleMarker_GameObject ignoreThisOne = null)
     {
         for (int i = 0; i < mBattleMarkers.Length; i++)
         {
@@ -594,7 +594,7 @@ public class cWindow_CardGame : cWindow
         {
             if (mCardSlots[i].mButton == bIn)
             {
-                cCardGameManager.game_RequestChooseCardSlot(mCardSlots[i], clickInfoIn.mSourcePlayer);
+                cCardGameManager.game_RequestChooseCardSlot(mCardSlots[i], clickInfoIn.mSourcePlayer, null);
                 return true;
             }
         }
@@ -657,14 +657,14 @@ public class cWindow_CardGame : cWindow
             if (player != null && player == cCardGameManager.mCurrentGame_CurrentTurnPlayer)
             {
                 //Check to see if we should fold the current card back in.
-                cCard_GameObject cardToEvaluate = player.mDeck.getCard_WhichHasState(cCard_GameObject.enState.SelectedInHand);
-                if (cardToEvaluate != null && cCardGameManager.mState_Current == cCardGameManager.enCardGameManagerState.WaitingForPlayerToChooseACard)
+                cCard_GameObject cardToEvaluate = player.mDeck.getCard_WhichHasState(cCard_GameObject.STATE_HASBEENSELECTEDFROMDECK_ABOUTOTPLACE);
+                if (cardToEvaluate != null && cCardGameManager.mState_Current == cCardGameManager.STATE_PLAY_GAME)
                 {
                     player.mDeck.animation_PutCardBackInDeck(cardToEvaluate);
                     cCardGameManager.setWindowPlayerAndGUINavForPlayerBasedOnState(player, false, cardToEvaluate);
                     return;
                 }
-                else if (cCardGameManager.mState_Current != cCardGameManager.enCardGameManagerState.WaitingForPlayerToChooseACard)
+                else if (cCardGameManager.mState_Current != cCardGameManager.STATE_PLAY_GAME)
                 {
                     return;
                 }

@@ -356,11 +356,11 @@ public class cWindow_CreatureManage : cWindow
             // here.
             if (mCurrentlySyncedEntity != null)
             {
-                cGameChanger.creatureParty_RequestRemoveFromParty(mCurrentlySyncedEntity);
+                cGameChanger.creatureParty_RequestRemoveFromParty(mCurrentlySyncedEntity, true);
             }
             else if (mCurrentlySyncedCreatureStorage != null)
             {
-                cGameChanger.creatureParty_RequestPermaDeleteFromStorage(mCurrentlySyncedCreatureStorage);
+                cGameChanger.creatureParty_RequestPermaDeleteFromStorage(mCurrentlySyncedCreatureStorage, true);
             }
             return true;
         }

@@ -243,9 +243,9 @@ public class cWindow_Dialogue : cWindow
 
                 //Don't show the button png, can turn this off in scene
                 tTransChoice.GetComponent<Image>().enabled = false;
-                cDialogueManager.mChoice[i].init(mIndex: i,
-                    tButton: button_CreateFromUIImageTransform(tTransChoice, null, -1, 1),
-                    tTextColor: tTransChoice.GetChild(0).GetComponent<TextMeshProUGUI>());
+                cDialogueManager.mChoice[i].init(i,
+                    button_CreateFromUIImageTransform(tTransChoice, null, -1, 1),
+                    tTransChoice.GetChild(0).GetComponent<TextMeshProUGUI>());
             }
         }
 

@@ -360,7 +360,7 @@ public class cWindow_Equipment : cWindow
                 }
                 else if (clickInfoIn.mMouse_RightClick || clickInfoIn.mJoypad_Submit)
                 {
-                    cGameChanger.item_RequestUseItem(mButton_EquipSlot[i].mInvSlotButton.mLinkedItem, mLinkedPlayer.mCurrentlyControllingEntity, is_SourceFromEquipment: true);
+                    cGameChanger.item_RequestUseItem(mButton_EquipSlot[i].mInvSlotButton.mLinkedItem, mLinkedPlayer.mCurrentlyControllingEntity);
                     return true;
                 }
                 else if (clickInfoIn.mJoypad != null)

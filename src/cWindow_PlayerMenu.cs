@@ -325,7 +325,7 @@ public class cWindow_PlayerMenu : cWindow
                 if (companionFirst.mControlledByPlayer == this.mLinkedPlayer)
                 {
                     // it's controlled by the player looking at this UI:
-                    cEntity companionSecond = cGameChanger.companion_GetOtherEntity_FromPlayer(this.mLinkedPlayer);
+                    cEntity companionSecond = cGameChanger.companion_GetOtherEntity_FromPlayer(this.mLinkedPlayer, false);
                     if (companionSecond.mIsDead == true)
                     {
                         switchButton.setActive(true, true);

@@ -327,7 +327,7 @@ public class cWindow_SmartBoxModular : cWindow
 			if (p.mProsperityData != null)
 			{
 				// Dedicated dungeons report the same value as completion rather than prosperity.
-				if (p.mType == DBPOI.TYPE_POI_DEDICATED_DUNGEON)
+				if (p.mType == DBPOI.BASETYPE_DUNGEON_COMPLETEABLE)
 				{
 					txt.text += "\n" + cLanguage.GUI_MINIMAP_COMPLETE + ": " + cUtil.floatToPercentInt(p.mProsperityData.getProsperityValue()) + "%";
 				}
@@ -348,7 +348,7 @@ public class cWindow_SmartBoxModular : cWindow
 		// Touch on mobile gets a tappable button, and other input gets a button hint.
 		if (cWindow_Fullmap.mSpecificClassInstance != null && cWindow_Fullmap.mSpecificClassInstance.isContext_FastTravel())
 		{
-			if (cUtil.isMobile() && mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.INPUT_METHOD_TOUCH)
+			if (cUtil.isMobile() && mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.MOSTRECENTLYUSEDINPUTMETHOD_TOUCH)
 			{
 				module_AddInputHelp_MobileButton(cLanguage.GUI_POIMAP_FASTTRAVEL_TO, new cAction(DBGameChanger.SMARTBOX_MENU_FASTTRAVEL_BUTTON_PRESSED, 0));
 			}
@@ -506,7 +506,7 @@ public class cWindow_SmartBoxModular : cWindow
 					if (mLinkedPlayer != null && cUtil.isNintendoSwitch())
 					{
 						//Don't show help icon if player is not using touch.
-						if (mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.INPUT_METHOD_TOUCH)
+						if (mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.MOSTRECENTLYUSEDINPUTMETHOD_TOUCH)
 						{
 							mButtonUse.setActive(true);
 							mGameObject_JoypadHelp.SetActive(false);
@@ -583,7 +583,7 @@ public class cWindow_SmartBoxModular : cWindow
 			// This makes sure at most one spacer sits above the whole group of hints, however many
 			// are added.
 			bool hasAddedSpacerBefore = false;
-			if (cUtil.isMobile() && mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.INPUT_METHOD_TOUCH)
+			if (cUtil.isMobile() && mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.MOSTRECENTLYUSEDINPUTMETHOD_TOUCH)
 			{
 				bool tempBool;
 				string tempString = cGameChanger.item_ClickContext_PreviewString(windowIn, itemActualIn, itemData_IfNotItem_In, mLinkedPlayer, out tempBool);
@@ -622,7 +622,7 @@ public class cWindow_SmartBoxModular : cWindow
 				}
 				// Take All is hinted only when the other inventory's take-all button is visible
 				// and the last input was not a controller.
-				if (fromInventory && windowIn is cWindow_Inventory_Other && ((windowIn as cWindow_Inventory_Other).mButton_TakeAll != null) && (windowIn as cWindow_Inventory_Other).mButton_TakeAll.mGameObject.activeSelf == true && mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod != cInputManager.INPUT_METHOD_CONTROLLER)
+				if (fromInventory && windowIn is cWindow_Inventory_Other && ((windowIn as cWindow_Inventory_Other).mButton_TakeAll != null) && (windowIn as cWindow_Inventory_Other).mButton_TakeAll.mGameObject.activeSelf == true && mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod != cInputManager.MOSTRECENTLYUSEDINPUTMETHOD_JOYPAD)
 				{
 					if (hasAddedSpacerBefore == false)
 					{
@@ -1138,7 +1138,7 @@ public class cWindow_SmartBoxModular : cWindow
 
 		// The touch unlock button appears only for locked abilities, and only when the last input
 		// was touch on mobile.
-		if (showUnlockButton && cUtil.isMobile() && mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.INPUT_METHOD_TOUCH)
+		if (showUnlockButton && cUtil.isMobile() && mLinkedPlayer.mInputManager_Mem.mMostRecentlyUsedInputMethod == cInputManager.MOSTRECENTLYUSEDINPUTMETHOD_TOUCH)
 		{
 			module_AddSpacer();
 			module_AddInputHelp_MobileButton("Unlock", new cAction(DBGameChanger.SMARTBOX_MENU_UNLOCK_ABILITY_BUTTON_PRESSED, 0));

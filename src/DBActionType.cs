@@ -1,0 +1,4 @@
+public class DBActionType
+{
+	public const int aWindow_Message_ActionOnYes = cActionManager.GAME_ENCHANTING_FINALFULFIL;
+}

@@ -1,0 +1,4 @@
+public class DBCharacterState
+{
+	public const int mEntityState_Active = cEntityState.ACTIVE;
+}

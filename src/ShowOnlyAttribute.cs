@@ -1,0 +1,6 @@
+using UnityEngine;
+
+//Inspector: shows a field read-only
+public class ShowOnlyAttribute : PropertyAttribute
+{
+}

@@ -1,0 +1,4 @@
+public class cAbility
+{
+	public const int TYPE_PASSIVE = cAbilityData.TYPE_PASSIVE;
+}

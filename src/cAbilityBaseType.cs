@@ -1,0 +1,16 @@
+/// <summary>
+/// An ability base type (cAbilityData.mBaseType holds its index).
+/// </summary>
+public class cAbilityBaseType
+{
+	public const int BASE_TYPE_NONE = -1;
+
+	public int mIndexInDatabase;
+	public string mName;
+
+	public cAbilityBaseType(int indexIn, string nameIn)
+	{
+		mIndexInDatabase = indexIn;
+		mName = nameIn;
+	}
+}

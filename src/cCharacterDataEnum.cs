@@ -1,0 +1,4 @@
+public class cCharacterDataEnum
+{
+	public const int pFriendlyMount = DBCharacter.BASETYPE_MOUNT;
+}

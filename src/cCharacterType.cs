@@ -1,0 +1,4 @@
+public class cCharacterType
+{
+	public const int MOUNT = DBCharacter.BASETYPE_MOUNT;
+}

@@ -1,0 +1,4 @@
+public class cConstantStrings
+{
+	public const string TRANSITION = "Transition";
+}

@@ -1,0 +1,87 @@
+using UnityEngine;
+
+//Screen fade to and from black. mPercChanger.mCurrent: 0 clear, 1 black.
+//When a fade to black completes, its cAction runs through cActionManager.processAction, then the screen fades back
+//unless told to stay black, or the action asked for something else (a new fade, forced black, a scene change).
+public class cFadeManager
+{
+	public const int STATE_CLEAR = 0, STATE_FADINGTOBLACK = 1, STATE_BLACK = 2, STATE_FADINGFROMBLACK = 3;
+
+	public static int mState = STATE_CLEAR;
+	public static cPercChanger mPercChanger = new cPercChanger(0f, 1f);
+	private static cAction mAction_OnComplete = null;
+	private static cEntity mAction_Entity = null;
+	private static bool mStayBlackAfter = false;
+	private static float mFadeTime = 1f;
+
+	//called as an app state starts: its scene begins black
+	public static void init()
+	{
+		resetFromSceneChange();
+	}
+	public static void resetFromSceneChange()
+	{
+		mState = STATE_BLACK;
+		mPercChanger.setCurrentAndTarget_AsSame(1f);
+		mAction_OnComplete = null;
+		mAction_Entity = null;
+		mStayBlackAfter = true;
+	}
+
+	//fadeTimeIn: seconds for the fade; the same time is used to fade back afterwards
+	public static void request_FadeToBlack(float fadeTimeIn, cAction actionOnCompleteIn, cEntity entityIn = null, bool stayBlackAfterIn = false)
+	{
+		mState = STATE_FADINGTOBLACK;
+		mFadeTime = fadeTimeIn;
+		mPercChanger.mSpeed = 1f / Mathf.Max(0.01f, fadeTimeIn);
+		mPercChanger.setTarget(1f);
+		mAction_OnComplete = actionOnCompleteIn;
+		mAction_Entity = entityIn;
+		mStayBlackAfter = stayBlackAfterIn;
+	}
+	public static void request_FadeFromBlack_AsssumedAlreadyBlack(float fadeTimeIn, cAction actionOnCompleteIn, bool setBlackFirstIn = true)
+	{
+		if (setBlackFirstIn) mPercChanger.setCurrent(1f);
+		mState = STATE_FADINGFROMBLACK;
+		mFadeTime = fadeTimeIn;
+		mPercChanger.mSpeed = 1f / Mathf.Max(0.01f, fadeTimeIn);
+		mPercChanger.setTarget(0f);
+		mAction_OnComplete = actionOnCompleteIn;
+		mAction_Entity = null;
+	}
+	//black now, and stays black until the next request (e.g. while a level scene loads)
+	public static void request_ForcedBlack_WaitingForFurtherInstruction()
+	{
+		resetFromSceneChange();
+	}
+
+	public static bool isCurrentlyFadingToBlack() { return mState == STATE_FADINGTOBLACK || mState == STATE_BLACK; }
+	public static bool isCurrentlyFadingFromBlack_AndKindaVeryDarkStill() { return mState == STATE_FADINGFROMBLACK && mPercChanger.mCurrent > 0.5f; }
+
+	public static void updateManual()
+	{
+		if (mState == STATE_FADINGTOBLACK)
+		{
+			mPercChanger.updateLinear(Time.deltaTime);
+			if (mPercChanger.mCurrent < 1f) return;
+			mState = STATE_BLACK;
+			cAction a = mAction_OnComplete;
+			cEntity e = mAction_Entity;
+			mAction_OnComplete = null;
+			mAction_Entity = null;
+			if (a != null) cActionManager.processAction(a, e);
+			//the action may have started another fade or forced black; otherwise fade back
+			if (mState == STATE_BLACK && !mStayBlackAfter && mAction_OnComplete == null)
+				request_FadeFromBlack_AsssumedAlreadyBlack(mFadeTime, null);
+		}
+		else if (mState == STATE_FADINGFROMBLACK)
+		{
+			mPercChanger.updateLinear(Time.deltaTime);
+			if (mPercChanger.mCurrent > 0f) return;
+			mState = STATE_CLEAR;
+			cAction a = mAction_OnComplete;
+			mAction_OnComplete = null;
+			if (a != null) cActionManager.processAction(a, null);
+		}
+	}
+}

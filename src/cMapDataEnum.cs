@@ -1,0 +1,8 @@
+/// <summary>
+/// Map kinds (cMapData.mBaseType), as DBMap.BASETYPE_*.
+/// </summary>
+public class cMapDataEnum
+{
+	public const int pOverworld	= DBMap.BASETYPE_OVERWORLD;
+	public const int pDungeon	= DBMap.BASETYPE_DUNGEON;
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+/// <summary>
+/// An item lying on the map. Walking over it picks it up, except a placed trap, which is picked up by
+/// interacting with it, and an item its dropper may not take straight back.
+/// </summary>
+public class cMapItem : MonoBehaviour
+{
+	public cItem mLinkedItem;
+
+	public void setActive(bool activeIn)
+	{
+		if (!activeIn && mLinkedItem != null && mLinkedItem.mLinkedMapItem == this) { mLinkedItem.mLinkedMapItem = null; }
+		if (!activeIn) { mLinkedItem = null; }
+		gameObject.SetActive(activeIn);
+	}
+
+	public bool canBePickedUp_Immediately(cEntity eIn)
+	{
+		if (mLinkedItem == null || !mLinkedItem.mPooled_IsActive || mLinkedItem.mPlacedAsTrap) { return false; }
+		if (mLinkedItem.mDroppedByPlayer_IgnorePlayerEntities != null && System.Array.IndexOf(mLinkedItem.mDroppedByPlayer_IgnorePlayerEntities, eIn) >= 0) { return false; }
+		return true;
+	}
+
+	public bool canBePickedUp_WithInteraction()
+	{
+		return mLinkedItem != null && mLinkedItem.mPooled_IsActive && mLinkedItem.mPlacedAsTrap;
+	}
+}
