@@ -107,6 +107,7 @@ public class cSkillData
     public cLanguageContainer mLanguage;
 
     public int mIndexInDatabase;
+    public int getID() { return this.mIndexInDatabase; }
 
     public int mSkillType; //Weapon, Armour, Crafting, Sense
 

@@ -64,7 +64,7 @@ public class cColor
 		float d = is0to255In ? 1f / 255f : 1f;
 		mColor = new Color(rIn * d, gIn * d, bIn * d, aIn * d);
 	}
-	public cColor(float rIn, float gIn, float bIn, float aIn)
+	public cColor(float rIn, float gIn, float bIn, float aIn = 1f)
 	{
 		mColor = new Color(rIn, gIn, bIn, aIn);
 	}

@@ -24,8 +24,9 @@ public class cGUIButton
 	public cPercChanger mPercChanger_AlphaChanger;
 	private bool mAlphaChanger_IsChanging;
 
-	public cGUIButton(cWindow parentWindowIn, GameObject gameObjectIn)
+	public cGUIButton(cWindow parentWindowIn, GameObject gameObjectIn, int clickPriorityIn = 1)
 	{
+		mClickPriority = clickPriorityIn;
 		mParentWindow = parentWindowIn;
 		mGameObject = gameObjectIn;
 		mRectTransform = gameObjectIn.transform as RectTransform;

@@ -264,9 +264,9 @@ public class cInventory
 		}
 	}
 
-	public void removeQuantity(cItem itemIn, long quantityIn, bool syncGUI = true, bool fromSaleIn = false)
+	public bool removeQuantity(cItem itemIn, long quantityIn, bool syncGUI = true, bool fromSaleIn = false)
 	{
-		if (itemIn == null || !itemIn.mPooled_IsActive || quantityIn <= 0) { return; }
+		if (itemIn == null || !itemIn.mPooled_IsActive || quantityIn <= 0) { return false; }
 		cItemData itemData = itemIn.mItemData;
 		if (quantityIn >= itemIn.mQuantity)
 		{
@@ -279,6 +279,7 @@ public class cInventory
 		}
 		notifyChanged(itemData);
 		if (syncGUI) { guiSyncWithAll(); }
+		return true;
 	}
 
 	/// <summary>Takes a quantity of an item type across as many stacks as needed; false if there wasn't enough.</summary>

@@ -78,6 +78,14 @@ public class cWindow_SmartBoxModular_Main : cWindow_SmartBoxModular
 			if (cursor.mLinkedFishingArea != null) { setFromFishingArea(cursor.mLinkedFishingArea); return true; }
 			return false;
 		}
+		cWindow_Journal journal = w as cWindow_Journal;
+		if (journal != null)
+		{
+			cWindow_Journal_Sub sub = journal.getSub_FromGUIButton(b);
+			if (sub == null) { return false; }
+			setFromJournal(sub, sub);
+			return true;
+		}
 		cWindow_Ability ability = w as cWindow_Ability;
 		if (ability != null)
 		{
