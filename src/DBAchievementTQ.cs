@@ -431,7 +431,7 @@ public class DBAchievementTQ : DBAchievement
     public override void notify_EnemyKilled(cEntity entityIn, cEntity killerEntityIn)
     {
         //boss:
-        if(aKill_Boss.mHasBeenAchieved_ThisSession == false && entityIn.mEntityData.mAIType == DBAI.rBoss.mIndexInDatabase)
+        if(aKill_Boss.mHasBeenAchieved_ThisSession == false && entityIn.mEntityData.mAIType == cAIManager.AITYPE_BOSS)
         {
             processAchievement(aKill_Boss);
             return;

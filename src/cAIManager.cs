@@ -3,6 +3,7 @@
 /// </summary>
 public abstract class cAIManager
 {
+	public const int AITYPE_BOSS = 201;
 	public const int AITYPE_NPC_GENERIC = 300;
 	public const int AITYPE_NPC_STANDSTILL_TELEPORTBACK = 302;
 	public const int AITYPE_NPC_STANDSTILL_DONTTELEPORTBACK = 303;

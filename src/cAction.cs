@@ -24,6 +24,11 @@ public class cAction
 		mSourceEntity = sourceEntityIn;
 	}
 
+	public cAction(cAction a)
+	{
+		set(a);
+	}
+
 	public void set(cAction a)
 	{
 		mActionIndex = a.mActionIndex;
@@ -95,6 +100,7 @@ public class cAction
 	public static cAction crCardGame_QuitForfeit(cAction childIn = null) { return new cAction(cActionManager.GAME_CARDGAME_QUITFORFEIT, 0, 0f, childIn); }
 	// strength in mCustomFloat1, chance in mProbability_, level test flag in mCustomInt2
 	public static cAction crStatusGive(cStatusData statusIn, float timeAndStrengthMultIn, float probabilityIn, bool doGenericLevelTestIn = false, cAction childIn = null) { return new cAction(cActionManager.GAME_STATUS_GIVE, statusIn.mIndexInDatabase, timeAndStrengthMultIn, childIn, doGenericLevelTestIn ? 1 : 0, probabilityIn); }
+	public static cAction crStatusGive(cAction statusActionIn, float timeAndStrengthMultIn, float probabilityIn) { return new cAction(cActionManager.GAME_STATUS_GIVE, statusActionIn.mCustomInt1, timeAndStrengthMultIn, statusActionIn.mChildAction, statusActionIn.mCustomInt2, probabilityIn); }
 	public static cAction crStatusGiveAllPlayers(cStatusData statusIn, float timeAndStrengthMultIn, int doGenericLevelTestIn) { return new cAction(cActionManager.GAME_STATUS_GIVE_ALLPLAYERS, statusIn.mIndexInDatabase, timeAndStrengthMultIn, null, doGenericLevelTestIn); }
 	public static cAction crInteractionLookForNew(cAction childIn = null) { return new cAction(cActionManager.GAME_INTERACTION_LOOKFORNEW, 0, 0f, childIn); }
 	public static cAction crUnlockAchievement(cAchievementData achievementIn, cAction childIn = null) { return new cAction(cActionManager.GAME_ACHIEVEMENT_UNLOCK, achievementIn.mIndexInDatabase, 0f, childIn); }

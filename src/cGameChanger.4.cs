@@ -448,7 +448,7 @@ public partial class cGameChanger
 			// The whole stack in the slot is removed, not just one gem.
 			inv.removeQuantity(gemsToConsume[i], gemsToConsume[i].mQuantity, false);
 			
-			w.mGemSlots[i].setItem(null);
+			w.mGemSlots[i].setFromItem_Enchanting(null);
 			
 		}
 		

@@ -90,6 +90,8 @@ public class cItemData : ScriptableObject
 	/// <summary>Items that don't stack (gear) are bound to the hotbar as the exact item, not as a type.</summary>
 	public bool shouldBeStoredInHotbarAsUniqueItem() { return !mDoesStack; }
 
+	public bool isCraftingItem_IsBuff() { return mCraftData_CanBeNull != null && mCraftData_CanBeNull.isBuff(); }
+
 	public bool skill_Crafting_Contains(cSkillData skillIn)
 	{
 		if (mCraftData_CanBeNull == null || mCraftData_CanBeNull.mRelevantCraftSkill == null) { return false; }

@@ -13,6 +13,7 @@ public class cItemData_CraftData
 	public bool INIT_SPECIAL_HasDataBeenManipulatedByMonster;
 
 	public bool isBuff() { return mCraftBuff > 0; }
+	public bool hasSkill(cSkillData skillIn) { return mRelevantCraftSkill != null && System.Array.IndexOf(mRelevantCraftSkill, skillIn) >= 0; }
 
 	public void set(cSkillData[] relevantCraftSkillIn, int craftTypeIn, float potencyIn)
 	{

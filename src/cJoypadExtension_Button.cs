@@ -34,7 +34,7 @@ public class cJoypadExtension_Button
 	public cJoypadExtension_Button setU(cWindow[] w) { mTravelToWindowU = w; return this; }
 	public cJoypadExtension_Button setD(cWindow[] w) { mTravelToWindowD = w; return this; }
 	public cJoypadExtension_Button setL(cWindow[] w) { mTravelToWindowL = w; return this; }
-	public cJoypadExtension_Button setR(cWindow[] w) { mTravelToWindowR = w; return this; }
+	public cJoypadExtension_Button setR(cWindow[] w, params cGUIButton[] b) { mTravelToWindowR = w; mButtonR = b.Length > 0 ? b : mButtonR; return this; }
 	public void setU_ArraySize(int sizeIn) { mButtonU = new cGUIButton[sizeIn]; }
 	public void setD_ArraySize(int sizeIn) { mButtonD = new cGUIButton[sizeIn]; }
 	public void setL_ArraySize(int sizeIn) { mButtonL = new cGUIButton[sizeIn]; }

@@ -24,7 +24,7 @@ public class cWindow_Message_Entry
 	public string mString_Default = "";
 	public int mString_MinLength = 0;
 	public int mString_MaxLength = 24;
-	public List<cItem> mItems = new List<cItem>();
+	public List<cItemData> mItems = new List<cItemData>();
 	public List<long> mItems_Quantity = new List<long>();
 
 	public cWindow_Message_Entry(int typeIn, cPlayer playerIn, string titleIn, string descriptionIn, cAction actionOKIn = null, cAction actionNoIn = null)
@@ -46,8 +46,12 @@ public class cWindow_Message_Entry
 		{
 			return;
 		}
-		mItems.Add(itemIn);
-		mItems_Quantity.Add(quantityIn > 0L ? quantityIn : itemIn.mQuantity);
+		addItem(itemIn.mItemData, quantityIn > 0L ? quantityIn : itemIn.mQuantity);
+	}
+	public void addItem(cItemData itemDataIn, long quantityIn)
+	{
+		mItems.Add(itemDataIn);
+		mItems_Quantity.Add(quantityIn);
 	}
 
 	public string getFullDescription()
@@ -55,7 +59,7 @@ public class cWindow_Message_Entry
 		string s = mDescription ?? "";
 		for (int i = 0; i < mItems.Count; i++)
 		{
-			s += "\n" + mItems[i].mItemData.getName() + " x" + mItems_Quantity[i];
+			s += "\n" + mItems[i].getName() + " x" + mItems_Quantity[i];
 		}
 		return s;
 	}
