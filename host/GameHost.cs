@@ -95,10 +95,12 @@ public static class GameHost
 		return false;
 	}
 
-	// Down for n frames, then up for one frame.
+	// Down for n frames, then up for one frame; Return and Backspace also type their character, as in Unity.
 	static void Hold(KeyCode k, int n, int frameLimit)
 	{
 		EngineLoop.SetKey(k, true);
+		if (k == KeyCode.Return || k == KeyCode.KeypadEnter) { EngineLoop.AddInputString("\n"); }
+		if (k == KeyCode.Backspace) { EngineLoop.AddInputString("\b"); }
 		Run(Math.Max(1, n), frameLimit);
 		EngineLoop.SetKey(k, false);
 		Run(1, frameLimit);

@@ -44,10 +44,10 @@ public static class Scenes
 	}
 
 	// Splash: the core (kept across scenes) and the scene-held databases and managers, which keep
-	// themselves with DontDestroyOnLoad; the splash state loads the app's resources stage by stage.
+	// themselves with DontDestroyOnLoad, and the GUI manager; the splash state loads the app's resources stage by stage.
 	static void Splash()
 	{
-		Camera(false);
+		Camera(true);
 		Root("Core").AddComponent<cCore>();
 		Root("DBPOI").AddComponent<DBPOITQ>();
 		SpriteBank(Root("DBMapObject").AddComponent<DBMapObjectTQ>(), "mapObjects");
@@ -55,6 +55,7 @@ public static class Scenes
 		Root("DBRecipe").AddComponent<DBRecipeTQ>();
 		Root("AudioAmbience").AddComponent<cAudioAmbienceManagerTQ>();
 		Root("Lighting2D").AddComponent<LightingManager2D>();
+		Gui();
 		Root("AppState_Splash").AddComponent<cAppState_Splash>();
 	}
 
@@ -80,6 +81,9 @@ public static class Scenes
 		{
 			Window(t, gui);
 		}
+		// The map windows hold a map image in the scene.
+		gui.Find("cWindow_Minimap/rawImageMap").GetComponent<UnityEngine.UI.RawImage>().texture = new Texture2D(1000, 1000);
+		gui.Find("cWindow_Fullmap").GetComponent<cWindow_Fullmap>().mImage_Map.sprite = Sprite.Create(new Texture2D(1000, 1000), new Rect(0, 0, 1000, 1000), new Vector2(0.5f, 0.5f));
 		// Player one's window collection; its Awake snapshots the window fields, so they are set first.
 		GameObject pwc = Child("PlayerWindowCollection", gui);
 		var collection = pwc.AddComponent<cPlayerWindowCollection>();
@@ -87,6 +91,8 @@ public static class Scenes
 		{
 			if (typeof(cWindow).IsAssignableFrom(f.FieldType)) { f.SetValue(collection, Window(f.FieldType, pwc.transform)); }
 		}
+		// The player menu's six main buttons (a placeholder's GetChild(i) makes children up to i).
+		pwc.transform.Find("cWindow_PlayerMenu/mainButtons").GetChild(5);
 		var sbc = Child("SmartBoxContainer", gui).AddComponent<cSmartBoxContainer>();
 		sbc.mWindow_SBMain = collection.mWindow_SmartBoxMain;
 		// Player two's stats, hotbar and smart box sit in the scene too; its collection is spawned.
@@ -107,7 +113,7 @@ public static class Scenes
 		}
 	}
 
-	// The camera: tagged MainCamera; in the menu and game it also carries the pixel-perfect
+	// The camera: tagged MainCamera; past the launcher it also carries the pixel-perfect
 	// component and cCamera, whose Update calls the state's init_StartAndLoadNowEverythingIsReady.
 	static void Camera(bool withCCamera)
 	{
@@ -117,7 +123,7 @@ public static class Scenes
 		g.AddComponent<Camera>().orthographic = true;
 		if (withCCamera)
 		{
-			g.AddComponent<PixelPerfectCamera>();
+			g.AddComponent<UnityEngine.U2D.PixelPerfectCamera>();
 			g.AddComponent<cCamera>();
 		}
 	}
@@ -138,7 +144,36 @@ public static class Scenes
 		g.AddComponent<RectTransform>();
 		Component w = g.AddComponent(t);
 		Fill(w, 0);
+		if (mLayout.TryGetValue(t, out var layout)) { Layout(g.transform, layout); }
 		return w;
+	}
+
+	// Where the scene puts the buttons a script clicks: child path, then x, y (pixels from the
+	// window's centre; windows sit at the screen centre) and width, height. Unlisted children sit
+	// at the window's centre.
+	static readonly Dictionary<Type, object[]> mLayout = new Dictionary<Type, object[]>
+	{
+		{ typeof(cWindow_MainMenu_GameSaveSlots), new object[] {
+			"mT_SlotContainer/slot0", -450, 0, 250, 300,  "mT_SlotContainer/slot1", -150, 0, 250, 300,  "mT_SlotContainer/slot2", 150, 0, 250, 300,  "mT_SlotContainer/slot3", 450, 0, 250, 300,
+			"buttonBack", -450, -280, 200, 60,  "buttonDelete", 150, -280, 200, 60,  "buttonEnterGame", 450, -280, 200, 60,  "buttonSubmit", 450, -280, 200, 60,
+			"mPlayerCreationModule/mButton_Name_TRANSFORM", 0, 200, 300, 60,  "mPlayerCreationModule/mButton_HairType_TRANSFORM", 0, 120, 300, 60,
+			"mPlayerCreationModule/mButton_HairColor_TRANSFORM", 0, 40, 300, 60,  "mPlayerCreationModule/mButton_SkinColor_TRANSFORM", 0, -40, 300, 60,
+			"mPlayerCreationModule/mButton_Voice_TRANSFORM", 0, -120, 300, 60,  "mPlayerCreationModule/mImage_ColorValue_Hair", 200, 40, 60, 60,
+			"mPlayerCreationModule/mImage_ColorValue_Skin", 200, -40, 60, 60,  "mPlayerCreationModule/mSpineEntity_TRANSFORM", -300, 0, 100, 100,
+			"mPlayerCreationModule/mModeButton_HardMode/mTickImage", -450, 200, 60, 60,  "mPlayerCreationModule/mModeButton_PermaDeath/mTickImage", -450, 120, 60, 60,
+			"mPlayerCreationModule/mModeButton_SpeedRun/mTickImage", -450, 40, 60, 60,  "mPlayerCreationModule/mModeButton_RogueLike/mTickImage", -450, -40, 60, 60 } },
+		{ typeof(cWindow_Message), new object[] {
+			"backdrop", 0, 0, 800, 400,  "buttonOK", -150, -150, 200, 60,  "buttonNo", 150, -150, 200, 60,  "onScreenKeyboard", 0, 700, 100, 100 } },
+	};
+
+	static void Layout(Transform window, object[] l)
+	{
+		for (int i = 0; i + 4 < l.Length; i += 5)
+		{
+			var rt = window.Find((string)l[i]).gameObject.AddComponent<RectTransform>();
+			rt.localPosition = new Vector3((int)l[i + 1], (int)l[i + 2], 0f);
+			rt.sizeDelta = new Vector2((int)l[i + 3], (int)l[i + 4]);
+		}
 	}
 
 	// Terrain and map-object sprites come from a bank: one variation per entry, blank sprites.
@@ -169,6 +204,7 @@ public static class Scenes
 	{
 		GameObject g = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("Scenes/" + name));
 		g.name = name;
+		if (parent is RectTransform) { g.AddComponent<RectTransform>(); }
 		g.transform.SetParent(parent, false);
 		return g;
 	}
@@ -209,7 +245,7 @@ public static class Scenes
 				else if (depth <= 2 && ft.IsDefined(typeof(SerializableAttribute), false) && ft.GetConstructor(Type.EmptyTypes) != null)
 				{
 					v = Activator.CreateInstance(ft);
-					Fill(v, depth + 1, owner);
+					Fill(v, depth + 1, Child(f.Name, owner).transform);
 				}
 				if (v != null) { f.SetValue(o, v); }
 			}

@@ -74,8 +74,8 @@ public class cDia_Lorwyck_Yenderh : cDia
 	public override bool cardGame_DoDialogueBeforeGeneric_ReturnTrueToPreventGenericDialogue()
 	{
 		string sCardName = cLanguage.CARDGAME_NAME.mNameWithColor;
-		cCardData[] cInv_Player = cDialogueManager.mSource_PlayerEntity.mPlayerData.mCardInventory;
-		cCardData[] cInv_Other = cDialogueManager.mSource_TalkingToCharacter.mCardInventory;
+		cCardInventory_Player cInv_Player = cDialogueManager.mSource_PlayerEntity.mPlayerData.mCardInventory;
+		cCardInventory_CharacterUnique cInv_Other = cDialogueManager.mSource_TalkingToCharacter.mCardInventory;
 		// The refusal lasts until the related quest is complete, so a card match is only possible
 		// after the shiny-card check has passed.
 		if(questComplete() == false)

@@ -131,7 +131,7 @@ public class cWindow : MonoBehaviour
 	}
 
 	//! BUTTONS -------
-	private T button_Register<T>(T b, int clickPriorityIn) where T : cGUIButton
+	protected T button_Register<T>(T b, int clickPriorityIn) where T : cGUIButton
 	{
 		b.mClickPriority = clickPriorityIn;
 		if (mButtons_Total >= mButtons.Length)

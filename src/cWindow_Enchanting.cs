@@ -60,6 +60,7 @@ public class cWindow_Enchanting : cWindow
 	public override void onDeactivated()
 	{
 		mItemToEnchant = null;
+		if (!mHasFullyInit) { return; }
 		for (int i = 0; i < GEMSLOTS_TOTAL; i++) { mGemSlots[i].setFromItem_Enchanting(null); }
 	}
 

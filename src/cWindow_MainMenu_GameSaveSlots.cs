@@ -55,7 +55,7 @@ public class cWindow_MainMenu_GameSaveSlots : cWindow
 		for (int i = 0; i < TOTAL_SLOTS; i++)
 		{
 			Transform t = (mT_SlotContainer != null && i < mT_SlotContainer.childCount) ? mT_SlotContainer.GetChild(i) : transform.Find("slot" + i);
-			if (t) { mButton_Slot[i] = new cGUIButton_GameSaveSlot(this, t.gameObject, i); }
+			if (t) { mButton_Slot[i] = button_Register(new cGUIButton_GameSaveSlot(this, t.gameObject, i), 1); }
 		}
 		if (mPressStart_GameObject == null) { Transform t = transform.Find("pressStart"); if (t) { mPressStart_GameObject = t.gameObject; } }
 		mButton_EnterGame = button_CreateFromUIImageTransform(transform.Find("buttonEnterGame"), null, 0, 1);

@@ -81,14 +81,15 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.U2D
 {
-	// Sprite atlases are not shipped: GetSprite gives a blank sprite of the asked name (the same one on each ask).
+	// Sprite atlases are not shipped: GetSprite gives a blank sprite of the asked name (the same one on each ask), frame 0 of a numbered set only.
 	public class SpriteAtlas : Object
 	{
 		readonly Dictionary<string, Sprite> mSprites = new Dictionary<string, Sprite>();
 		public bool isVariant => false;
 		public string tag => name;
 		public int spriteCount => mSprites.Count;
-		public Sprite GetSprite(string n) { if (n == null) return null; if (!mSprites.TryGetValue(n, out var s) || !Alive(s)) mSprites[n] = s = Sprite.Blank(n); return s; }
+		// Numbered frames (name_0, name_00, name_001...) probed until one is missing: the blank art has frame 0 only.
+		public Sprite GetSprite(string n) { if (n == null) return null; int u = n.LastIndexOf('_'); if (u >= 0 && u < n.Length - 1 && n.Substring(u + 1).All(char.IsDigit) && n.Substring(u + 1).Any(c => c != '0')) return null; if (!mSprites.TryGetValue(n, out var s) || !Alive(s)) mSprites[n] = s = Sprite.Blank(n); return s; }
 		public int GetSprites(Sprite[] a) { var v = mSprites.Values.ToArray(); Array.Copy(v, a, Math.Min(a.Length, v.Length)); return Math.Min(a.Length, v.Length); }
 		public bool CanBindTo(Sprite s) => s != null && mSprites.ContainsValue(s);
 	}
