@@ -24,6 +24,10 @@ public class cGameSettings
         //! Calculated Variables (Edit The Code Below: "Init()" Function For These) !//
 
         INPUT_TOUCH_USETOUCHINSTEADOFMOUSE = cUtil.useTouchInsteadOfMouse_SLOW();
+        UNITY_TILEW = MAPPING_TILEDESIGNEDW * UNITY_PIXELW;
+        UNITY_TILEH = MAPPING_TILEDESIGNEDH * UNITY_PIXELH;
+        UNITY_TILEWHALF = UNITY_TILEW * 0.5f;
+        UNITY_TILEHHALF = UNITY_TILEH * 0.5f;
         // Refreshes the GUI_SCREENSIZESCALE and GUI_SUBSCALE statics, which begin at 1 in their
         // declarations.
         cGUIManager.recalcGUIScale();

@@ -117,7 +117,11 @@ namespace UnityEngine
 		public static bool GetButton(string n) => mButtons.Contains(n);
 		public static bool GetButtonDown(string n) => mButtonsDown.Contains(n);
 		public static bool GetButtonUp(string n) => mButtonsUp.Contains(n);
-		public static float GetAxis(string n) => mAxes.TryGetValue(n, out var v) ? v : 0f;
+		// An axis set by the host wins; else the engine's default axes: Horizontal = A/D and arrows, Vertical = S/W and arrows.
+		public static float GetAxis(string n) => mAxes.TryGetValue(n, out var v) ? v
+			: n == "Horizontal" ? KeyAxis(KeyCode.A, KeyCode.LeftArrow, KeyCode.D, KeyCode.RightArrow)
+			: n == "Vertical" ? KeyAxis(KeyCode.S, KeyCode.DownArrow, KeyCode.W, KeyCode.UpArrow) : 0f;
+		static float KeyAxis(KeyCode neg, KeyCode neg2, KeyCode pos, KeyCode pos2) => ((GetKey(pos) || GetKey(pos2)) ? 1f : 0f) - ((GetKey(neg) || GetKey(neg2)) ? 1f : 0f);
 		public static float GetAxisRaw(string n) => GetAxis(n);
 		public static string[] GetJoystickNames() => (string[])mJoysticks.Clone();
 		public static Touch GetTouch(int i) => mTouches[i];
