@@ -65,6 +65,7 @@ public static class Scenes
 		Fill(Root("MainMenu_Background", true).AddComponent<cMainMenu_Background>(), 0);
 		Transform gui = Gui();
 		Window(typeof(cWindow_MainMenu_GameSaveSlots), gui);
+		Prefabs();
 		SharedWindows(gui);
 		Root("AppState_MainMenu").AddComponent<cAppState_MainMenu>();
 	}
@@ -81,6 +82,16 @@ public static class Scenes
 		{
 			Window(t, gui);
 		}
+		// The rogue floor chooser: two rows of four floor buttons.
+		var floors = gui.Find("cWindow_RogueFloorChooser").GetComponent<cWindow_RogueFloorChooser>();
+		floors.mButtonContainers = Kids("row", floors.transform, 2);
+		for (int i = 0; i < 8; i++)
+		{
+			var rt = (RectTransform)Child("floor" + i, floors.mButtonContainers[i / 4]).transform;
+			rt.localPosition = new Vector3(-300 + i % 4 * 200, 50 - i / 4 * 150, 0);
+			rt.sizeDelta = new Vector2(150, 100);
+		}
+		CardTable(gui.Find("cWindow_CardGame").GetComponent<cWindow_CardGame>(), gui.Find("cWindow_CardSelection").GetComponent<cWindow_CardSelection>());
 		// The map windows hold a map image in the scene.
 		gui.Find("cWindow_Minimap/rawImageMap").GetComponent<UnityEngine.UI.RawImage>().texture = new Texture2D(1000, 1000);
 		gui.Find("cWindow_Fullmap").GetComponent<cWindow_Fullmap>().mImage_Map.sprite = Sprite.Create(new Texture2D(1000, 1000), new Rect(0, 0, 1000, 1000), new Vector2(0.5f, 0.5f));
@@ -93,6 +104,13 @@ public static class Scenes
 		}
 		// The player menu's six main buttons (a placeholder's GetChild(i) makes children up to i).
 		pwc.transform.Find("cWindow_PlayerMenu/mainButtons").GetChild(5);
+		// The rewards window's three choices.
+		gui.Find("cWindow_Rewards/choiceContainer").GetChild(2);
+		// The interaction prompt's rows (two texts and the toggle hint), each with its key icon and a background sized to it.
+		Transform wi = collection.mWindow_Interaction.transform;
+		collection.mWindow_Interaction.mText = Rows<TMPro.TextMeshProUGUI>(wi, "text", 3);
+		collection.mWindow_Interaction.mKeyIcon = Rows<UnityEngine.UI.Image>(wi, "keyIcon", 3);
+		collection.mWindow_Interaction.mBackground = Rows<UnityEngine.UI.Image>(wi, "background", 3);
 		var sbc = Child("SmartBoxContainer", gui).AddComponent<cSmartBoxContainer>();
 		sbc.mWindow_SBMain = collection.mWindow_SmartBoxMain;
 		// Player two's stats, hotbar and smart box sit in the scene too; its collection is spawned.
@@ -102,6 +120,135 @@ public static class Scenes
 		sbc2.mIsForPlayer2 = true;
 		sbc2.mWindow_SBMain = (cWindow_SmartBoxModular_Main)Window(typeof(cWindow_SmartBoxModular_Main), gui);
 		Root("AppState_Game").AddComponent<cAppState_Game>();
+	}
+
+	// The map-object and entity prefabs (loaded by the splash) sit on their physics layers, as saved in the
+	// editor; the player's interaction area is a trigger reaching the neighbouring tiles.
+	static void Prefabs()
+	{
+		for (int i = 0; i < DBMapObject.mUniquePrefabData_Total; i++) { PrefabLayer(DBMapObject.mUniquePrefabData[i].mPrefab, cGameSettings.LAYER_MAPOBJECT); }
+		for (int i = 0; i < DBEntity.mUniquePrefabData_Total; i++) { PrefabLayer(DBEntity.mUniquePrefabData[i].mPrefab, cGameSettings.LAYER_ENTITY_GROUND); }
+		// A projectile hits through a trigger collider (cProjectile.OnTriggerEnter2D), on a layer that passes through
+		// the players' interaction sensors and map items.
+		int projectileLayer = LayerMask.NameToLayer("projectile"), sensorLayer = LayerMask.NameToLayer("interaction");
+		Physics2D.IgnoreLayerCollision(projectileLayer, sensorLayer);
+		Physics2D.IgnoreLayerCollision(projectileLayer, cGameSettings.LAYER_MAPITEM);
+		for (int i = 0; i < DBProjectile.mUniquePrefabData_Total; i++)
+		{
+			PrefabLayer(DBProjectile.mUniquePrefabData[i].mPrefab, projectileLayer);
+			DBProjectile.mUniquePrefabData[i].mPrefab.GetComponent<Collider2D>().isTrigger = true;
+		}
+		// A map item is a small trigger on its own layer, picked up on contact.
+		PrefabLayer(cSpawnManager.mPrefab_MapItem, cGameSettings.LAYER_MAPITEM);
+		var itemCollider = (BoxCollider2D)cSpawnManager.mPrefab_MapItem.GetComponent<Collider2D>();
+		itemCollider.isTrigger = true;
+		itemCollider.size = new Vector2(0.5f, 0.5f);
+		var players = new List<GameObject> { cSpawnManager.mPrefab_EntityPlayer };
+		foreach (cEntity e in cGameSaveManager.mPlayerEntitiesInGameSave) { if (e != null) { players.Add(e.gameObject); } }
+		foreach (GameObject g in players)
+		{
+			PrefabLayer(g, cGameSettings.LAYER_ENTITY_GROUND);
+			var interaction = (BoxCollider2D)g.transform.Find("Interaction").GetComponent<Collider2D>();
+			interaction.isTrigger = true;
+			interaction.size = new Vector2(2.4f, 2.4f);
+			interaction.gameObject.layer = sensorLayer;
+			// The sensor's collider field is its own collider, not a made-up child.
+			var sensor = interaction.GetComponent<cInteractionManager>();
+			UnityEngine.Object.DestroyImmediate(interaction.transform.Find("mCollider").gameObject);
+			sensor.mCollider = interaction;
+		}
+	}
+
+	// The card table: six slots, the can't-place markers over them, four battle markers, each deck's
+	// cards with their three stat texts, and the frame, background and element sprites; the deck
+	// menu's five panel buttons, its picker cards and three deck presets of nine cards.
+	static void CardTable(cWindow_CardGame cg, cWindow_CardSelection cs)
+	{
+		cg.mCardSlots = new cCardSlot_GameObject[6];
+		for (int i = 0; i < 6; i++)
+		{
+			cg.mCardSlots[i] = Add<cCardSlot_GameObject>("slot" + i, cg.mTransform_CardSlots);
+			cg.mCardSlots[i].transform.localPosition = new Vector3(i * 100 - 250, 0, 0);
+			cg.mCardSlots[i].mCardStackingDistance.localPosition = new Vector3(0, 12, 0);
+			Child("cantPlace" + i, cg.mTransform_CantPlaceContainer).AddComponent<cGUIModule_CanvasGroupFader>();
+		}
+		cg.mBattleMarkers = new cCardBattleMarker_GameObject[4];
+		for (int i = 0; i < 4; i++) { cg.mBattleMarkers[i] = Add<cCardBattleMarker_GameObject>("marker" + i, cg.transform); }
+		cg.mCardDeck_Player1.mIsPlayer1 = true;
+		foreach (var d in new[] { cg.mCardDeck_Player1, cg.mCardDeck_Player2 })
+		{
+			d.mCards = new cCard_GameObject[cCardDeck.TOTAL_MAX_ONE_PLAYER];
+			for (int i = 0; i < d.mCards.Length; i++) { d.mCards[i] = Card("card" + i, d.transform, i * 60 - 240); }
+		}
+		cg.mCardDeck_Player1.transform.localPosition = new Vector3(0, -300, 0);
+		cg.mCardDeck_Player2.transform.localPosition = new Vector3(0, 300, 0);
+		cg.mRarirtyFramesImages = Sprites(3);
+		cg.mRarirtyFramesImages_SimplifiedHighContrast = Sprites(3);
+		cg.mBackgroundImages = Sprites(4);
+		cg.mElementImages = Sprites(8);
+
+		cs.mMenuPanel_ButtonTransforms = Kids("menuButton", cs.transform, 5);
+		Transform[] picks = Kids("pickCard", cs.mCardPicker_CardContainer_Transform, 8);
+		for (int i = 0; i < 8; i++)
+		{
+			Fill(picks[i].gameObject.AddComponent<cCard_GameObject>(), 0);
+			var rt = (RectTransform)picks[i];
+			rt.localPosition = new Vector3(-450 + i % 4 * 110, 150 - i / 4 * 160, 0);
+			rt.sizeDelta = new Vector2(100, 150);
+		}
+		foreach (var (name, x) in new[] { ("buttonPagePrev", -450), ("buttonPageNext", -340) })
+		{
+			var rt = (RectTransform)cs.mCardPicker_PagesystemTransform.Find(name);
+			rt.localPosition = new Vector3(x, -150, 0);
+			rt.sizeDelta = new Vector2(100, 50);
+		}
+		cs.mCardPickerGrid_TotalColsX = 4;
+		cs.mCardPickerGrid_TotalRowsY = 2;
+		cs.mDeckPicker_Card_ButtonTransform_AlsoContainsCardsAsChildren = Kids("deckPreset", cs.transform, 3);
+		foreach (Transform t in cs.mDeckPicker_Card_ButtonTransform_AlsoContainsCardsAsChildren) { for (int j = 0; j < 9; j++) { Card("c" + j, t, j); } }
+		cs.mDeckPicker_ClearDeck_ButtonTransform = Kids("clear", cs.transform, 3);
+		cs.mDeckPicker_DeckEmptyText = new TMPro.TextMeshProUGUI[3];
+		cs.mDeckPicker_DeckCanvasFader = new cGUIModule_CanvasGroupFader[3];
+		for (int i = 0; i < 3; i++)
+		{
+			cs.mDeckPicker_DeckEmptyText[i] = Child("empty" + i, cs.transform).AddComponent<TMPro.TextMeshProUGUI>();
+			cs.mDeckPicker_DeckCanvasFader[i] = Add<cGUIModule_CanvasGroupFader>("fader" + i, cs.transform);
+		}
+	}
+
+	static T Add<T>(string name, Transform parent) where T : Component
+	{
+		T c = Child(name, parent).AddComponent<T>();
+		Fill(c, 0);
+		return c;
+	}
+
+	static Transform[] Kids(string name, Transform parent, int n)
+	{
+		var a = new Transform[n];
+		for (int i = 0; i < n; i++) { a[i] = Child(name + i, parent).transform; }
+		return a;
+	}
+
+	static Sprite[] Sprites(int n)
+	{
+		var a = new Sprite[n];
+		for (int i = 0; i < n; i++) { a[i] = Sprite.Create(new Texture2D(4, 4), new Rect(0, 0, 4, 4), Vector2.zero); }
+		return a;
+	}
+
+	static cCard_GameObject Card(string name, Transform parent, float x)
+	{
+		var c = Add<cCard_GameObject>(name, parent);
+		c.mText_StatArray_Attack = new TMPro.TextMeshProUGUI[3];
+		for (int i = 0; i < 3; i++) { c.mText_StatArray_Attack[i] = Child("stat" + i, c.transform).AddComponent<TMPro.TextMeshProUGUI>(); }
+		c.transform.localPosition = new Vector3(x, 0, 0);
+		return c;
+	}
+
+	static void PrefabLayer(GameObject prefab, int layer)
+	{
+		if (prefab != null) { prefab.layer = layer; }
 	}
 
 	static void SharedWindows(Transform gui)
@@ -162,9 +309,73 @@ public static class Scenes
 			"mPlayerCreationModule/mImage_ColorValue_Skin", 200, -40, 60, 60,  "mPlayerCreationModule/mSpineEntity_TRANSFORM", -300, 0, 100, 100,
 			"mPlayerCreationModule/mModeButton_HardMode/mTickImage", -450, 200, 60, 60,  "mPlayerCreationModule/mModeButton_PermaDeath/mTickImage", -450, 120, 60, 60,
 			"mPlayerCreationModule/mModeButton_SpeedRun/mTickImage", -450, 40, 60, 60,  "mPlayerCreationModule/mModeButton_RogueLike/mTickImage", -450, -40, 60, 60 } },
+		{ typeof(cWindow_Inventory_Player), InvLayout() },
+		{ typeof(cWindow_Inventory_Other), InvLayout() },
+		{ typeof(cWindow_Hotbar), HotbarLayout() },
+		{ typeof(cWindow_Shop), new object[] {
+			"backdrop", 0, 0, 400, 200,  "buttonClose", 170, 70, 40, 40,  "slots/slot_0", -140, 0, 56, 56,  "slots/slot_1", -70, 0, 56, 56,  "slots/slot_2", 0, 0, 56, 56,
+			"slots/slot_3", 70, 0, 56, 56,  "slots/slot_4", 140, 0, 56, 56 } },
+		{ typeof(cWindow_ShopConfirm), new object[] {
+			"backdrop", 0, 0, 500, 300,  "slot", 0, 80, 56, 56,  "buttonLess", -120, 0, 60, 50,  "buttonMore", 0, 0, 60, 50,  "buttonMax", 120, 0, 60, 50,
+			"buttonOK", -100, -100, 160, 60,  "buttonCancel", 100, -100, 160, 60 } },
+		{ typeof(cWindow_Rewards), new object[] {
+			"backdrop", 0, 0, 900, 400,  "buttonClose", 420, 170, 40, 40,  "buttonSubmit", 0, -160, 200, 60,  "choiceContainer/Child0/bkg", 0, 0, 250, 250,
+			"choiceContainer/Child0/buttonConfirm", 0, -80, 200, 60,  "choiceContainer/Child1/bkg", 0, 0, 250, 250,  "choiceContainer/Child1/buttonConfirm", 0, -80, 200, 60,
+			"choiceContainer/Child2/bkg", 0, 0, 250, 250,  "choiceContainer/Child2/buttonConfirm", 0, -80, 200, 60 } },
+		{ typeof(cWindow_Dialogue), new object[] {
+			"textParent_Choices/Child0", 0, -40, 400, 50,  "textParent_Choices/Child1", 0, -100, 400, 50,  "textParent_Choices/Child2", 0, -160, 400, 50,
+			"textParent_Choices/Child3", 0, -220, 400, 50,  "textParent_Choices/Child4", 0, -280, 400, 50,  "textParent_Choices/Child5", 0, -340, 400, 50 } },
+		{ typeof(cWindow_QuestLog), QuestLogLayout() },
+		{ typeof(cWindow_CardSelection), new object[] {
+			"mCardPicker_CardInfo_UseCard_ButtonTransform", 300, -200, 200, 60,  "mAcceptCards_ButtonTransform_P1", 300, -300, 200, 60 } },
 		{ typeof(cWindow_Message), new object[] {
 			"backdrop", 0, 0, 800, 400,  "buttonOK", -150, -150, 200, 60,  "buttonNo", 150, -150, 200, 60,  "onScreenKeyboard", 0, 700, 100, 100 } },
+		{ typeof(cWindow_Crafting), new object[] {
+			"backdrop", 0, 0, 500, 600,  "buttonClose", 220, 270, 40, 40,  "buttonRecipe", 0, 220, 200, 50,  "slots/slot0", -175, 120, 60, 60,
+			"slots/slot1", -105, 120, 60, 60,  "slots/slot2", -35, 120, 60, 60,  "slots/slot3", 35, 120, 60, 60,  "slots/slot4", 105, 120, 60, 60,
+			"slots/slot5", 175, 120, 60, 60,  "buttonQuantityDown", -80, 30, 60, 50,  "buttonQuantityUp", 80, 30, 60, 50,  "buttonStart", 0, -80, 200, 60,
+			"buttonAction", 0, -160, 200, 60,  "buttonCancel", -120, -240, 200, 60,  "buttonCollect", 120, -240, 200, 60 } },
+		{ typeof(cWindow_Enchanting), new object[] {
+			"backdrop", 0, 0, 500, 400,  "buttonClose", 220, 170, 40, 40,  "slotItem", 0, 100, 60, 60,  "gems/slot0", -140, 0, 60, 60,  "gems/slot1", -70, 0, 60, 60,
+			"gems/slot2", 0, 0, 60, 60,  "gems/slot3", 70, 0, 60, 60,  "gems/slot4", 140, 0, 60, 60,  "buttonConfirm", 0, -140, 200, 60 } },
+		{ typeof(cWindow_Options), new object[] {
+			"backdrop", 0, 0, 1000, 600,  "mT_Button_Save", -300, 250, 200, 60,  "mT_Button_Command", -300, 170, 200, 60,  "mT_Button_Credits", -300, 90, 200, 60,
+			"mT_Button_DeathSpawn", -300, 10, 200, 60,  "mT_Button_ExitGame", -300, -70, 200, 60,  "mT_Button_Submit", -300, -250, 200, 60,
+			"mT_Button_CameraShake", 300, 250, 200, 60,  "mT_Button_Input_Vibration", 300, 170, 200, 60,  "mT_Button_Input_InverseCombat", 300, 90, 200, 60,
+			"mT_Button_Input_KeyboardRemap", 300, 10, 200, 60,  "mT_Button_Input_ControllerRemap", 300, -70, 200, 60,  "mT_Button_GUI_SCale", 300, -150, 200, 60,
+			"mT_Button_Slider_Music", 0, 100, 200, 40,  "mT_Button_Slider_SFX", 0, 0, 200, 40 } },
 	};
+
+	// An inventory window: a 400x400 backdrop holding its 30 slots, 6 a row, 60 pixels apart.
+	static object[] InvLayout()
+	{
+		var l = new List<object> { "backdrop", 0, 0, 400, 400, "buttonClose", 170, 170, 40, 40, "buttonTakeAll", 0, -170, 120, 40 };
+		for (int i = 0; i < cWindow_Inventory.SLOTS_PER_PAGE; i++) { l.AddRange(new object[] { "slots/slot_" + i, -150 + i % 6 * 60, 120 - i / 6 * 60, 56, 56 }); }
+		return l.ToArray();
+	}
+
+	// The hotbar: its ten keyboard slots in a row along the bottom of the screen.
+	static object[] HotbarLayout()
+	{
+		var l = new List<object> { "backdrop", 0, 0, 700, 80 };
+		for (int i = 0; i < cGameSettings.GUI_HOTBAR_TOTALSLOTS_NORMAL; i++) { l.AddRange(new object[] { "mSubContainer_Normal/mTransform_SlotContainer/Child" + i, -315 + i * 70, 0, 60, 60 }); }
+		return l.ToArray();
+	}
+
+	// The quest log: a 400x600 backdrop, its close button and eight quest rows, each with its map button at the right.
+	static object[] QuestLogLayout()
+	{
+		var l = new List<object> { "backdrop", 0, 0, 400, 600, "buttonClose", 170, 270, 40, 40 };
+		for (int i = 0; i < cWindow_QuestLog.QUESTS_PER_PAGE; i++) { l.AddRange(new object[] { "quests/quest_" + i, -30, 200 - i * 60, 300, 50, "quests/quest_" + i + "/buttonMap", 170, 0, 40, 40 }); }
+		return l.ToArray();
+	}
+
+	static T[] Rows<T>(Transform parent, string name, int n) where T : Component
+	{
+		var a = new T[n];
+		for (int i = 0; i < n; i++) { a[i] = Child(name + i, parent).GetComponent<T>(); }
+		return a;
+	}
 
 	static void Layout(Transform window, object[] l)
 	{

@@ -177,6 +177,15 @@ public class DBItem
 		mWeaponIsRanged = r.mFlags.Contains("R");
 		mWeapon_Attribute_1 = mWeaponIsRanged ? 1 : (r.mFlags.Contains("M") ? 3 : 0);
 		mWeapon_Attribute_2 = mWeaponIsRanged ? 0 : 2;
+		// A weapon attacks with the player combat container of its skill; only one-handed kinds have their own dual-wield one.
+		cSkillData s = r.mSkill;
+		mWeaponProjectileDataContainer = s == DBSkillTQ.rCraft_Fishing ? DBProjectileTQ.mCombatData_Player_Fishing : s == DBSkillTQ.rCraft_Mining ? DBProjectileTQ.mCombatData_Player_Mining
+			: s == DBSkillTQ.rDaggers ? DBProjectileTQ.mCombatData_Player_Dagger : s == DBSkillTQ.rBows ? DBProjectileTQ.mCombatData_Player_Bow : s == DBSkillTQ.rCrossbows ? DBProjectileTQ.mCombatData_Player_Crossbow
+			: s == DBSkillTQ.rMagicalStaves ? DBProjectileTQ.mCombatData_Player_MagicStaff : s == DBSkillTQ.rPolearms ? DBProjectileTQ.mCombatData_Player_Polearm
+			: mWeaponIs2H ? DBProjectileTQ.mCombatData_Player_Melee2H : DBProjectileTQ.mCombatData_Player_Melee1H;
+		mWeaponProjectileDataContainer_AsDualWield = mWeaponProjectileDataContainer == DBProjectileTQ.mCombatData_Player_Dagger ? DBProjectileTQ.mCombatData_Player_Dagger_DualWield
+			: mWeaponProjectileDataContainer == DBProjectileTQ.mCombatData_Player_MagicStaff ? DBProjectileTQ.mCombatData_Player_MagicStaff_DualWield
+			: mWeaponProjectileDataContainer == DBProjectileTQ.mCombatData_Player_Melee1H ? DBProjectileTQ.mCombatData_Player_Melee1H_DualWield : mWeaponProjectileDataContainer;
 		switch (r.mKind)
 		{
 			case "W": tq.crWeap(ref d, r.mName, r.mSprite, r.mLevel, tq.skinWeap(r.mSprite, null), -1, 0); break;
@@ -213,7 +222,7 @@ public class DBItem
 
 	/// <summary>
 	/// Registers an item in the table and fills its core values. Items stack by base type; consumables
-	/// are used up. cooldownIn is in seconds.
+	/// are used up. cooldownIn is in seconds, as the cooldowns count down.
 	/// </summary>
 	public static cItemData cr(ref cItemData itemDataIn, string spriteNameIn, int baseTypeIn, cAction onUseActionIn, float cooldownIn, int priceIn, cAudioCollection_Item audioIn, string nameIn, cColor glowColIn = null, cElementData elementDataIn = null, cEquipSet equipSetIn = null, cAction onReceiveActionIn = null, int subTypeIn = 0, bool is2HIn = false)
 	{
@@ -228,7 +237,7 @@ public class DBItem
 		itemDataIn.mBaseType = baseTypeIn;
 		itemDataIn.mOnUseAction = onUseActionIn;
 		itemDataIn.mOnReceiveAction = onReceiveActionIn;
-		itemDataIn.mCooldown_DelayMS = cooldownIn * 1000f;
+		itemDataIn.mCooldown_DelayMS = cooldownIn;
 		itemDataIn.mShopPrice = priceIn;
 		itemDataIn.mColorGlow = glowColIn;
 		itemDataIn.mElementData = elementDataIn;

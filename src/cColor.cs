@@ -51,7 +51,11 @@ public class cColor
 		mColor_HairColor_10, mColor_HairColor_11, mColor_HairColor_12, mColor_HairColor_13 };
 	public static cColor[] mColor_SkinColor_Array = {
 		new cColor(true, 255, 224, 196), new cColor(true, 240, 200, 165), new cColor(true, 217, 175, 135),
-		new cColor(true, 180, 130, 95), new cColor(true, 130, 90, 60), new cColor(true, 90, 60, 40) };
+		new cColor(true, 180, 130, 95), new cColor(true, 130, 90, 60), new cColor(true, 90, 60, 40),
+		new cColor(true, 250, 210, 190), new cColor(true, 230, 185, 140), new cColor(true, 200, 150, 110),
+		new cColor(true, 160, 110, 80), new cColor(true, 110, 75, 50), new cColor(true, 70, 45, 30),
+		new cColor(true, 210, 210, 200), new cColor(true, 160, 190, 140), new cColor(true, 140, 160, 200),
+		new cColor(true, 60, 40, 70) };
 
 	//alpha flickers between 0 and 1, driven by static_UpdateManual
 	public static cColor mFlickerColor_Fast = new cColor(1f, 1f, 1f, 1f);

@@ -23,6 +23,12 @@ public class cGUIManager : MonoBehaviour
 	private void Awake()
 	{
 		mInstance = this;
+		// Windows left open in the scene before this one went with it.
+		int open = 0;
+		for (int i = 0; i < mWindowContainer_Total; i++) { if (mWindowContainer[i] != null) { mWindowContainer[open++] = mWindowContainer[i]; } }
+		System.Array.Clear(mWindowContainer, open, mWindowContainer_Total - open);
+		mWindowContainer_Total = open;
+		recalcFlags();
 		mTransform_CurrentSubScaleObject = mTransform_SubScaleObject != null ? mTransform_SubScaleObject : transform;
 		recalcGUIScale();
 	}

@@ -55,7 +55,8 @@ public partial class cGameChanger
 	public static void mount_RequestEnter_ReachedTopOfJump(cEntity e)
 	{
 		// The mount is raised to the player sorting layer when the rider reaches the top of the
-		// jump, so the rider is drawn into it from that point.
+		// jump, so the rider is drawn into it from that point. A minecart (map-object mount) has none to raise.
+		if (e.mExtension_Mount.mCurrentMount == null) { return; }
 		e.mExtension_Mount.mCurrentMount.setSortingLayer(cGameSettings.SORTINGORDER_ID_PLAYER);
 		e.mountExtension_Get().mCurrentMount.anim_Set_EntityEntering();
 	}

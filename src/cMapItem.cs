@@ -22,6 +22,14 @@ public class cMapItem : MonoBehaviour
 		return true;
 	}
 
+	// Once its dropper has walked off it (not when a trigger is merely switched off), the dropper may pick it up again.
+	void OnTriggerExit2D(Collider2D c)
+	{
+		cEntity[] ignore = mLinkedItem != null && c.enabled ? mLinkedItem.mDroppedByPlayer_IgnorePlayerEntities : null;
+		int i = ignore != null ? System.Array.IndexOf(ignore, c.GetComponentInParent<cEntity>()) : -1;
+		if (i >= 0) { ignore[i] = null; }
+	}
+
 	public bool canBePickedUp_WithInteraction()
 	{
 		return mLinkedItem != null && mLinkedItem.mPooled_IsActive && mLinkedItem.mPlacedAsTrap;

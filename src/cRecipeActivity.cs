@@ -19,7 +19,8 @@ public class cRecipeActivity
 	public const float CURSOR_SPEED = 2.5f;
 	public const float PROGRESS_MULT_TOOLOW = 0.25f;
 	public const float CHANCEMULT_MIN = 0.2f;
-	public const float CHANCEMULT_MAX = 3f;
+	public const float CHANCEMULT_MAX = 12f;
+	public const float CHANCEMULT_RISE_PER_SECOND = 3.5f;
 
 	public static cRecipeActivity[] mRecipeActivityContainer = new cRecipeActivity[4];
 	public static int mRecipeActivityContainerTotal;
@@ -280,7 +281,7 @@ public class cRecipeActivity
 		int zone = minigame_GetZone();
 		if (zone == 0) { speed = PROGRESS_MULT_TOOLOW; }
 		else if (zone == 2) { mMinigame_CurrentOneChanceOfSuccessMult = Mathf.Max(CHANCEMULT_MIN, mMinigame_CurrentOneChanceOfSuccessMult - dt * 0.5f); }
-		else { mMinigame_CurrentOneChanceOfSuccessMult = Mathf.Min(CHANCEMULT_MAX, mMinigame_CurrentOneChanceOfSuccessMult + dt * 0.6f); }
+		else { mMinigame_CurrentOneChanceOfSuccessMult = Mathf.Min(CHANCEMULT_MAX, mMinigame_CurrentOneChanceOfSuccessMult + dt * CHANCEMULT_RISE_PER_SECOND); }
 
 		mCurrentOne_Progress += dt * speed * mMinigame_CraftSpeedMult / TIME_PER_ITEM;
 		if (mCurrentOne_Progress >= 1f)

@@ -56,8 +56,8 @@ public class cSpineHelper
 
 	/// <summary>
 	/// Plays animNameIn on a track and returns its length in seconds at the given speed, or 0 when
-	/// nothing was started. With onlyIfNotAlreadyPlaying the request is dropped while the track is
-	/// locked (cannotInterupt) or already playing that animation; a lock lasts until reset_InteruptTrack.
+	/// nothing was started. The request is dropped while the track is locked (cannotInterupt; a lock
+	/// lasts until reset_InteruptTrack) and, with onlyIfNotAlreadyPlaying, while it already plays that animation.
 	/// </summary>
 	public float play(string animNameIn, bool loop, int track = 0, bool onlyIfNotAlreadyPlaying = false, bool skipToEnd = false, bool useMix = true, float timeScale = 1f, bool cannotInterupt = false, float mixDuration = 0.2f, bool holdPrevious = false)
 	{
@@ -65,13 +65,10 @@ public class cSpineHelper
 		{
 			return 0;
 		}
-		if (onlyIfNotAlreadyPlaying)
+		TrackEntry cur = mAnimationState.GetCurrent(track);
+		if (mCannotInterupt[track] || (onlyIfNotAlreadyPlaying && cur != null && cur.Animation.Name == animNameIn))
 		{
-			TrackEntry cur = mAnimationState.GetCurrent(track);
-			if (mCannotInterupt[track] || (cur != null && cur.Animation.Name == animNameIn))
-			{
-				return 0;
-			}
+			return 0;
 		}
 		TrackEntry entry = mAnimationState.SetAnimation(track, animNameIn, loop);
 		entry.TimeScale = timeScale;

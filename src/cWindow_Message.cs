@@ -101,7 +101,7 @@ public class cWindow_Message : cWindow
 	/// Text entry on the on-screen keyboard; OK runs actionOnOKIn, which reads the text through
 	/// mOnScreenKeyboardModule.getCurrentString_Final().
 	/// </summary>
-	public cWindow_Message_Entry reqNew_STRING_INPUT(cPlayer playerIn, string descriptionIn, cAction actionOnOKIn, cAction actionOnCancelIn, string titleIn, string defaultStringIn = "", int minLengthIn = 0, int maxLengthIn = 24)
+	public cWindow_Message_Entry reqNew_STRING_INPUT(cPlayer playerIn, string descriptionIn, cAction actionOnOKIn, cAction actionOnCancelIn, string titleIn, string defaultStringIn = "", int minLengthIn = 0, int maxLengthIn = 64)
 	{
 		cWindow_Message_Entry m = new cWindow_Message_Entry(cWindow_Message_Entry.TYPE_STRING_INPUT, playerIn, titleIn, descriptionIn, actionOnOKIn, actionOnCancelIn);
 		m.mString_Default = defaultStringIn ?? "";
@@ -144,6 +144,7 @@ public class cWindow_Message : cWindow
 		if (mEntries.Count == 0)
 		{
 			mCurrentEntry = null;
+			mOnScreenKeyboardModule?.setActive(false, "", 0);
 			setActive(false);
 			return;
 		}

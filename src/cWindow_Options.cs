@@ -191,10 +191,10 @@ public class cWindow_Options : cWindow
 		bool flag = cUtil.isMobile();
 		cUtil.isPC();
 		bool flag2 = cCore.isInGame();
-		// Save, force-respawn and exit only make sense during a game, so they are hidden in menus.
+		// Save and force-respawn only make sense during a game; exit also quits from the main menu on PC.
 		this.mButton_DeathSpawn.setActive(flag2);
 		this.mButton_Save.setActive(flag2);
-		this.mButton_ExitGame.setActive(flag2);
+		this.mButton_ExitGame.setActive(flag2 || (cCore.isInMainMenu() && cUtil.isPC()));
 		// The vibration row is shown on consoles only.
 		this.mGameObject_InputVibrationContainer.SetActive(cUtil.isConsole());
 		this.mButton_Input_InverseCombat.setActive(true);
@@ -458,7 +458,7 @@ public class cWindow_Options : cWindow
 			}
 			else if (cCore.isInMainMenu())
 			{
-				cWindow_Message.mSpecificClassInstance.reqNew_YES_NO(this.mLinkedPlayer, cLanguage.GUI_MESSAGE_EXIT_APPLICATION, new cAction(40, 0, 0f, null, 0, 1f, null), null, cLanguage.GUI_MESSAGE_EXIT_APPLICATION_TITLE, null);
+				cWindow_Message.mSpecificClassInstance.reqNew_YES_NO(this.mLinkedPlayer, cLanguage.GUI_MESSAGE_EXIT_APPLICATION, new cAction(cActionManager.ACTION_SYSTEMBUTTON_EXITGAME, 0, 0f, null, 0, 1f, null), null, cLanguage.GUI_MESSAGE_EXIT_APPLICATION_TITLE, null);
 			}
 			return true;
 		}

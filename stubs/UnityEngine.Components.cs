@@ -497,7 +497,8 @@ namespace UnityEngine
 		{
 			foreach (var k in mContacts.Where(x => x.Value.a == c || x.Value.b == c).Select(x => x.Key).ToList())
 			{
-				var ct = mContacts[k]; mContacts.Remove(k);
+				if (!mContacts.TryGetValue(k, out var ct)) continue; // an Exit handler may already have ended it
+				mContacts.Remove(k);
 				Notify(ct, "Exit");
 			}
 		}
@@ -511,7 +512,9 @@ namespace UnityEngine
 			object arg = trigger ? (object)other : new Collision2D { collider = other, otherCollider = self, relativeVelocity = (other.attachedRigidbody?.velocity ?? Vector2.zero) - (self.attachedRigidbody?.velocity ?? Vector2.zero) };
 			string m = (trigger ? "OnTrigger" : "OnCollision") + phase + "2D";
 			var targets = new List<GameObject> { self.gameObject }; var rb = self.attachedRigidbody; if (rb != null && rb.gameObject != self.gameObject) targets.Add(rb.gameObject);
-			foreach (var g in targets) foreach (var c in g.mComponents.ToArray()) if (c is MonoBehaviour mb && Object.Alive(mb) && mb.mAwoken) EngineLoop.Send(mb, m, arg);
+			EngineLoop.mContactA = self.gameObject; EngineLoop.mContactB = other.gameObject;
+			try { foreach (var g in targets) foreach (var c in g.mComponents.ToArray()) if (c is MonoBehaviour mb && Object.Alive(mb) && mb.mAwoken) EngineLoop.Send(mb, m, arg); }
+			finally { EngineLoop.mContactA = EngineLoop.mContactB = null; }
 		}
 
 		// One fixed step: move bodies, then find overlapping pairs (at least one with a Rigidbody2D) and send Enter/Stay/Exit.

@@ -210,7 +210,7 @@ namespace UnityEngine
 			bool now = !was;
 			Walk(g, x =>
 			{
-				if (!x.mActiveSelf) return;
+				if (x != g && !x.mActiveSelf) return;
 				foreach (var c in x.mComponents.ToArray())
 				{
 					if (c is MonoBehaviour mb && Object.Alive(mb)) { if (now) { if (x.activeInHierarchy) Activate(mb); } else Deactivate(mb, true); }
@@ -374,10 +374,13 @@ namespace UnityEngine
 		static readonly Dictionary<Type, Type> mConcrete = new Dictionary<Type, Type> {
 			{ typeof(Renderer), typeof(SpriteRenderer) }, { typeof(Collider2D), typeof(BoxCollider2D) }, { typeof(UI.Graphic), typeof(UI.Image) },
 			{ typeof(UI.MaskableGraphic), typeof(UI.Image) }, { typeof(TMPro.TMP_Text), typeof(TMPro.TextMeshProUGUI) } };
+		internal static GameObject mContactA, mContactB;
 		internal static Component PlaceholderAdd(GameObject g, Type t)
 		{
 			if (t == typeof(RectTransform)) return MakeRect(g);
 			if (mConcrete.TryGetValue(t, out var ct)) t = ct;
+			// In a contact message, GetComponent on the touching objects tests what they are: no script is made up there.
+			if ((g == mContactA || g == mContactB) && t.Assembly != mEngineAsm) return null;
 			if (t.IsAbstract || t.IsInterface || !typeof(Component).IsAssignableFrom(t) || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)) return null;
 			return AddComponent(g, t);
 		}

@@ -1,0 +1,98 @@
+using UnityEngine;
+using Xunit;
+
+public class CardsMountsRogueTests
+{
+	static void Click(Transform t) => Play.Do("click " + (int)t.position.x + " " + (int)t.position.y);
+
+	[Fact]
+	public void Job15_CardGameWithAnNpc_StarterCardsDeckPickedAndMatchPlayedToItsEnd()
+	{
+		cEntity hero = Play.NewGame();
+		cGameChanger.teleport_SendAllPlayerEntitiesTo(380.5f, 611.5f, 0, null);
+		Play.Do("wait 300");
+		cEntity npc = DBCharacterTQ.rAshwick_Wolten.mLinkedPlaceholder.mLinkedEntity;
+		cGameChanger.teleport_SendEntityTo(hero, npc.mMapPosition.mX - 1f, npc.mMapPosition.mY, 0, false);
+		Play.Do("wait 10", "press F");
+		// No cards yet: the NPC offers starter cards ("Sure!"), then the match starts.
+		Assert.True(Play.Until(() =>
+		{
+			if (!cDialogueManager.mChoice_IsActive) { Play.Do("press E"); }
+			else { cWindow_Dialogue.mSpecificClassInstance.button_HandleClick(System.Array.Find(cDialogueManager.mChoice, c => c.mText.text == "Sure!").mButton, null); }
+			Play.Do("wait 10");
+			return cCardGameManager.isActive();
+		}, 100));
+		cCardInventory_Player cards = hero.mPlayerData.mCardInventory;
+		Assert.True(cards.hasEnoughCardsForMatch());
+
+		cWindow_CardGame table = cCardGameManager.getWindow();
+		cWindow_CardSelection picker = cCardGameManager.getWindowCardSelect();
+		cCardGamePlayer me = cCardGameManager.mPlayer1;
+		var click = new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true };
+		int step = 0;
+		Assert.True(Play.Until(() =>
+		{
+			Play.Do("wait 10");
+			step++;
+			int state = cCardGameManager.mState_Current;
+			if (cWindow_Literature.mSpecificClassInstance.mIsActive) { Click(cWindow_Literature.mSpecificClassInstance.transform.Find("buttonClose")); }
+			else if (state == cCardGameManager.STATE_PICK_CARDS___PLAYER_1 && step > 20)
+			{
+				// Deck picking: each card of the grid page, then "use"; next page; with nine in the deck, accept.
+				int k = step % 18;
+				if (me.mDeck.mPickingCards_TotalPicked == cCardDeck.TOTAL_MAX_ONE_PLAYER) { Click(picker.mAcceptCards_ButtonTransform_P1); }
+				else if (k == 16) { Click(picker.mCardPicker_PagesystemTransform.Find("buttonPageNext")); }
+				else if (k < 16 && k % 2 == 0) { Click(picker.mCardPicker_CardContainer_Transform.GetChild(k / 2).GetComponent<cCard_GameObject>().mImage_Background.transform); }
+				else if (k < 16) { Click(picker.mCardPicker_CardInfo_UseCard_ButtonTransform); }
+			}
+			else if (state == cCardGameManager.STATE_PLAY_GAME && cCardGameManager.mCurrentGame_CurrentTurnPlayer == me)
+			{
+				if (me.turnState_isPICKACARD()) { table.button_HandleClick(me.mDeck.getCard_WhichHasState(cCard_GameObject.STATE_INDECK).mButton, click); }
+				else if (me.turnState_isPLACESELECTEDCARD()) { table.button_HandleClick(table.getFirstCardSlotWithSpace().mButton, click); }
+			}
+			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT && cCardGameManager.mCurrentGame_Winner == me)
+			{
+				table.button_HandleClick(System.Array.Find(cCardGameManager.mPlayer2.mDeck.mCards, c => c.mCardData != null && c.mBelongsToPlayer == me && c.state_isInDeck()).mButton, click);
+			}
+			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM) { table.button_HandleClick(table.mTakeACard_Button_Confirm, click); }
+			else if (state == cCardGameManager.STATE_REMATCH_PROMPT) { table.button_HandleClick(table.mRematch_Button_Cancel, click); }
+			return step > 30 && !cCardGameManager.isActive();
+		}, 1000), "state " + cCardGameManager.mState_Current + " picked " + me.mDeck.mPickingCards_TotalPicked + " lit " + cWindow_Literature.mSpecificClassInstance.mIsActive + " turn " + (cCardGameManager.mCurrentGame_CurrentTurnPlayer == me));
+		Assert.Equal(1, cards.mStat_NumberOfGamesPlayed);
+		Assert.Equal(18, me.mScore + cCardGameManager.mPlayer2.mScore);
+		Assert.False(table.mIsActive);
+		Assert.Empty(EngineLoop.ErrorLog);
+	}
+
+	[Fact]
+	public void Job18_MinecartRunsToTheTrackEnd_CalledCamelCarriesTheRiderAndInteractLeaves()
+	{
+		cEntity hero = Play.NewGame();
+		// Next to the minecart on map 1 (track tiles 345-355 at y 696).
+		cGameChanger.teleport_SendEntityTo(hero, 351, 696, 1, false);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => hero.mExtension_Mount != null && hero.mExtension_Mount.mState == cEntityExtension_Mount.MOUNTSTATE_ACTIVE, 120));
+		Assert.True(hero.mExtension_Mount.isRidingMinecart());
+		float x = hero.transform.position.x;
+		Play.Do("wait 40");
+		Assert.True(Mathf.Abs(hero.transform.position.x - x) > 0.5f);
+		// The cart runs to an end of the track and drops the rider there.
+		Assert.True(Play.Until(() => hero.mExtension_Mount == null, 600));
+		Assert.True(Mathf.Abs(hero.mMapPosition.mX - 350.5f) > 4f);
+
+		// Camel call (map 0): the camel comes to the hero, Interact mounts it, it carries the hero, Interact leaves.
+		cGameChanger.teleport_SendAllPlayerEntitiesTo(366.5f, 690.5f, 0, null);
+		Play.Do("wait 300");
+		Assert.Equal(0, hero.mMapPosition.mMapIndex);
+		cCommandManager.requestProcess(hero.mControlledByPlayer, cCommandManager.GAME_CAMEL);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => hero.isInMount() && hero.mExtension_Mount.mState == cEntityExtension_Mount.MOUNTSTATE_ACTIVE, 120));
+		cEntity camel = DBCharacterTQ.rCamel.mLinkedPlaceholder.mLinkedEntity;
+		x = camel.transform.position.x;
+		Play.Do("hold D 60");
+		Assert.True(camel.transform.position.x > x + 1f);
+		Play.Do("press E");
+		Assert.True(Play.Until(() => hero.mExtension_Mount == null, 120));
+		Assert.Empty(EngineLoop.ErrorLog);
+	}
+}

@@ -1,0 +1,84 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class CombatTests
+{
+	// The nearest living entity whose prefab name starts with prefabName.
+	static cEntity Nearest(string prefabName)
+	{
+		Vector3 p = Play.Hero.transform.position;
+		return Object.FindObjectsOfType<cEntity>().Where(e => e.name.StartsWith(prefabName) && !e.mIsDead)
+			.OrderBy(e => (e.transform.position - p).magnitude).FirstOrDefault();
+	}
+
+	static void AimAt(cEntity e)
+	{
+		EngineLoop.SetMousePosition(cCamera.mCameraComponent.WorldToScreenPoint(e.transform.position));
+	}
+
+	[Fact]
+	public void Job08_HeldMouseKillsARatThatBitesBackAndAHotbarFireBallSpendsManaAndKillsTheNext()
+	{
+		cEntity hero = Play.NewGame();
+		Play.Do("hold D 1120");
+		cEntity rat = Nearest("rat");
+		Assert.NotNull(rat);
+		AimAt(rat);
+		EngineLoop.SetKey(KeyCode.Mouse0, true);
+		Assert.True(Play.Until(() => rat.mIsDead, 900));
+		EngineLoop.SetKey(KeyCode.Mouse0, false);
+
+		// Fire Ball needs 8 Wisdom and a coin: spend three attribute points, get coins, unlock and bind it to slot 1.
+		cPlayerData pd = hero.mPlayerData;
+		cAbilityData fireBall = DBAbilityTQ.mProjectile_Fire1;
+		cGameChanger.attributes_ModifyCurrentlyEditing(hero.mControlledByPlayer, cGameSettings.ATTRIBUTE_WIS, 3);
+		cGameChanger.attributes_ConfirmCurrentlyEditingSpend(hero.mControlledByPlayer);
+		cActionManager.processAction(new cAction(cActionManager.GAME_ABILITY_GIVECOIN, 3), hero, hero.mControlledByPlayer, null, 1f, hero);
+		cGameChanger.ability_RequestUnlock(hero, fireBall);
+		Play.Do("wait 5");
+		cWindow_Message.mSpecificClassInstance.button_OKClicked();
+		Assert.False(pd.mAbilityLocked[fireBall.mIndexInDatabase]);
+		Assert.Equal(1, pd.mAbilityCoins_);
+		cWindow_Hotbar hotbar = hero.mControlledByPlayer.mPlayerWindow.mWindow_Hotbar;
+		cGameChanger.hotbar_RequestSet(hotbar, hotbar.mButton_Slot[0], null, fireBall);
+
+		// The next rat comes for the hero and bites.
+		Play.Do("hold D 150");
+		cEntity next = Nearest("rat");
+		float heroHP = hero.mStatHP_;
+		Assert.True(Play.Until(() => hero.mStatHP_ < heroHP, 600));
+		float mp = pd.mStatMP;
+		Play.Do("press Alpha1");
+		Assert.Equal(mp - fireBall.mCost_Mana, pd.mStatMP, 1);
+		Assert.True(Play.Until(() => next.mIsDead, 120));
+		Assert.Empty(EngineLoop.ErrorLog);
+	}
+
+	[Fact]
+	public void Job09_DeathRespawnsAtTheSpawnPointAndExpLevelsUpIntoAttributePoints()
+	{
+		cEntity hero = Play.NewGame();
+		cPlayerData pd = hero.mPlayerData;
+		Play.Do("hold D 300");
+		Assert.True(hero.mMapPosition.mX > 368f);
+		cGameChanger.modifyHP(hero, -10000f);
+		Assert.True(hero.mIsDead);
+		Assert.True(Play.Until(() => !hero.mIsDead, 600));
+		Assert.Equal(hero.mStatTHP, hero.mStatHP_);
+		Assert.Equal(366.5f, hero.mMapPosition.mX);
+		Assert.Equal(702.5f, hero.mMapPosition.mY);
+
+		int level = pd.mLevel;
+		cGameChanger.exp_Give(hero, 500f);
+		Assert.True(pd.mLevel > level);
+		int points = pd.mAttribute_PointsToSpend;
+		Assert.True(points >= 5);
+		int wis = pd.mAttribute_Total[cGameSettings.ATTRIBUTE_WIS];
+		cGameChanger.attributes_ModifyCurrentlyEditing(hero.mControlledByPlayer, cGameSettings.ATTRIBUTE_WIS, 2);
+		cGameChanger.attributes_ConfirmCurrentlyEditingSpend(hero.mControlledByPlayer);
+		Assert.Equal(wis + 2, pd.mAttribute_Total[cGameSettings.ATTRIBUTE_WIS]);
+		Assert.Equal(points - 2, pd.mAttribute_PointsToSpend);
+		Assert.Empty(EngineLoop.ErrorLog);
+	}
+}

@@ -1,0 +1,90 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class StoryTests
+{
+	// Advances the dialogue with the interact key until it offers choices or ends.
+	static void TalkOn()
+	{
+		for (int i = 0; i < 60 && cDialogueManager.isActive() && !cDialogueManager.mChoice_IsActive; i++) { Play.Do("press E", "wait 20"); }
+	}
+
+	// Clicks the offered choice whose text holds the given words, once its question has been typed out.
+	static void Choose(string words)
+	{
+		TalkOn();
+		Assert.True(Play.Until(() => cWindow_Dialogue.mSpecificClassInstance.mCurrentState == cWindow_Dialogue.STATE_SHOWING_FINISHEDPLAYINGTEXT));
+		Vector2 p = cDialogueManager.mChoice.First(c => c.mIsActive && c.mText.text.Contains(words)).mButton.getScreenCentre();
+		Play.Do($"click {(int)p.x} {(int)p.y}", "wait 10");
+	}
+
+	[Fact]
+	public void Job14_TalkingToTheCookStartsHisQuestAndTheQuestLogShowsIt() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		cCharacterData cook = DBCharacterTQ.rAshwick_Foddy;
+		cQuestData quest = DBQuestTQ.rAshwick_Foddy_Food;
+		// To his town on the world map as the game's teleports go, then beside him where his schedule put him.
+		cGameChanger.teleport_SendAllPlayerEntitiesTo(cook.mMapPosition_Current_.mX, cook.mMapPosition_Current_.mY + 1f, 0, null);
+		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == 0 && cook.mLinkedPlaceholder?.mLinkedEntity != null));
+		cGameChanger.teleport_SendEntityTo(hero, cook.mLinkedPlaceholder.mMapPosition.mX, cook.mLinkedPlaceholder.mMapPosition.mY + 1f);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => cDialogueManager.isActive()));
+		Assert.Same(DBDialogueTQ.rAshwick_Foddy, cDialogueManager.mDia_Current);
+
+		Choose(quest.mTitle);
+		Choose("Of course.");
+		TalkOn();
+		Assert.False(cDialogueManager.isActive());
+		Assert.True(quest.hasStarted());
+		Assert.Same(quest, quest.mQuestCurrentlyAtNode);
+
+		// Player menu > Quest log: the started quest is the first row; clicking it opens its story.
+		cPlayerWindowCollection windows = hero.mControlledByPlayer.mPlayerWindow;
+		windows.requestWindow_QuestLog();
+		Play.Do("wait 30");
+		cWindow_QuestLog_Sub row = windows.mWindow_QuestLog.mSub[0];
+		Assert.Same(quest, row.mLinkedQuestData);
+		Assert.Equal(quest.mTitle, row.mText.text);
+		Vector2 p = row.mButton.getScreenCentre();
+		Play.Do($"click {(int)p.x} {(int)p.y}", "wait 30");
+		Assert.True(cWindow_Literature.mSpecificClassInstance.mIsActive);
+		Assert.Equal(quest.mTitle, cWindow_Literature.mSpecificClassInstance.mCurrentLiterature.mTitle);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	// Options > Command: the prompt takes the typed line and Return sends it; a reply box is closed with its OK button.
+	static void Command(string line)
+	{
+		Play.Do("press Escape", "wait 30", "click 340 530", "wait 30");
+		Assert.True(cWindow_Message.mSpecificClassInstance.mOnScreenKeyboardModule.isActive());
+		Play.Do("type " + line, "press Return", "wait 30");
+		if (cWindow_Message.mSpecificClassInstance.mIsActive)
+		{
+			Vector2 ok = cWindow_Message.mSpecificClassInstance.mButton_OK.getScreenCentre();
+			Play.Do($"click {(int)ok.x} {(int)ok.y}", "wait 30");
+		}
+		Assert.False(cWindow_Message.mSpecificClassInstance.mIsActive);
+	}
+
+	[Fact]
+	public void Job22_TypedCommandsGiveItemsCoinsACreatureAndSetHardMode() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		cItemData broth = DBItemTQ.rCooking_SmellyBroth;
+		Command("itemg " + broth.mItemName.ToLower());
+		Command("abilitycoin");
+		Command("ratty");
+		Command("donatorty");
+		Command("hardmode");
+		Assert.Equal(1, hero.mInventory.getQuantity(broth));
+		Assert.Equal(3, hero.mPlayerData.mAbilityCoins_);
+		Assert.Equal(1, hero.mPlayerData.mCreatureParty_EntityList_Total);
+		Assert.Equal(3, hero.mInventory.getQuantity(DBItemTQ.rScroll_Luck));
+		Assert.True(cGameSettings.MODE_HARDMODE);
+		Command("normalmode");
+		Assert.False(cGameSettings.MODE_HARDMODE);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+}
