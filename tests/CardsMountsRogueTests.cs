@@ -95,4 +95,46 @@ public class CardsMountsRogueTests
 		Assert.True(Play.Until(() => hero.mExtension_Mount == null, 120));
 		Assert.Empty(EngineLoop.ErrorLog);
 	}
+
+	[Fact]
+	public void Job19_RoguelikeNewGame_GeneratedFloorsLadderHubFloorChooserAndBoss()
+	{
+		// A new game with the RogueLike mode ticked (its warning confirmed) starts on generated floor 1.
+		Play.Boot();
+		Play.Do("press Return", "click 190 360", "wait 30", "click 190 320", "wait 30", "click 490 210", "wait 30",
+			"click 640 560", "type Rogue", "press Return", "click 1090 80", "wait 300");
+		cEntity hero = Play.Hero;
+		Assert.True(cGameSettings.MODE_ROGUELIKE);
+		Assert.Equal(1, cRogueManager.mCurrentFloor);
+		Assert.Equal(1, hero.mMapPosition.mMapIndex);
+
+		// The ladder down at the end of the floor's path leads to floor 2.
+		cGameChanger.teleport_SendEntityTo(hero, cRogueManager.mMapPosition_EntryPoint.mX, cRogueManager.mMapPosition_EntryPoint.mY);
+		Play.Do("wait 10");
+		cGameChanger.teleport_SendEntityTo(hero, cRogueManager.mMapPosition_EndPoint.mX, cRogueManager.mMapPosition_EndPoint.mY);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == 2 && hero.mMapPosition.mMapIndex == 2, 300));
+
+		// A floor's portal (as its Interact requests) leads to the hub, map 50.
+		cRogueManager.portal_Process(1, hero.mControlledByPlayer, true, hero.mMapPosition, true);
+		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == cRogueManager.HUBWORLD_MAPINDEX && cRogueManager.isOnHubWorld(), 300));
+
+		// The hub's portal opens the floor chooser; its first button goes to floor 5.
+		cGameChanger.teleport_SendEntityTo(hero, 474f, 131f);
+		Play.Do("wait 30", "press E", "wait 60");
+		cWindow_RogueFloorChooser chooser = cWindow_RogueFloorChooser.mSpecificClassInstance;
+		Assert.True(chooser.mIsActive);
+		Vector2 b = chooser.mButton[0].getScreenCentre();
+		Play.Do("click " + (int)b.x + " " + (int)b.y);
+		Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == 5 && hero.mMapPosition.mMapIndex == 5, 300));
+		Assert.Equal(5, cRogueManager.mHighestFloorFound);
+
+		// Back at the hub, its boss portal leads to the boss arena (map 51).
+		cRogueManager.portal_Process(1, hero.mControlledByPlayer, true, hero.mMapPosition, true);
+		Assert.True(Play.Until(() => cRogueManager.isOnHubWorld() && cMapManager.mCurrentMapIndex == cRogueManager.HUBWORLD_MAPINDEX, 300));
+		cGameChanger.teleport_SendEntityTo(hero, 437f, 123f);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => cRogueManager.isOnBossMap() && hero.mMapPosition.mMapIndex == cRogueManager.BOSSARENA_MAPINDEX, 300));
+		Assert.Empty(EngineLoop.ErrorLog);
+	}
 }

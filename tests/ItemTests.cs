@@ -28,6 +28,10 @@ public class ItemTests
 
 	static long Count(cInventory inv, string name) => inv.getQuantity(DBItem.getFromName(name));
 
+	static void Click(cGUIButton b) => Play.Do("click " + (int)b.getScreenCentre().x + " " + (int)b.getScreenCentre().y, "wait 3");
+
+	static cGUIButton Named(cWindow w, string name, int nth = 0) => w.mButtons.Where(b => b != null && b.mGameObject.name == name).ElementAt(nth);
+
 	[Fact]
 	public void Job10_InventoryUseEquipDropPickUpAndHotbar()
 	{
@@ -68,12 +72,8 @@ public class ItemTests
 		Assert.Empty(EngineLoop.ErrorLog);
 	}
 
-	static void Click(cGUIButton b) => Play.Do("click " + (int)b.getScreenCentre().x + " " + (int)b.getScreenCentre().y, "wait 3");
-
-	static cGUIButton Named(cWindow w, string name, int nth = 0) => w.mButtons.Where(b => b != null && b.mGameObject.name == name).ElementAt(nth);
-
 	[Fact]
-	public void Job11_ChestOpensAndTakeAllThenRewardWindowGivesTheChosenReward()
+	public void Job11_ChestTakeAllMiniBossSpecialDropAndRewardWindow()
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
@@ -88,6 +88,13 @@ public class ItemTests
 		Assert.Equal(1, Count(hero.mInventory, "Wood Shiv"));
 		Assert.Equal(gold + 14, hero.mInventory.mCurrencyTotal);
 		Assert.True(DBTreasure.hasBeenClaimedSafe(4));
+
+		// The hero kills a nearby rat that the kill counter made a mini-boss: it drops a special item with its own buffs.
+		cEntityPlaceholder rat = System.Array.Find(cEntityPlaceholder.mStaticArray, p => p != null && p.mLinkedEntity != null && p.mEntityData.mName == "Rat");
+		rat.mIsRandomMiniBoss = true;
+		cGameChanger.modifyHP(rat.mLinkedEntity, -1e6f, hero);
+		Play.Do("wait 30");
+		Assert.Contains(cMapManager.mMapInventory[1].mItem, i => i != null && i.mPooled_IsActive && i.mUnique_Buffs != null && i.mUnique_Buffs[0] != null);
 
 		// A pending reward (as a quest gives): player menu > Rewards, pick the second choice, submit.
 		cGameChanger.reward_Give_AllPlayers(new cReward(DBItem.getFromName("Apple"), 3, DBItem.getFromName("Water"), 2));

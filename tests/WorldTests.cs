@@ -6,7 +6,7 @@ public class WorldTests
 	static cMapPresenterTile ShownTile(int x, int y) => cMapPresenter.mMapPresenterTile[x - cMapPresenter.mSync_LastSyncedCameraTileX + cMapPresenter.mTilesOnShowMidpointX, y - cMapPresenter.mSync_LastSyncedCameraTileY + cMapPresenter.mTilesOnShowMidpointY];
 
 	[Fact]
-	public void Job06_WalkRollCameraLineOfSightAndWorldMap()
+	public void Job06_WalkRollCameraLineOfSightAndWorldMap() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		float x0 = hero.mMapPosition.mX;
@@ -33,10 +33,10 @@ public class WorldTests
 		Play.Do("press M", "wait 5");
 		Assert.False(cWindow_Fullmap.mSpecificClassInstance.mIsActive);
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 
 	[Fact]
-	public void Job07_LadderTakesTheHeroToMap0AndBack()
+	public void Job07_LadderTakesTheHeroToMap0AndBack() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cGameChanger.teleport_SendEntityTo(hero, 370.5f, 701f);
@@ -48,10 +48,10 @@ public class WorldTests
 		Assert.Equal(1, cMapManager.mCurrentMapIndex);
 		Assert.Equal(1, hero.mMapPosition.mMapIndex);
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 
 	[Fact]
-	public void Job20_SleepingInTheBedRestoresTheHeroAndTurnsDayToNight()
+	public void Job20_SleepingInTheBedRestoresTheHeroAndTurnsDayToNight() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cGameChanger.modifyHP(hero, -10f);
@@ -64,10 +64,10 @@ public class WorldTests
 		Assert.False(cTimeOfDayManager.isDaytime());
 		Assert.True(cTimeOfDayManager.mCurrentLightingColor.mColor.b > cTimeOfDayManager.mCurrentLightingColor.mColor.r);
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 
 	[Fact]
-	public void Job21_KeyDoorOpensOnlyWithItsKeyAndLevelDoorStaysLockedAtLevel0()
+	public void Job21_KeyDoorOpensOnlyWithItsKeyAndLevelDoorStaysLockedAtLevel0() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cMapObjectPlaceholder keyDoor = null, levelDoor = null;
@@ -89,5 +89,5 @@ public class WorldTests
 		Assert.True(levelDoor.mLock.mIsLocked);
 		Assert.True(cWindow_Message.mSpecificClassInstance.mIsActive);
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 }
