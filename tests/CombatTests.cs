@@ -18,7 +18,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void Job08_HeldMouseKillsARatThatBitesBackAndAHotbarFireBallSpendsManaAndKillsTheNext()
+	public void Job08_HeldMouseKillsARatThatBitesBackAndAHotbarFireBallSpendsManaAndKillsTheNext() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		Play.Do("hold D 1120");
@@ -53,10 +53,10 @@ public class CombatTests
 		Assert.Equal(mp - fireBall.mCost_Mana, pd.mStatMP, 1);
 		Assert.True(Play.Until(() => next.mIsDead, 120));
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 
 	[Fact]
-	public void Job09_DeathRespawnsAtTheSpawnPointAndExpLevelsUpIntoAttributePoints()
+	public void Job09_DeathRespawnsAtTheSpawnPointAndExpLevelsUpIntoAttributePoints() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerData pd = hero.mPlayerData;
@@ -80,5 +80,5 @@ public class CombatTests
 		Assert.Equal(wis + 2, pd.mAttribute_Total[cGameSettings.ATTRIBUTE_WIS]);
 		Assert.Equal(points - 2, pd.mAttribute_PointsToSpend);
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 }
