@@ -95,22 +95,13 @@ public static class Scenes
 		// The map windows hold a map image in the scene.
 		gui.Find("cWindow_Minimap/rawImageMap").GetComponent<UnityEngine.UI.RawImage>().texture = new Texture2D(1000, 1000);
 		gui.Find("cWindow_Fullmap").GetComponent<cWindow_Fullmap>().mImage_Map.sprite = Sprite.Create(new Texture2D(1000, 1000), new Rect(0, 0, 1000, 1000), new Vector2(0.5f, 0.5f));
-		// Player one's window collection; its Awake snapshots the window fields, so they are set first.
-		GameObject pwc = Child("PlayerWindowCollection", gui);
-		var collection = pwc.AddComponent<cPlayerWindowCollection>();
-		foreach (FieldInfo f in typeof(cPlayerWindowCollection).GetFields())
-		{
-			if (typeof(cWindow).IsAssignableFrom(f.FieldType)) { f.SetValue(collection, Window(f.FieldType, pwc.transform)); }
-		}
-		// The player menu's six main buttons (a placeholder's GetChild(i) makes children up to i).
-		pwc.transform.Find("cWindow_PlayerMenu/mainButtons").GetChild(5);
+		var collection = WindowCollection(gui);
+		// Player two's collection is spawned from a prefab holding the same windows (kept under an inactive holder).
+		var prefabs = new GameObject("Prefabs");
+		prefabs.SetActive(false);
+		cSpawnManager.mPrefab_GUI_PlayerWindowCollection = WindowCollection(prefabs.transform).gameObject;
 		// The rewards window's three choices.
 		gui.Find("cWindow_Rewards/choiceContainer").GetChild(2);
-		// The interaction prompt's rows (two texts and the toggle hint), each with its key icon and a background sized to it.
-		Transform wi = collection.mWindow_Interaction.transform;
-		collection.mWindow_Interaction.mText = Rows<TMPro.TextMeshProUGUI>(wi, "text", 3);
-		collection.mWindow_Interaction.mKeyIcon = Rows<UnityEngine.UI.Image>(wi, "keyIcon", 3);
-		collection.mWindow_Interaction.mBackground = Rows<UnityEngine.UI.Image>(wi, "background", 3);
 		var sbc = Child("SmartBoxContainer", gui).AddComponent<cSmartBoxContainer>();
 		sbc.mWindow_SBMain = collection.mWindow_SmartBoxMain;
 		// Player two's stats, hotbar and smart box sit in the scene too; its collection is spawned.
@@ -120,6 +111,25 @@ public static class Scenes
 		sbc2.mIsForPlayer2 = true;
 		sbc2.mWindow_SBMain = (cWindow_SmartBoxModular_Main)Window(typeof(cWindow_SmartBoxModular_Main), gui);
 		Root("AppState_Game").AddComponent<cAppState_Game>();
+	}
+
+	// A player's window collection; its Awake snapshots the window fields, so they are set first.
+	static cPlayerWindowCollection WindowCollection(Transform parent)
+	{
+		GameObject pwc = Child("PlayerWindowCollection", parent);
+		var collection = pwc.AddComponent<cPlayerWindowCollection>();
+		foreach (FieldInfo f in typeof(cPlayerWindowCollection).GetFields())
+		{
+			if (typeof(cWindow).IsAssignableFrom(f.FieldType)) { f.SetValue(collection, Window(f.FieldType, pwc.transform)); }
+		}
+		// The player menu's six main buttons (a placeholder's GetChild(i) makes children up to i).
+		pwc.transform.Find("cWindow_PlayerMenu/mainButtons").GetChild(5);
+		// The interaction prompt's rows (two texts and the toggle hint), each with its key icon and a background sized to it.
+		Transform wi = collection.mWindow_Interaction.transform;
+		collection.mWindow_Interaction.mText = Rows<TMPro.TextMeshProUGUI>(wi, "text", 3);
+		collection.mWindow_Interaction.mKeyIcon = Rows<UnityEngine.UI.Image>(wi, "keyIcon", 3);
+		collection.mWindow_Interaction.mBackground = Rows<UnityEngine.UI.Image>(wi, "background", 3);
+		return collection;
 	}
 
 	// The map-object and entity prefabs (loaded by the splash) sit on their physics layers, as saved in the
@@ -344,6 +354,11 @@ public static class Scenes
 			"mT_Button_CameraShake", 300, 250, 200, 60,  "mT_Button_Input_Vibration", 300, 170, 200, 60,  "mT_Button_Input_InverseCombat", 300, 90, 200, 60,
 			"mT_Button_Input_KeyboardRemap", 300, 10, 200, 60,  "mT_Button_Input_ControllerRemap", 300, -70, 200, 60,  "mT_Button_GUI_SCale", 300, -150, 200, 60,
 			"mT_Button_Slider_Music", 0, 100, 200, 40,  "mT_Button_Slider_SFX", 0, 0, 200, 40 } },
+		{ typeof(cWindow_Fullmap), new object[] {
+			"backdrop", 0, 0, 1000, 700,  "mImage_Map", 0, 0, 700, 700,  "mTransform_ButtonClose", 470, 320, 40, 40,  "mTransform_ButtonContext_Places", -450, 300, 80, 40,
+			"mTransform_ButtonContext_Fishing", -450, 250, 80, 40,  "mT_Button_IconsShow", -450, -300, 80, 40,  "mT_Button_ZoomPlus", 450, -250, 40, 40,
+			"mT_Button_ZoomMinus", 450, -300, 40, 40,  "mTransform_Cursor_Player", 0, 0, 16, 16,  "mTransform_Cursor_QuestTarget", 0, 0, 16, 16,
+			"mTransform_Cursor_QuestOrigin", 0, 0, 16, 16,  "mTransform_CursorSet_POI/Child0", 0, 0, 16, 16,  "mTransform_CursorSet_FishingArea/Child0", 0, 0, 16, 16 } },
 	};
 
 	// An inventory window: a 400x400 backdrop holding its 30 slots, 6 a row, 60 pixels apart.

@@ -80,6 +80,15 @@ public class cClickInfo
 		return this;
 	}
 
+	/// <summary>
+	/// A keyboard press with no position (Escape's back request).
+	/// </summary>
+	public cClickInfo setAsKeyboard()
+	{
+		reset();
+		return this;
+	}
+
 	public void copyClickInfo(cClickInfo c)
 	{
 		mSourcePlayer = c.mSourcePlayer;

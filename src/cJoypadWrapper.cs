@@ -221,6 +221,18 @@ public class cJoypadWrapper
 	/// </summary>
 	public bool guiNav_CheckForClicks(cClickInfo clickInfoIn)
 	{
+		// Keyboard Escape backs out of this player's top window as the pad's cancel does. In the main
+		// menu only a critical one: the save-slot window reads Escape itself.
+		if (mInputManager.mHasKeyboardAndMouse && mInputManager.mButtonKB_Escape.mIsFreshPress && !cWindow_Dialogue.isActive() && !cWindow_KeyboardRemap.isRemapping())
+		{
+			cWindow top = guiNav_FindTopWindow();
+			if (top != null && (cCore.isInGame() || top.mWindowType == 2))
+			{
+				mInputManager.mButtonKB_Escape.flagDownFreshPressOrRelease();
+				top.button_HandleCancelOrBackRequest(clickInfoIn.setAsKeyboard());
+				return true;
+			}
+		}
 		if (!guiNav_CanNavigate() || mGUINav_CurrentWindow == null) { return false; }
 		cJoypadDevice d = mJoypadDevice;
 		bool submit = d.getButton_GUINav_Submit().mIsFreshPress;

@@ -30,6 +30,13 @@ public class cMapItem : MonoBehaviour
 		if (i >= 0) { ignore[i] = null; }
 	}
 
+	// A placed trap goes off when a creature steps on it.
+	void OnTriggerEnter2D(Collider2D c)
+	{
+		cEntity e = c.GetComponent<cEntity>();
+		if (e != null && canBePickedUp_WithInteraction()) { cGameChangerTQ.trap_ProcessTrap_Item(e, this); }
+	}
+
 	public bool canBePickedUp_WithInteraction()
 	{
 		return mLinkedItem != null && mLinkedItem.mPooled_IsActive && mLinkedItem.mPlacedAsTrap;

@@ -161,6 +161,12 @@ public class cMapPresenter
 		entity_SpawnAllNearby();
 		mapItem_SpawnAllNearby();
 		cLOSManager.recalc();
+		// Walking onto a new tile moves the minimap and looks for a region boundary crossed.
+		if (isFromCameraMovementIn)
+		{
+			if (cWindow_Minimap.mSpecificClassInstance != null) { cWindow_Minimap.mSpecificClassInstance.sync(false); }
+			DBPOI.discovery_SyncFromMapPosition_RequestLowPriority();
+		}
 	}
 
 	static void tile_Sync(cMapPresenterTile mptIn, int xIn, int yIn)
@@ -248,6 +254,16 @@ public class cMapPresenter
 		for (int i = 0; i < cEntityPlaceholder.mStaticArrayTotal; i++)
 		{
 			entity_SpawnIfNearby(cEntityPlaceholder.mStaticArray[i]);
+		}
+		// Player entities that belong on the map (in the party, or waiting there) show when on this map and in scope.
+		foreach (cEntity e in cGameSaveManager.mPlayerEntitiesInGameSave)
+		{
+			if (e != null && !e.mIsActive && !e.mIsDead && e.mPlayerData != null && e.mPlayerData.shouldBeOnMap() && e.mMapPosition.mMapIndex == cMapManager.mCurrentMapIndex
+				&& isInMapPresenterTileScope((int)e.mMapPosition.mX, (int)e.mMapPosition.mY))
+			{
+				e.setActive(true);
+				e.transform.position = e.mMapPosition.getUnityPosition();
+			}
 		}
 	}
 

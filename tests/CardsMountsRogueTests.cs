@@ -6,7 +6,7 @@ public class CardsMountsRogueTests
 	static void Click(Transform t) => Play.Do("click " + (int)t.position.x + " " + (int)t.position.y);
 
 	[Fact]
-	public void Job15_CardGameWithAnNpc_StarterCardsDeckPickedAndMatchPlayedToItsEnd()
+	public void Job15_CardGameWithAnNpc_StarterCardsDeckPickedAndMatchPlayedToItsEnd() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cGameChanger.teleport_SendAllPlayerEntitiesTo(380.5f, 611.5f, 0, null);
@@ -52,7 +52,8 @@ public class CardsMountsRogueTests
 			}
 			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT && cCardGameManager.mCurrentGame_Winner == me)
 			{
-				table.button_HandleClick(System.Array.Find(cCardGameManager.mPlayer2.mDeck.mCards, c => c.mCardData != null && c.mBelongsToPlayer == me && c.state_isInDeck()).mButton, click);
+				cCard_GameObject won = System.Array.Find(cCardGameManager.mPlayer2.mDeck.mCards, c => c.mCardData != null && c.mBelongsToPlayer == me && c.state_isInDeck());
+				if (won != null) { table.button_HandleClick(won.mButton, click); }
 			}
 			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM) { table.button_HandleClick(table.mTakeACard_Button_Confirm, click); }
 			else if (state == cCardGameManager.STATE_REMATCH_PROMPT) { table.button_HandleClick(table.mRematch_Button_Cancel, click); }
@@ -61,11 +62,19 @@ public class CardsMountsRogueTests
 		Assert.Equal(1, cards.mStat_NumberOfGamesPlayed);
 		Assert.Equal(18, me.mScore + cCardGameManager.mPlayer2.mScore);
 		Assert.False(table.mIsActive);
+
+		// Deck menu: player menu (C), its Cards button shows the player's collection in the deck picker.
+		Play.Do("press C", "wait 30");
+		Assert.True(hero.mControlledByPlayer.mPlayerWindow.mWindow_PlayerMenu.mIsActive);
+		cGameChanger.cardGame_ShowCardMenuFromPlayerMenu(hero.mControlledByPlayer);
+		Play.Do("wait 30");
+		Assert.True(picker.mIsActive);
+		Assert.Same(cards, picker.getCardInventory_Player());
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 
 	[Fact]
-	public void Job18_MinecartRunsToTheTrackEnd_CalledCamelCarriesTheRiderAndInteractLeaves()
+	public void Job18_MinecartRunsToTheTrackEnd_CalledCamelCarriesTheRiderAndInteractLeaves() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		// Next to the minecart on map 1 (track tiles 345-355 at y 696).
@@ -94,10 +103,10 @@ public class CardsMountsRogueTests
 		Play.Do("press E");
 		Assert.True(Play.Until(() => hero.mExtension_Mount == null, 120));
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 
 	[Fact]
-	public void Job19_RoguelikeNewGame_GeneratedFloorsLadderHubFloorChooserAndBoss()
+	public void Job19_RoguelikeNewGame_GeneratedFloorsLadderHubFloorChooserAndBoss() => Fresh.Run(() =>
 	{
 		// A new game with the RogueLike mode ticked (its warning confirmed) starts on generated floor 1.
 		Play.Boot();
@@ -136,5 +145,50 @@ public class CardsMountsRogueTests
 		Play.Do("wait 30", "press E");
 		Assert.True(Play.Until(() => cRogueManager.isOnBossMap() && hero.mMapPosition.mMapIndex == cRogueManager.BOSSARENA_MAPINDEX, 300));
 		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	// Pad 2's Start asks to join and opens the assign window; two more presses move it to player 2; the main player confirms.
+	static cPlayer JoinPlayer2()
+	{
+		Play.Do("pad 2 Start", "wait 10");
+		Assert.True(cWindow_JoypadAssign.mSpecificClassInstance.mIsActive);
+		Play.Do("pad 2 Start", "wait 10", "pad 2 Start", "wait 10", "click 640 360", "wait 60");
+		return cPlayer.getPlayer(1);
 	}
+
+	[Fact]
+	public void Job23_SecondPlayerJoinsByPad_UsesOwnWindows_LeavesAndDropsOutOnDisconnect() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		cPlayer p2 = JoinPlayer2();
+		Assert.True(cPlayer.m2PlayerModeActive);
+		Assert.True(p2.mIsActive_);
+		Assert.NotSame(hero, p2.mCurrentlyControllingEntity);
+		Assert.Equal(1, p2.mCurrentlyControllingEntity.mMapPosition.mMapIndex);
+		// The main player dismisses the no-controller notice; player 2 backs out of the new look.
+		Play.Do("click 640 360", "wait 10", "pad 2 Circle", "wait 30");
+		Assert.False(cWindow_AppearanceEdit.mSpecificClassInstance.mIsActive);
+
+		// Player 2's Start opens the options for player 2; "leave" (action 42) drops player 2.
+		Play.Do("pad 2 Start", "wait 30");
+		Assert.True(cWindow_Options.mSpecificClassInstance.mIsActive);
+		Assert.Same(p2, cWindow_Options.mSpecificClassInstance.mLinkedPlayer);
+		cActionManager.processAction(new cAction(cActionManager.ACTION_GAMESTATE_GAME_PLAYER2_LEAVE), p2.mCurrentlyControllingEntity, p2);
+		Play.Do("wait 60");
+		Assert.False(cPlayer.m2PlayerModeActive);
+		Assert.False(p2.mIsActive_);
+
+		// Joined again, player 2's Circle opens its own player menu; unplugging pad 2 drops player 2.
+		Play.Do("click 640 360", "wait 10");
+		JoinPlayer2();
+		Assert.True(cPlayer.m2PlayerModeActive);
+		Play.Do("click 640 360", "wait 10", "pad 2 Circle", "wait 30");
+		Assert.True(p2.mPlayerWindow.mWindow_PlayerMenu.mIsActive);
+		Assert.NotSame(cPlayer.getMainPlayer().mPlayerWindow, p2.mPlayerWindow);
+		EngineLoop.SetJoystickNames(new[] { "Joypad 1", "" });
+		Play.Do("wait 120");
+		Assert.False(cPlayer.m2PlayerModeActive);
+		Assert.False(p2.mIsActive_);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
 }

@@ -33,7 +33,7 @@ public class ItemTests
 	static cGUIButton Named(cWindow w, string name, int nth = 0) => w.mButtons.Where(b => b != null && b.mGameObject.name == name).ElementAt(nth);
 
 	[Fact]
-	public void Job10_InventoryUseEquipDropPickUpAndHotbar()
+	public void Job10_InventoryUseEquipDropPickUpAndHotbar() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
@@ -70,10 +70,10 @@ public class ItemTests
 		Assert.Equal(5, Count(hero.mInventory, "Bread Roll"));
 		Assert.Equal(0, Count(cMapManager.mMapInventory[1], "Bread Roll"));
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 
 	[Fact]
-	public void Job11_ChestTakeAllMiniBossSpecialDropAndRewardWindow()
+	public void Job11_ChestTakeAllMiniBossSpecialDropAndRewardWindow() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
@@ -110,10 +110,10 @@ public class ItemTests
 		Assert.Equal(6, Count(hero.mInventory, "Apple"));
 		Assert.Equal(0, hero.mPlayerData.mRewardsPending_Total);
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 
 	[Fact]
-	public void Job12_ShopBuysAndSellsAtTheTradersPricesAndTheBankKeepsItems()
+	public void Job12_ShopBuysAndSellsAtTheTradersPricesAndTheBankKeepsItems() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
@@ -158,5 +158,5 @@ public class ItemTests
 		Assert.Equal(0, Count(hero.mPlayerData.mInventoryBank, "Bread Roll"));
 		Assert.Equal(5, Count(hero.mInventory, "Bread Roll"));
 		Assert.Empty(EngineLoop.ErrorLog);
-	}
+	});
 }
