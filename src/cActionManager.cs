@@ -260,8 +260,8 @@ public class cActionManager
 
                 cGameTimer.setPauseCondition(cGameTimer.PAUSECONDITION_APPSTATE_GOBACKTOMAINMENU, true);
 
-                // This is the same path as the normal return to the main menu, but with a shorter
-                // fade of 0.34 against 1.
+                // This is the same path as the normal return to the main menu, but with a slower
+                // fade (speed 0.34 against 1).
                 cFadeManager.request_FadeToBlack(0.34f, new cAction(ACTION_GAMESTATE_GAME_GOBACKTOMAINMENU));
                 return true;
             }

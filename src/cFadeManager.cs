@@ -28,12 +28,12 @@ public class cFadeManager
 		mStayBlackAfter = true;
 	}
 
-	//fadeTimeIn: seconds for the fade; the same time is used to fade back afterwards
+	//fadeTimeIn: the fade's speed (1 = one second, 0.5 = two); the same speed is used to fade back afterwards
 	public static void request_FadeToBlack(float fadeTimeIn, cAction actionOnCompleteIn, cEntity entityIn = null, bool stayBlackAfterIn = false)
 	{
 		mState = STATE_FADINGTOBLACK;
 		mFadeTime = fadeTimeIn;
-		mPercChanger.mSpeed = 1f / Mathf.Max(0.01f, fadeTimeIn);
+		mPercChanger.mSpeed = Mathf.Max(0.01f, fadeTimeIn);
 		mPercChanger.setTarget(1f);
 		mAction_OnComplete = actionOnCompleteIn;
 		mAction_Entity = entityIn;
@@ -44,7 +44,7 @@ public class cFadeManager
 		if (setBlackFirstIn) mPercChanger.setCurrent(1f);
 		mState = STATE_FADINGFROMBLACK;
 		mFadeTime = fadeTimeIn;
-		mPercChanger.mSpeed = 1f / Mathf.Max(0.01f, fadeTimeIn);
+		mPercChanger.mSpeed = Mathf.Max(0.01f, fadeTimeIn);
 		mPercChanger.setTarget(0f);
 		mAction_OnComplete = actionOnCompleteIn;
 		mAction_Entity = null;

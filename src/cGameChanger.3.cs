@@ -204,8 +204,8 @@ public partial class cGameChanger
 			eIn.mInventory.removeQuantity(DBItem.mDefaultItemCrystalBean, 1L, true, false);
 		}
 		cAudioSFX.play(cAudioSFXTQ.sItem_Use_CrystalBean, 1f);
-		// Assumes the screen is already black from the death fade, and fades back in over 2
-		// seconds.
+		// Takes over from the death fade wherever it has got to (its respawn action is dropped),
+		// and fades back in at double speed.
 		cFadeManager.request_FadeFromBlack_AsssumedAlreadyBlack(2f, null, false);
 		foreach (cEntity playerEntity in cGameSaveManager.mPlayerEntitiesInGameSave)
 		{
@@ -487,8 +487,8 @@ public partial class cGameChanger
 				}
 				else
 				{
-					// When the revive prompt opens, the fade to black is 10% shorter: 0.22 becomes
-					// 0.198 seconds.
+					// When the revive prompt opens, the fade to black runs at 90% speed (0.198 instead
+					// of 0.22), leaving a little more time to answer it.
 					float fadeMult = (crystalBean_ShowRequestIfPossible(deadEntityIn) ? 0.9f : 1f);
 					cFadeManager.request_FadeToBlack(0.22f * fadeMult, new cAction(550, 0, 0f, null, 0, 1f, null), null, false);
 				}

@@ -171,6 +171,13 @@ public class cWindow_MainMenu_GameSaveSlots : cWindow
 	
 	public void currentGame_LoadAndEnter()
 	{
+		// A permadeath game whose party died is over: it no longer loads, it can only be deleted.
+		cGameSaveData s = cGameSaveManager.mCurrentGameSave;
+		if (s != null && s.mMode_PreviewOnly_PermaDeath && s.mPermaDeath_Complete)
+		{
+			cWindow_Message.mSpecificClassInstance.reqNew_YES_NO(mLinkedPlayer, cLanguage.GUI_MESSAGE_DELETEGAME, new cAction(cActionManager.ACTION_GAMESTATE_MAINMENU_DELETECURRENTGAME), null, cLanguage.GUI_MESSAGE_DELETEGAME_TITLE, null);
+			return;
+		}
 		if (!cGameSaveManager.load_CurrentGameFully())
 		{
 			cWindow_Message.mSpecificClassInstance.reqNew_OK_Error(mLinkedPlayer, cLanguage.GUI_CORRUPTDATA_GAMESAVESLOTMESSAGE, null);

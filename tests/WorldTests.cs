@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -10,9 +11,12 @@ public class WorldTests
 	{
 		cEntity hero = Play.NewGame();
 		float x0 = hero.mMapPosition.mX;
+		float minimapX = cWindow_Minimap.mSpecificClassInstance.mRawImage_Map.uvRect.x;
 		Play.Do("hold D 60", "wait 30");
 		Assert.InRange(hero.mMapPosition.mX - x0, 0.5f, 1.5f);
 		Assert.Equal(hero.transform.position.x, Camera.main.transform.position.x, 1);
+		// The minimap's view moves along.
+		Assert.True(cWindow_Minimap.mSpecificClassInstance.mRawImage_Map.uvRect.x > minimapX);
 
 		// Roll: release Space quickly while holding a direction; it costs 50 SP.
 		float sp = hero.mPlayerData.mStatSP;
@@ -47,6 +51,77 @@ public class WorldTests
 		Play.Do("press E", "wait 180");
 		Assert.Equal(1, cMapManager.mCurrentMapIndex);
 		Assert.Equal(1, hero.mMapPosition.mMapIndex);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	static void Click(cGUIButton b) => Play.Do("click " + (int)b.getScreenCentre().x + " " + (int)b.getScreenCentre().y, "wait 5");
+
+	[Fact]
+	public void Job07_SpawnPointPortalStoneHomeOnTheSameMapAndPortalToTheWorld() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		// The spawn point west of the start: Interact makes it the hero's spawn.
+		cGameChanger.teleport_SendEntityTo(hero, 340.5f, 702f);
+		Play.Do("wait 5", "press E", "wait 120");
+		Assert.Equal(340f, hero.mPlayerData.mSpawnPosition.mX);
+		Assert.Equal(701f, hero.mPlayerData.mSpawnPosition.mY);
+
+		// Away from it, a spawn portal stone used from the inventory opens a personal portal; Interact on it
+		// takes the hero back to the spawn point on this map.
+		cGameChanger.teleport_SendEntityTo(hero, 366.5f, 690f);
+		hero.mInventory.addItem(DBItemTQ.rSpawnPortalStone, 1);
+		Play.Do("wait 5", "press C", "wait 10");
+		cGUIButton stone = hero.mControlledByPlayer.mPlayerWindow.mWindow_Inventory_Player.mButton_Slot.First(b => b.mLinkedItem != null && b.mLinkedItem.mItemData == DBItemTQ.rSpawnPortalStone);
+		EngineLoop.SetMousePosition(stone.getScreenCentre());
+		EngineLoop.SetKey(KeyCode.Mouse1, true);
+		Play.Do("wait 1");
+		EngineLoop.SetKey(KeyCode.Mouse1, false);
+		Assert.Equal(0, hero.mInventory.getQuantity(DBItemTQ.rSpawnPortalStone));
+		Play.Do("wait 90", "press Escape", "wait 5", "press E", "wait 240");
+		Assert.Equal(1, cMapManager.mCurrentMapIndex);
+		Assert.Equal(340f, hero.mMapPosition.mX, 1);
+
+		// The portal beside it leads to the Ashwick travel post on the world map.
+		cGameChanger.teleport_SendEntityTo(hero, 344.5f, 702f);
+		Play.Do("wait 5", "press E", "wait 240");
+		Assert.Equal(0, cMapManager.mCurrentMapIndex);
+		Assert.Equal(DBPOI.getSafe(1).mMapPosition_NonDiscovery.mX, hero.mMapPosition.mX, 1);
+		Assert.Equal(DBPOI.getSafe(1).mMapPosition_NonDiscovery.mY, hero.mMapPosition.mY, 1);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	[Fact]
+	public void Job07_WalkingPastTwoTravelPostsThenTheTravelMasterFliesTheHeroForItsFee() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		cPOIData ashwick = DBPOI.getSafe(1), elmson = DBPOI.getSafe(2);
+		cGameChanger.teleport_SendEntityTo(hero, 370.5f, 701f);
+		Play.Do("wait 5", "press E", "wait 180");
+		// Walking into a travel post's area discovers it.
+		cGameChanger.teleport_SendEntityTo(hero, 526.5f, 492f);
+		Play.Do("wait 10", "hold D 40", "wait 70");
+		cGameChanger.teleport_SendEntityTo(hero, 386.5f, 549f);
+		Play.Do("wait 10", "hold D 40", "wait 70");
+		Assert.True(ashwick.mDiscovery_HasDiscovered && elmson.mDiscovery_HasDiscovered);
+
+		// The Ashwick travel master: "Fast Travel", then Elmson's post on the map, then yes.
+		hero.mInventory.addItem(DBItem.mCurrencyItemData, 2000);
+		long gold = hero.mInventory.getQuantity(DBItem.mCurrencyItemData);
+		cMapPosition master = DBCharacterTQ.rTravelMaster_Ashwick.mLinkedPlaceholder.mMapPosition;
+		cGameChanger.teleport_SendEntityTo(hero, master.mX, master.mY + 1f);
+		Play.Do("wait 30", "press E", "wait 20");
+		for (int i = 0; i < 20 && !cDialogueManager.mChoice_IsActive; i++) { Play.Do("press E", "wait 20"); }
+		Assert.True(Play.Until(() => cWindow_Dialogue.mSpecificClassInstance.mCurrentState == cWindow_Dialogue.STATE_SHOWING_FINISHEDPLAYINGTEXT));
+		Click(cDialogueManager.mChoice.First(c => c.mIsActive && c.mText.text.Contains("Fast Travel")).mButton);
+		for (int i = 0; i < 20 && cDialogueManager.isActive(); i++) { Play.Do("press E", "wait 20"); }
+		cWindow_Fullmap map = cWindow_Fullmap.mSpecificClassInstance;
+		Assert.True(map.mIsActive && map.isContext_FastTravel());
+		Click(map.mButtons.First(b => b is cGUIButton_MapCursor c && c.mLinkedPOIData == elmson && b.mGameObject.activeSelf));
+		Click(cWindow_Message.mSpecificClassInstance.mButton_OK);
+		Play.Do("wait 240");
+		Assert.Equal(0, cMapManager.mCurrentMapIndex);
+		Assert.Equal(elmson.mMapPosition_NonDiscovery.mX, hero.mMapPosition.mX, 1);
+		Assert.Equal(gold - 2000, hero.mInventory.getQuantity(DBItem.mCurrencyItemData));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
@@ -88,6 +163,50 @@ public class WorldTests
 		Play.Do("wait 5", "press E", "wait 30");
 		Assert.True(levelDoor.mLock.mIsLocked);
 		Assert.True(cWindow_Message.mSpecificClassInstance.mIsActive);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	[Fact]
+	public void Job21_LeverOrbChallengeAndFloorSpike() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		// The floor lever (switch 4) is turned on by Interact.
+		cGameChanger.teleport_SendEntityTo(hero, 336.5f, 702f);
+		Play.Do("wait 5", "press E", "wait 30");
+		Assert.True(DBSwitch.getSafe(4).mIsActive);
+		// The experience orb (switch 76) gives its experience, told in a message.
+		cGameChanger.teleport_SendEntityTo(hero, 332.5f, 702f);
+		Play.Do("wait 5", "press E", "wait 30");
+		Assert.True(DBSwitch.getSafe(76).mIsActive);
+		Assert.True(hero.mPlayerData.mLevel > 0);
+		Assert.True(cWindow_Message.mSpecificClassInstance.mIsActive);
+		Click(cWindow_Message.mSpecificClassInstance.mButton_OK);
+		// Walking into the challenge trigger fires its event switch (718).
+		cGameChanger.teleport_SendEntityTo(hero, 328.5f, 702.5f);
+		Play.Do("wait 5", "hold W 40", "wait 30");
+		Assert.True(DBSwitch.getSafe(718).mIsActive);
+		// Walking onto the floor spike costs 28% of the hero's HP.
+		float hp = hero.mStatHP_;
+		cGameChanger.teleport_SendEntityTo(hero, 324.5f, 702.5f);
+		Play.Do("wait 5", "hold W 40", "wait 30");
+		Assert.Equal(hp - 0.28f * hero.mStatTHP, hero.mStatHP_, 1);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	[Fact]
+	public void Escape_ClosesThePlayersTopWindowAndOpensTheOptionsWhenNoneIsOpen() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		Play.Do("press Escape", "wait 5");
+		Assert.True(cWindow_Options.mSpecificClassInstance.mIsActive);
+		Play.Do("press Escape", "wait 5");
+		Assert.False(cWindow_Options.mSpecificClassInstance.mIsActive);
+		cWindow_Message.mSpecificClassInstance.reqNew_OK(hero.mControlledByPlayer, "Hello", null, "Hi");
+		Play.Do("wait 5", "press Escape", "wait 5");
+		Assert.False(cWindow_Message.mSpecificClassInstance.mIsActive);
+		Play.Do("press M", "wait 5", "press Escape", "wait 5");
+		Assert.False(cWindow_Fullmap.mSpecificClassInstance.mIsActive);
+		Assert.False(cWindow_Options.mSpecificClassInstance.mIsActive);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 }

@@ -1,0 +1,108 @@
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+public class CreatureTests
+{
+	static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+	[Fact]
+	public void Job17_TrapsCatchARatIntoThePartyTheWindowsStoreAndReturnItAndTabSwitchesToTheCompanion() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		cPlayer pl = hero.mControlledByPlayer;
+		cPlayerData pd = hero.mPlayerData;
+		hero.mInventory.addItem(DBItemTQ.rCreature_Bait_L, 10);
+		hero.mInventory.addItem(DBItemTQ.rCreature_SnareTrap_L, 10);
+		Play.Do("hold D 1120");
+		Vector3 p = hero.transform.position;
+		cEntity rat = Object.FindObjectsOfType<cEntity>().Where(e => e.name.StartsWith("rat") && !e.mIsDead).OrderBy(e => (e.transform.position - p).magnitude).First();
+
+		// Lay a trap at the hero's feet and step back: the rat, coming after the hero, walks over it. Bait charms it, a snare then catches it.
+		for (int i = 0; i < 12 && !rat.hasStatus(DBStatusTQ.rCreature_Pacified); i++)
+		{
+			Assert.True(cGameChangerTQ.item_RequestUseItem(rat.hasStatus(DBStatusTQ.rCreature_Charm) ? DBItemTQ.rCreature_SnareTrap_L : DBItemTQ.rCreature_Bait_L, hero));
+			Play.Do("hold A 100", "wait 60");
+		}
+		Assert.True(rat.hasStatus(DBStatusTQ.rCreature_Pacified));
+		EngineLoop.SetKey(KeyCode.D, true);
+		Play.Until(() => (rat.transform.position - hero.transform.position).magnitude < 1.2f, 300);
+		EngineLoop.SetKey(KeyCode.D, false);
+		Play.Do("wait 2", "press E", "wait 10");
+		Assert.Equal(1, pd.mCreatureParty_EntityList_Total);
+		Assert.False(rat.mIsActive);
+		cWindow_Message.mSpecificClassInstance.button_OKClicked();
+
+		// Player menu, page "other" → creature party → manage → to storage (yes), then from the storage page back into the party.
+		var click = new cClickInfo(pl) { mIsMouse = true, mMouse_LeftClick = true };
+		Play.Do("press C", "wait 20");
+		cWindow_PlayerMenu menu = pl.mPlayerWindow.mWindow_PlayerMenu;
+		for (int i = 0; i < 3; i++) { menu.button_HandleClick(Field<cGUIPageSystem>(menu, "mPageSystem").mButton_PageNext, click); }
+		menu.button_HandleClick(System.Array.Find(menu.mPlayerMenuButtons, b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_CREATURES_PARTY).mButton, click);
+		cWindow_CreatureParty party = pl.mPlayerWindow.mWindow_CreatureParty;
+		cWindow_CreatureManage manage = pl.mPlayerWindow.mWindow_CreatureManage;
+		Assert.True(party.mIsActive);
+		Assert.Equal("Pet Rat", party.mCreaturePartyData[0].mText_Name.text);
+		party.button_HandleClick(party.mCreaturePartyData[0].mButton_Manage, click);
+		manage.button_HandleClick(Field<cGUIButton>(manage, "mButton_RemoveFromParty"), click);
+		cWindow_Message.mSpecificClassInstance.button_OKClicked();
+		Assert.Equal(0, pd.mCreatureParty_EntityList_Total);
+		Assert.Equal(1, pd.mCreatureParty_Storage_Total);
+		party.button_HandleClick(Field<cGUIPageSystem>(party, "mPageSystem").mButton_PageNext, click);
+		party.button_HandleClick(party.mCreaturePartyData[0].mButton_Manage, click);
+		manage.button_HandleClick(Field<cGUIButton>(manage, "mButton_AddToParty"), click);
+		Assert.Equal(1, pd.mCreatureParty_EntityList_Total);
+		Assert.Equal(0, pd.mCreatureParty_Storage_Total);
+		Assert.True(pd.mCreatureParty_EntityList[0].mIsActive);
+		party.button_HandleClick(Field<cGUIButton>(party, "mButton_Close"), click);
+		Play.Do("press Escape", "wait 10");
+		Assert.False(menu.mIsActive);
+
+		// The companion, unlocked (the quest's action 720) and ordered to follow from the player menu, joins the hero; Tab takes control of it.
+		cEntity companion = cGameSaveManager.playerEntity_GetFirstCompanionEntity(false);
+		cActionManager.processAction(new cAction(cActionManager.GAME_COMPANION_UNLOCK, 0, 0, null), hero, pl);
+		Play.Do("wait 10", "press Escape", "wait 10");
+		cGameChanger.companion_SetInstructionForOther_Follow(pl);
+		Play.Do("wait 10", "press Tab", "wait 10");
+		Assert.Same(companion, pl.mCurrentlyControllingEntity);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	[Fact]
+	public void Job09_DeathWithACrystalBeanOffersARevivalWhereTheHeroFell() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		hero.mInventory.addItem(DBItem.mDefaultItemCrystalBean, 2);
+		Play.Do("hold D 300");
+		float x = hero.mMapPosition.mX;
+		cGameChanger.modifyHP(hero, -10000f);
+		Play.Do("wait 60");
+		cWindow_Respawn_CrystalBean prompt = cWindow_Respawn_CrystalBean.mSpecificClassInstance;
+		Assert.True(prompt.mIsActive);
+		Assert.True(hero.mIsDead);
+		prompt.button_HandleClick(Field<cGUIButton>(prompt, "mButton_Yes"), new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true });
+		Play.Do("wait 600");
+		Assert.False(hero.mIsDead);
+		Assert.Equal(x, hero.mMapPosition.mX, 1);
+		Assert.Equal(1, hero.mInventory.getQuantity(DBItem.mDefaultItemCrystalBean));
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	[Fact]
+	public void Job09_PermadeathEndsAtTheMenuAndTheDeadSaveOnlyOffersDeletion() => Fresh.Run(() =>
+	{
+		const string OK = "click 490 210", SLOT0 = "click 190 360";
+		Play.Boot();
+		Play.Do("press Return", SLOT0, "wait 30", "click 190 480", OK, "click 640 560", "type Mortal", "press Return", "click 1090 80", "wait 300");
+		Assert.True(cGameSettings.MODE_PERMADEATH);
+		cGameChanger.modifyHP(Play.Hero, -10000f);
+		Play.Do("wait 30", OK, "wait 600");
+		Assert.True(cCore.isInMainMenu());
+		Play.Do("press Return", "wait 30", SLOT0, "wait 10", SLOT0, "wait 300");
+		Assert.False(cCore.isInGame());
+		cWindow_Message.mSpecificClassInstance.button_OKClicked();
+		Assert.False(cGameSaveManager.mGameSaveData[0].isValid());
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+}
