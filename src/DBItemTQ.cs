@@ -335,10 +335,10 @@ public partial class DBItemTQ : DBItem {
 					itemDataIn.itemBuff_CreateNew().set(7, diff*2.3f, 1f, elementDataCurrent.mIndexInDatabase);
 				}
 			}
-			else if(mEquipSlotCurrent == DBEquipSlotTQ.EQUIP_SLOT_CAPE.mIndexInDatabase){mExtraDefenceCounter++; itemDataIn.itemBuff_CreateNew().set(7, Mathf.Max(1f, diff*0.6f+mExtraDefenceCounter, 1f, elementDataCurrent.mIndexInDatabase), 1f, 0);}
-			else if(mEquipSlotCurrent == DBEquipSlotTQ.EQUIP_SLOT_BELT.mIndexInDatabase){mExtraDefenceCounter++; itemDataIn.itemBuff_CreateNew().set(7, Mathf.Max(1f, diff*0.4f+mExtraDefenceCounter, 1f, elementDataCurrent.mIndexInDatabase), 1f, 0);}
-			else if(mEquipSlotCurrent == DBEquipSlotTQ.EQUIP_SLOT_NECKLACE.mIndexInDatabase){mExtraDefenceCounter++; itemDataIn.itemBuff_CreateNew().set(7,  Mathf.Max(1f, diff*0.2f+mExtraDefenceCounter, 1f, elementDataCurrent.mIndexInDatabase), 1f, 0);}
-			else if(mEquipSlotCurrent == DBEquipSlotTQ.EQUIP_SLOT_RING_0.mIndexInDatabase){mExtraDefenceCounter++; itemDataIn.itemBuff_CreateNew().set(7,  Mathf.Max(1f, diff*0.06f+mExtraDefenceCounter, 1f, elementDataCurrent.mIndexInDatabase), 1f, 0);}
+			else if(mEquipSlotCurrent == DBEquipSlotTQ.EQUIP_SLOT_CAPE.mIndexInDatabase){mExtraDefenceCounter++; itemDataIn.itemBuff_CreateNew().set(7, Mathf.Max(1f, diff*0.6f+mExtraDefenceCounter), 1f, 0);}
+			else if(mEquipSlotCurrent == DBEquipSlotTQ.EQUIP_SLOT_BELT.mIndexInDatabase){mExtraDefenceCounter++; itemDataIn.itemBuff_CreateNew().set(7, Mathf.Max(1f, diff*0.4f+mExtraDefenceCounter), 1f, 0);}
+			else if(mEquipSlotCurrent == DBEquipSlotTQ.EQUIP_SLOT_NECKLACE.mIndexInDatabase){mExtraDefenceCounter++; itemDataIn.itemBuff_CreateNew().set(7,  Mathf.Max(1f, diff*0.2f+mExtraDefenceCounter), 1f, 0);}
+			else if(mEquipSlotCurrent == DBEquipSlotTQ.EQUIP_SLOT_RING_0.mIndexInDatabase){mExtraDefenceCounter++; itemDataIn.itemBuff_CreateNew().set(7,  Mathf.Max(1f, diff*0.06f+mExtraDefenceCounter), 1f, 0);}
 		}
 		if(specialItemGroupIn >= 0)
 		{

@@ -179,7 +179,7 @@ public class cInventory
 	public cItem addItem(cItem itemIn, bool keepSeparateIn, bool syncGUI = true)
 	{
 		if (itemIn == null || !itemIn.mPooled_IsActive || itemIn.mItemData == null) { return null; }
-		if (itemIn.isUnique() == false) { return addItem(itemIn.mItemData, itemIn.mQuantity, keepSeparateIn && itemIn.mItemData.mDoesStack && findFirstItemWithItemData(itemIn.mItemData) == null, syncGUI); }
+		if (itemIn.isUnique() == false) { return addItem(itemIn.mItemData, itemIn.mQuantity, keepSeparateIn, syncGUI); }
 		cItem re = getFreeItem();
 		re.set(itemIn.mItemData, itemIn.mQuantity, getFirstFreeSlot());
 		re.copyUniqueData(itemIn);

@@ -89,15 +89,13 @@ namespace Spine
 		public float R = 1, G = 1, B = 1, A = 1;
 		public Slot(string name) { Name = name; }
 		public void SetColor(Color c) { R = c.r; G = c.g; B = c.b; A = c.a; }
-		public Color GetColor() => new Color(R, G, B, A);
 	}
 
 	public class Skeleton
 	{
 		public SkeletonData Data { get; }
 		public Skin Skin { get; private set; }
-		public float R = 1, G = 1, B = 1, A = 1;
-		public float ScaleX = 1, ScaleY = 1;
+		public float A = 1;
 		readonly Dictionary<string, Slot> mSlots = new Dictionary<string, Slot>();
 		public Skeleton(SkeletonData data) { Data = data; }
 
@@ -108,15 +106,12 @@ namespace Spine
 			if (!mSlots.TryGetValue(name, out Slot s)) mSlots[name] = s = new Slot(name);
 			return s;
 		}
-		public IEnumerable<Slot> Slots => mSlots.Values;
 		public void SetSkin(string skinName) { Skin = string.IsNullOrEmpty(skinName) ? null : new Skin(skinName); }
-		public void SetSkin(Skin skin) { Skin = skin; }
 		public void SetAttachment(string slotName, string attachmentName)
 		{
 			FindSlot(slotName).Attachment = string.IsNullOrEmpty(attachmentName) ? null : new Attachment(attachmentName);
 		}
 		public Attachment GetAttachment(string slotName) => FindSlot(slotName)?.Attachment;
-		public void SetColor(Color c) { R = c.r; G = c.g; B = c.b; A = c.a; }
 	}
 
 	public class TrackEntry
@@ -187,7 +182,6 @@ namespace Spine
 
 		public TrackEntry SetEmptyAnimation(int track, float mixDuration) { ClearTrack(track); return null; }
 		public void ClearTrack(int track) { if (track < mTracks.Count) { mQueued[track].Clear(); begin(track, null); } }
-		public void ClearTracks() { for (int i = 0; i < mTracks.Count; i++) ClearTrack(i); }
 
 		// Advances every track; events whose time is passed fire in order, then Complete at each end of the animation.
 		public void Update(float delta)
@@ -233,18 +227,15 @@ namespace Spine.Unity.AttachmentTools { public static class AttachmentCloneExten
 
 namespace Spine.Unity
 {
-	public interface ISkeletonAnimation { Skeleton Skeleton { get; } }
-	public interface IAnimationStateComponent { AnimationState AnimationState { get; } }
+	public interface ISkeletonAnimation { }
+	public interface IAnimationStateComponent { }
 
 	public class SkeletonDataAsset : ScriptableObject
 	{
-		public SkeletonData GetSkeletonData(bool quiet) => SkeletonData.Default;
 	}
 
 	public class SkeletonRenderer : MonoBehaviour
 	{
-		public SkeletonDataAsset skeletonDataAsset;
-		public string initialSkinName = "default";
 		public SpriteMaskInteraction maskInteraction = SpriteMaskInteraction.None;
 		Skeleton mSkeleton;
 		public Skeleton skeleton => mSkeleton ?? (mSkeleton = new Skeleton(SkeletonData.Default));
@@ -256,14 +247,11 @@ namespace Spine.Unity
 		public float timeScale = 1f;
 		AnimationState mState;
 		public AnimationState AnimationState => mState ?? (mState = new AnimationState(SkeletonData.Default));
-		public AnimationState state => AnimationState;
 		public void Update() { mState?.Update(Time.deltaTime * timeScale); }
 	}
 
 	public class SkeletonGraphic : UnityEngine.UI.MaskableGraphic, ISkeletonAnimation, IAnimationStateComponent
 	{
-		public SkeletonDataAsset skeletonDataAsset;
-		public string initialSkinName = "default";
 		public float timeScale = 1f;
 		Skeleton mSkeleton;
 		AnimationState mState;

@@ -6,7 +6,7 @@ using UnityEngine;
 
 namespace Steamworks
 {
-	public enum EResult { k_EResultNone = 0, k_EResultOK = 1, k_EResultFail = 2, k_EResultInvalidParam = 8 }
+	public enum EResult { k_EResultNone = 0, k_EResultOK = 1, k_EResultInvalidParam = 8 }
 
 	public struct AppId_t
 	{
@@ -49,9 +49,6 @@ namespace Steamworks
 	public static class SteamAPI
 	{
 		public static bool RestartAppIfNecessary(AppId_t appId) => true;
-		public static bool Init() => false;
-		public static void RunCallbacks() { }
-		public static void Shutdown() { }
 	}
 
 	public static class SteamUser { public static CSteamID GetSteamID() => new CSteamID(0); }

@@ -10,26 +10,15 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isVisible => enabled && gameObject.activeInHierarchy;
 		public int sortingOrder { get; set; }
 		public int sortingLayerID { get; set; }
-		public string sortingLayerName { get { return SortingLayer.IDToName(sortingLayerID); } set { sortingLayerID = SortingLayer.NameToID(value); } }
-		public Material material { get; set; } = new Material();
-		public Material sharedMaterial { get { return material; } set { material = value; } }
-		public Material[] materials { get { return new[] { material }; } set { material = value.Length > 0 ? value[0] : null; } }
 		public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
 	}
-	public enum SpriteDrawMode { Simple, Sliced, Tiled }
-	public enum SpriteMaskInteraction { None, VisibleInsideMask, VisibleOutsideMask }
+	public enum SpriteMaskInteraction { None, VisibleInsideMask }
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite { get; set; }
 		public Color color { get; set; } = Color.white;
-		public bool flipX { get; set; }
-		public bool flipY { get; set; }
-		public SpriteDrawMode drawMode { get; set; }
-		public Vector2 size { get; set; } = Vector2.one;
-		public SpriteMaskInteraction maskInteraction { get; set; }
 		public override Bounds bounds
 		{
 			get
@@ -40,64 +29,25 @@ namespace UnityEngine
 			}
 		}
 	}
-	public class SpriteMask : Renderer { public Sprite sprite { get; set; } public float alphaCutoff { get; set; } = 0.2f; public bool isCustomRangeActive { get; set; } public int frontSortingOrder { get; set; } public int backSortingOrder { get; set; } }
-	public class MeshRenderer : Renderer { }
-	public class MeshFilter : Component { public Mesh mesh { get; set; } = new Mesh(); public Mesh sharedMesh { get { return mesh; } set { mesh = value; } } }
-	public class LineRenderer : Renderer
-	{
-		Vector3[] mPoints = new Vector3[2];
-		public int positionCount { get { return mPoints.Length; } set { Array.Resize(ref mPoints, value); } }
-		public float startWidth { get; set; } = 1f;
-		public float endWidth { get; set; } = 1f;
-		public float widthMultiplier { get; set; } = 1f;
-		public Color startColor { get; set; } = Color.white;
-		public Color endColor { get; set; } = Color.white;
-		public bool useWorldSpace { get; set; } = true;
-		public bool loop { get; set; }
-		public void SetPosition(int i, Vector3 p) => mPoints[i] = p;
-		public Vector3 GetPosition(int i) => mPoints[i];
-		public void SetPositions(Vector3[] p) { mPoints = (Vector3[])p.Clone(); }
-		public int GetPositions(Vector3[] p) { Array.Copy(mPoints, p, Math.Min(p.Length, mPoints.Length)); return mPoints.Length; }
-	}
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-	public enum TextAlignment { Left, Center, Right }
-	public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
+	public class SpriteMask : Renderer { }
 	public class TextMesh : Component
 	{
 		public string text { get; set; } = "";
 		public Color color { get; set; } = Color.white;
-		public int fontSize { get; set; }
-		public float characterSize { get; set; } = 1f;
-		public TextAnchor anchor { get; set; }
-		public TextAlignment alignment { get; set; }
-		public FontStyle fontStyle { get; set; }
-		public Font font { get; set; }
-		public bool richText { get; set; } = true;
 	}
 
-	public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 	public class Camera : Behaviour
 	{
 		public static Camera main => FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.CompareTag("MainCamera"));
-		public static Camera current => main;
-		public static Camera[] allCameras => FindObjectsOfType<Camera>().Where(c => c.enabled).ToArray();
 		public bool orthographic { get; set; } = true;
 		public float orthographicSize { get; set; } = 5f;
-		public float fieldOfView { get; set; } = 60f;
-		public float nearClipPlane { get; set; } = 0.3f;
-		public float farClipPlane { get; set; } = 1000f;
-		public float depth { get; set; }
-		public int cullingMask { get; set; } = -1;
 		public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
-		public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-		public RenderTexture targetTexture { get; set; }
 		public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
 		public Rect pixelRect => new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height);
 		public int pixelWidth => (int)pixelRect.width;
 		public int pixelHeight => (int)pixelRect.height;
 		float mAspect = -1f;
 		public float aspect { get { return mAspect > 0 ? mAspect : (float)pixelWidth / Math.Max(1, pixelHeight); } set { mAspect = value; } }
-		public void ResetAspect() => mAspect = -1f;
 		// Orthographic mapping: the view is 2*orthographicSize units high and aspect times that wide, centred on the camera.
 		public Vector3 ScreenToViewportPoint(Vector3 p) { var r = pixelRect; return new Vector3((p.x - r.x) / r.width, (p.y - r.y) / r.height, p.z); }
 		public Vector3 ViewportToScreenPoint(Vector3 v) { var r = pixelRect; return new Vector3(r.x + v.x * r.width, r.y + v.y * r.height, v.z); }
@@ -113,59 +63,29 @@ namespace UnityEngine
 		}
 		public Vector3 ScreenToWorldPoint(Vector3 p) => ViewportToWorldPoint(ScreenToViewportPoint(p));
 		public Vector3 WorldToScreenPoint(Vector3 p) => ViewportToScreenPoint(WorldToViewportPoint(p));
-		public Ray ScreenPointToRay(Vector3 p) => new Ray(ScreenToWorldPoint(p), transform.forward);
-		public void Render() { }
 	}
-	public struct Ray { public Vector3 origin, direction; public Ray(Vector3 o, Vector3 d) { origin = o; direction = d.normalized; } public Vector3 GetPoint(float d) => origin + direction * d; }
 
-	public enum LightType { Spot, Directional, Point, Area }
-	public class Light : Behaviour { public LightType type { get; set; } = LightType.Point; public Color color { get; set; } = Color.white; public float intensity { get; set; } = 1f; public float range { get; set; } = 10f; }
 	public class Animator : Behaviour
 	{
-		readonly Dictionary<string, object> mParams = new Dictionary<string, object>();
 		public float speed { get; set; } = 1f;
-		public RuntimeAnimatorController runtimeAnimatorController { get; set; }
 		public string mLastState;
 		public void Play(string state, int layer = -1, float t = 0f) => mLastState = state;
-		public void Play(int hash, int layer = -1, float t = 0f) => mLastState = hash.ToString();
-		public void CrossFade(string state, float d, int layer = -1) => mLastState = state;
-		public void SetTrigger(string n) => mParams[n] = true;
-		public void ResetTrigger(string n) => mParams.Remove(n);
-		public void SetBool(string n, bool v) => mParams[n] = v;
-		public bool GetBool(string n) => mParams.TryGetValue(n, out var v) && v is bool b && b;
-		public void SetFloat(string n, float v) => mParams[n] = v;
-		public float GetFloat(string n) => mParams.TryGetValue(n, out var v) && v is float f ? f : 0f;
-		public void SetInteger(string n, int v) => mParams[n] = v;
-		public int GetInteger(string n) => mParams.TryGetValue(n, out var v) && v is int i ? i : 0;
-		public static int StringToHash(string n) => n.GetHashCode();
 	}
-	public class RuntimeAnimatorController : Object { }
-	public class AudioListener : Behaviour { public static float volume { get; set; } = 1f; public static bool pause { get; set; } }
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;
 		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool mute { get; set; }
-		public bool playOnAwake { get; set; } = true;
-		public float spatialBlend { get; set; }
 		public float time { get; set; }
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = clip != null; time = 0; }
-		public void PlayDelayed(float d) => Play();
-		public void PlayOneShot(AudioClip c, float v = 1f) { }
-		public void Stop() => isPlaying = false;
-		public void Pause() => isPlaying = false;
-		public void UnPause() => isPlaying = clip != null;
 	}
 
 	// ---- particles: no drawing; a system plays for its duration, emits at its rate, ages its particles, and when it has
 	// stopped and its last particle is gone it runs its stop action (Callback sends OnParticleSystemStopped) ----
 	public enum ParticleSystemStopBehavior { StopEmittingAndClear, StopEmitting }
 	public enum ParticleSystemStopAction { None, Disable, Destroy, Callback }
-	public enum ParticleSystemSimulationSpace { Local, World, Custom }
-	public enum ParticleSystemShapeType { Sphere = 0, Hemisphere = 2, Cone = 4, Box = 5, Circle = 10, Edge = 12, Rectangle = 18 }
 	public class ParticleSystem : Component
 	{
 		internal readonly Dictionary<string, object> mProps = new Dictionary<string, object>();
@@ -174,11 +94,7 @@ namespace UnityEngine
 		internal readonly List<Particle> mParticles = new List<Particle>();
 		internal bool mPlaying, mEmitting, mStopSent = true, mPlayedOnce;
 		float mEmitAccum;
-		public bool isPlaying => mPlaying;
-		public bool isEmitting => mEmitting;
-		public bool isStopped => !mPlaying && mParticles.Count == 0;
 		public bool isPaused { get; private set; }
-		public int particleCount => mParticles.Count;
 		public float time { get; set; }
 		public MainModule main => new MainModule(this);
 		public EmissionModule emission => new EmissionModule(this);
@@ -186,17 +102,13 @@ namespace UnityEngine
 		public void Play() => Play(true);
 		public void Play(bool withChildren) { if (!mPlaying) time = 0; mPlaying = true; mEmitting = true; isPaused = false; mStopSent = false; mPlayedOnce = true; if (withChildren) foreach (var c in Kids()) c.Play(false); }
 		public void Stop() => Stop(true, ParticleSystemStopBehavior.StopEmitting);
-		public void Stop(bool withChildren) => Stop(withChildren, ParticleSystemStopBehavior.StopEmitting);
 		public void Stop(bool withChildren, ParticleSystemStopBehavior b)
 		{
 			mEmitting = false; mPlaying = false;
 			if (b == ParticleSystemStopBehavior.StopEmittingAndClear) mParticles.Clear();
 			if (withChildren) foreach (var c in Kids()) c.Stop(false, b);
 		}
-		public void Pause(bool withChildren = true) { isPaused = true; }
 		public void Clear(bool withChildren = true) { mParticles.Clear(); if (withChildren) foreach (var c in Kids()) c.Clear(false); }
-		public void Simulate(float t, bool withChildren = true, bool restart = true) { }
-		public bool IsAlive(bool withChildren = true) => mPlaying || mParticles.Count > 0;
 		IEnumerable<ParticleSystem> Kids() => GetComponentsInChildren<ParticleSystem>(true).Where(p => p != this);
 		Particle New(Vector3 pos) { float l = main.startLifetime.constant; return new Particle { position = pos, remainingLifetime = l, startLifetime = l, startColor = main.startColor.color, startSize = main.startSize.constant }; }
 		public void Emit(int count) { for (int i = 0; i < count && mParticles.Count < main.maxParticles; i++) mParticles.Add(New(transform.position)); }
@@ -213,7 +125,6 @@ namespace UnityEngine
 		}
 		public int GetParticles(Particle[] a) { int n = Math.Min(a.Length, mParticles.Count); for (int i = 0; i < n; i++) a[i] = mParticles[i]; return n; }
 		public void SetParticles(Particle[] a, int n) { mParticles.Clear(); for (int i = 0; i < n && i < a.Length; i++) mParticles.Add(a[i]); }
-		public void SetParticles(Particle[] a) => SetParticles(a, a.Length);
 		internal override void PlaceholderDefaults() { var m = main; m.loop = false; m.duration = 1f; m.startLifetime = 1f; m.stopAction = ParticleSystemStopAction.Callback; }
 		internal override void CopyTo(Component c) { foreach (var kv in mProps) ((ParticleSystem)c).mProps[kv.Key] = kv.Value; }
 		internal void Activated() { if (main.playOnAwake) { mPlaying = false; Play(false); } }
@@ -242,15 +153,12 @@ namespace UnityEngine
 		{
 			public float constant, constantMin, constantMax; public ParticleSystemCurveMode mode;
 			public MinMaxCurve(float c) { constant = constantMin = constantMax = c; mode = ParticleSystemCurveMode.Constant; }
-			public MinMaxCurve(float min, float max) { constant = max; constantMin = min; constantMax = max; mode = ParticleSystemCurveMode.TwoConstants; }
 			public static implicit operator MinMaxCurve(float c) => new MinMaxCurve(c);
-			public float Evaluate(float t) => constant;
 		}
 		public struct MinMaxGradient
 		{
 			public Color color;
 			public MinMaxGradient(Color c) { color = c; }
-			public static implicit operator MinMaxGradient(Color c) => new MinMaxGradient(c);
 		}
 		public struct MainModule
 		{
@@ -258,35 +166,23 @@ namespace UnityEngine
 			public int maxParticles { get { return p.Get("max", 1000); } set { p.Set("max", value); } }
 			public float simulationSpeed { get { return p.Get("speed", 1f); } set { p.Set("speed", value); } }
 			public MinMaxCurve startLifetime { get { return p.Get("life", new MinMaxCurve(5f)); } set { p.Set("life", value); } }
-			public MinMaxCurve startSpeed { get { return p.Get("sspeed", new MinMaxCurve(5f)); } set { p.Set("sspeed", value); } }
 			public MinMaxCurve startSize { get { return p.Get("size", new MinMaxCurve(1f)); } set { p.Set("size", value); } }
-			public MinMaxCurve startRotation { get { return p.Get("rot", new MinMaxCurve(0f)); } set { p.Set("rot", value); } }
-			public MinMaxCurve gravityModifier { get { return p.Get("grav", new MinMaxCurve(0f)); } set { p.Set("grav", value); } }
 			public MinMaxGradient startColor { get { return p.Get("color", new MinMaxGradient(Color.white)); } set { p.Set("color", value); } }
 			public float duration { get { return p.Get("dur", 5f); } set { p.Set("dur", value); } }
 			public bool loop { get { return p.Get("loop", true); } set { p.Set("loop", value); } }
 			public bool playOnAwake { get { return p.Get("poa", true); } set { p.Set("poa", value); } }
 			public ParticleSystemStopAction stopAction { get { return p.Get("stop", ParticleSystemStopAction.None); } set { p.Set("stop", value); } }
-			public ParticleSystemSimulationSpace simulationSpace { get { return p.Get("space", ParticleSystemSimulationSpace.Local); } set { p.Set("space", value); } }
 		}
 		public struct EmissionModule
 		{
 			readonly ParticleSystem p; internal EmissionModule(ParticleSystem s) { p = s; }
 			public bool enabled { get { return p.Get("emit", true); } set { p.Set("emit", value); } }
 			public MinMaxCurve rateOverTime { get { return p.Get("rate", new MinMaxCurve(10f)); } set { p.Set("rate", value); } }
-			public float rateOverTimeMultiplier { get { return rateOverTime.constant; } set { rateOverTime = value; } }
-			public MinMaxCurve rateOverDistance { get { return p.Get("rated", new MinMaxCurve(0f)); } set { p.Set("rated", value); } }
 		}
 		public struct ShapeModule
 		{
 			readonly ParticleSystem p; internal ShapeModule(ParticleSystem s) { p = s; }
 			public Vector3 scale { get { return p.Get("sscale", Vector3.one); } set { p.Set("sscale", value); } }
-			public bool enabled { get { return p.Get("shape", true); } set { p.Set("shape", value); } }
-			public ParticleSystemShapeType shapeType { get { return p.Get("stype", ParticleSystemShapeType.Cone); } set { p.Set("stype", value); } }
-			public float radius { get { return p.Get("srad", 1f); } set { p.Set("srad", value); } }
-			public float angle { get { return p.Get("sang", 25f); } set { p.Set("sang", value); } }
-			public Vector3 position { get { return p.Get("spos", Vector3.zero); } set { p.Set("spos", value); } }
-			public Vector3 rotation { get { return p.Get("srot", Vector3.zero); } set { p.Set("srot", value); } }
 		}
 		public struct EmitParams
 		{
@@ -296,7 +192,6 @@ namespace UnityEngine
 			public Vector3 velocity { get; set; }
 			public float startLifetime { get; set; }
 			public float startSize { get; set; }
-			public float rotation { get; set; }
 			public bool applyShapeToPosition { get; set; }
 		}
 		public struct Particle
@@ -307,53 +202,30 @@ namespace UnityEngine
 			public float startLifetime { get; set; }
 			public float startSize { get; set; }
 			public Color32 startColor { get; set; }
-			public float rotation { get; set; }
-			public uint randomSeed { get; set; }
-			public Color32 GetCurrentColor(ParticleSystem s) => startColor;
-			public float GetCurrentSize(ParticleSystem s) => startSize;
 		}
 	}
-	public enum ParticleSystemCurveMode { Constant, Curve, TwoCurves, TwoConstants }
-	public class ParticleSystemRenderer : Renderer { }
+	public enum ParticleSystemCurveMode { Constant }
 
 	// ---- 2D physics ----
 	public enum RigidbodyType2D { Dynamic, Kinematic, Static }
 	public enum ForceMode2D { Force, Impulse }
-	public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezePosition = 3, FreezeRotation = 4, FreezeAll = 7 }
-	public enum CollisionDetectionMode2D { Discrete, Continuous }
-	public enum RigidbodyInterpolation2D { None, Interpolate, Extrapolate }
+	public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2 }
 	public class Rigidbody2D : Component
 	{
 		internal Vector2? mMoveTo;
 		internal Vector2 mForce;
 		public Vector2 velocity { get; set; }
-		public float angularVelocity { get; set; }
 		public RigidbodyType2D bodyType { get; set; }
-		public bool isKinematic { get { return bodyType == RigidbodyType2D.Kinematic; } set { bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic; } }
 		public bool simulated { get; set; } = true;
 		public float gravityScale { get; set; } = 1f;
 		public float mass { get; set; } = 1f;
 		public float drag { get; set; }
-		public float angularDrag { get; set; } = 0.05f;
-		public bool freezeRotation { get; set; }
 		public RigidbodyConstraints2D constraints { get; set; }
-		public CollisionDetectionMode2D collisionDetectionMode { get; set; }
-		public RigidbodyInterpolation2D interpolation { get; set; }
-		public bool useFullKinematicContacts { get; set; }
 		internal override void PlaceholderDefaults() => gravityScale = 0f;
 		public Vector2 position { get { return transform.position; } set { var p = transform.position; transform.position = new Vector3(value.x, value.y, p.z); } }
-		public float rotation { get { return transform.eulerAngles.z; } set { transform.rotation = Quaternion.Euler(0, 0, value); } }
 		public void MovePosition(Vector2 p) => mMoveTo = p;
-		public void MoveRotation(float a) => rotation = a;
 		public void AddForce(Vector2 f) => AddForce(f, ForceMode2D.Force);
 		public void AddForce(Vector2 f, ForceMode2D m) { if (bodyType != RigidbodyType2D.Dynamic) return; if (m == ForceMode2D.Impulse) velocity += f / Math.Max(mass, 1e-4f); else mForce += f; }
-		public void AddTorque(float t, ForceMode2D m = ForceMode2D.Force) { }
-		public bool IsSleeping() => false;
-		public bool IsAwake() => true;
-		public void WakeUp() { }
-		public void Sleep() { }
-		public bool IsTouching(Collider2D c) => GetComponents<Collider2D>().Any(x => x.IsTouching(c));
-		public bool IsTouchingLayers(int mask = -1) => GetComponents<Collider2D>().Any(x => x.IsTouchingLayers(mask));
 		internal void StepBody(float dt)
 		{
 			if (!simulated || !gameObject.activeInHierarchy) return;
@@ -372,14 +244,10 @@ namespace UnityEngine
 		}
 	}
 
-	public class PhysicsMaterial2D : Object { public float friction { get; set; } = 0.4f; public float bounciness { get; set; } }
 	public abstract class Collider2D : Behaviour
 	{
 		public bool isTrigger { get; set; }
 		public Vector2 offset { get; set; }
-		public bool usedByEffector { get; set; }
-		public PhysicsMaterial2D sharedMaterial { get; set; }
-		public float density { get; set; } = 1f;
 		public Rigidbody2D attachedRigidbody { get { for (var t = transform; t != null; t = t.parent) { var r = t.gameObject.GetComponents<Rigidbody2D>(); if (r.Length > 0) return r[0]; } return null; } }
 		internal bool Live => Alive(this) && enabled && gameObject.activeInHierarchy;
 		internal Vector2 Center => (Vector2)transform.TransformPoint(offset);
@@ -394,17 +262,11 @@ namespace UnityEngine
 				return new Bounds(new Vector3(Center.x, Center.y, transform.position.z), new Vector3(Math.Abs(h.x * s.x) * 2f, Math.Abs(h.y * s.y) * 2f, 0f));
 			}
 		}
-		public bool OverlapPoint(Vector2 p) => Physics2D.Overlaps(this, p, Vector2.zero, 0f);
-		public Vector2 ClosestPoint(Vector2 p) { var b = bounds; return new Vector2(Mathf.Clamp(p.x, b.min.x, b.max.x), Mathf.Clamp(p.y, b.min.y, b.max.y)); }
-		public bool IsTouching(Collider2D c) => Physics2D.mContacts.ContainsKey(Physics2D.Key(this, c));
 		public bool IsTouchingLayers(int mask = -1) => Physics2D.mContacts.Values.Any(p => (p.a == this && ((1 << p.b.gameObject.layer) & mask) != 0) || (p.b == this && ((1 << p.a.gameObject.layer) & mask) != 0));
-		public Bounds GetBoundsRaw() => bounds;
 	}
 	public class BoxCollider2D : Collider2D
 	{
 		public Vector2 size { get; set; } = Vector2.one;
-		public float edgeRadius { get; set; }
-		public bool autoTiling { get; set; }
 		internal override Vector2 LocalHalf => size * 0.5f;
 	}
 	public class CircleCollider2D : Collider2D
@@ -413,35 +275,12 @@ namespace UnityEngine
 		internal override Vector2 LocalHalf => new Vector2(radius, radius);
 		internal float WorldRadius { get { var s = transform.lossyScale; return radius * Math.Max(Math.Abs(s.x), Math.Abs(s.y)); } }
 	}
-	public enum CapsuleDirection2D { Vertical, Horizontal }
-	public class CapsuleCollider2D : Collider2D { public Vector2 size { get; set; } = Vector2.one; public CapsuleDirection2D direction { get; set; } internal override Vector2 LocalHalf => size * 0.5f; }
-	public class PolygonCollider2D : Collider2D
-	{
-		public Vector2[] points { get; set; } = { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
-		public int pathCount { get; set; } = 1;
-		public Vector2[] GetPath(int i) => points;
-		public void SetPath(int i, Vector2[] p) => points = p;
-		internal override Vector2 LocalHalf { get { if (points.Length == 0) return Vector2.zero; float x = 0, y = 0; foreach (var p in points) { x = Math.Max(x, Math.Abs(p.x)); y = Math.Max(y, Math.Abs(p.y)); } return new Vector2(x, y); } }
-	}
-	public class EdgeCollider2D : Collider2D
-	{
-		public Vector2[] points { get; set; } = { new Vector2(-0.5f, 0), new Vector2(0.5f, 0) };
-		internal override Vector2 LocalHalf { get { float x = 0, y = 0; foreach (var p in points) { x = Math.Max(x, Math.Abs(p.x)); y = Math.Max(y, Math.Abs(p.y)); } return new Vector2(x, y); } }
-	}
-	public struct ContactPoint2D { public Vector2 point, normal; public Collider2D collider, otherCollider; }
 	public class Collision2D
 	{
 		public Collider2D collider { get; internal set; }
 		public Collider2D otherCollider { get; internal set; }
-		public Rigidbody2D rigidbody => collider?.attachedRigidbody;
-		public Rigidbody2D otherRigidbody => otherCollider?.attachedRigidbody;
 		public GameObject gameObject => collider?.gameObject;
-		public Transform transform => collider?.transform;
 		public Vector2 relativeVelocity { get; internal set; }
-		public bool enabled => true;
-		public ContactPoint2D[] contacts { get; internal set; } = new ContactPoint2D[0];
-		public int contactCount => contacts.Length;
-		public ContactPoint2D GetContact(int i) => contacts[i];
 	}
 	public struct RaycastHit2D
 	{
@@ -451,18 +290,13 @@ namespace UnityEngine
 		public float distance { get; set; }
 		public float fraction { get; set; }
 		public Collider2D collider { get; set; }
-		public Rigidbody2D rigidbody => collider?.attachedRigidbody;
-		public Transform transform => collider?.transform;
-		public static implicit operator bool(RaycastHit2D h) => h.collider != null;
 	}
-	public struct ContactFilter2D { public bool useTriggers, useLayerMask; public LayerMask layerMask; public void SetLayerMask(LayerMask m) { layerMask = m; useLayerMask = true; } }
 
 	public static class Physics2D
 	{
 		public static Vector2 gravity { get; set; } = new Vector2(0, -9.81f);
 		public static bool queriesHitTriggers { get; set; } = true;
-		public static bool queriesStartInColliders { get; set; } = true;
-		public const int DefaultRaycastLayers = -5, AllLayers = -1, IgnoreRaycastLayer = 4;
+		public const int DefaultRaycastLayers = -5;
 		static readonly HashSet<(int, int)> mIgnoreLayers = new HashSet<(int, int)>();
 		internal class Contact { public Collider2D a, b; public bool trigger; }
 		internal static readonly Dictionary<(int, int), Contact> mContacts = new Dictionary<(int, int), Contact>();
@@ -548,9 +382,6 @@ namespace UnityEngine
 			=> Cast(origin, Vector2.zero, 0f, dir, distance, layerMask);
 		public static RaycastHit2D BoxCast(Vector2 origin, Vector2 size, float angle, Vector2 dir, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
 			=> Cast(origin, size * 0.5f, 0f, dir, distance, layerMask);
-		public static RaycastHit2D CircleCast(Vector2 origin, float radius, Vector2 dir, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-			=> Cast(origin, Vector2.zero, radius, dir, distance, layerMask);
-		public static RaycastHit2D Linecast(Vector2 a, Vector2 b, int layerMask = DefaultRaycastLayers) => Raycast(a, b - a, (b - a).magnitude, layerMask);
 		static RaycastHit2D Cast(Vector2 o, Vector2 h, float r, Vector2 dir, float dist, int mask)
 		{
 			dir = dir.normalized; if (float.IsInfinity(dist)) dist = 1000f;
@@ -567,42 +398,13 @@ namespace UnityEngine
 			}
 			return default(RaycastHit2D);
 		}
-		public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 dir, float distance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-		{
-			var hits = new List<RaycastHit2D>(); var r = Raycast(origin, dir, distance, layerMask);
-			if (r) hits.Add(r);
-			return hits.ToArray();
-		}
-		public static Collider2D OverlapPoint(Vector2 p, int layerMask = DefaultRaycastLayers) => Live().FirstOrDefault(c => Pass(c, layerMask) && Overlaps(c, p, Vector2.zero, 0f));
-		public static Collider2D OverlapCircle(Vector2 p, float r, int layerMask = DefaultRaycastLayers) => OverlapCircleAll(p, r, layerMask).FirstOrDefault();
-		public static Collider2D[] OverlapCircleAll(Vector2 p, float r, int layerMask = DefaultRaycastLayers) => Live().Where(c => Pass(c, layerMask) && Overlaps(c, p, Vector2.zero, Math.Max(r, 1e-6f))).ToArray();
-		public static Collider2D OverlapBox(Vector2 p, Vector2 size, float angle, int layerMask = DefaultRaycastLayers) => OverlapBoxAll(p, size, angle, layerMask).FirstOrDefault();
-		public static Collider2D[] OverlapBoxAll(Vector2 p, Vector2 size, float angle, int layerMask = DefaultRaycastLayers) => Live().Where(c => Pass(c, layerMask) && Overlaps(c, p, size * 0.5f, 0f)).ToArray();
-		public static Collider2D OverlapArea(Vector2 a, Vector2 b, int layerMask = DefaultRaycastLayers) => OverlapBox((a + b) / 2f, new Vector2(Math.Abs(b.x - a.x), Math.Abs(b.y - a.y)), 0f, layerMask);
 	}
 
-	public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
 	public class Canvas : Behaviour
 	{
-		public RenderMode renderMode { get; set; }
-		public Camera worldCamera { get; set; }
-		public float scaleFactor { get; set; } = 1f;
-		public float planeDistance { get; set; } = 100f;
-		public int sortingOrder { get; set; }
-		public int sortingLayerID { get; set; }
-		public string sortingLayerName { get { return SortingLayer.IDToName(sortingLayerID); } set { sortingLayerID = SortingLayer.NameToID(value); } }
-		public bool overrideSorting { get; set; }
-		public bool pixelPerfect { get; set; }
-		public bool isRootCanvas => transform.parent == null || transform.parent.GetComponentInParent<Canvas>() == null;
-		public Canvas rootCanvas { get { var c = this; for (var t = transform.parent; t != null; t = t.parent) { var x = t.gameObject.GetComponents<Canvas>(); if (x.Length > 0) c = x[0]; } return c; } }
-		public static void ForceUpdateCanvases() { }
 	}
 	public class CanvasGroup : Behaviour
 	{
 		public float alpha { get; set; } = 1f;
-		public bool interactable { get; set; } = true;
-		public bool blocksRaycasts { get; set; } = true;
-		public bool ignoreParentGroups { get; set; }
 	}
-	public class CanvasRenderer : Component { public Color color { get; set; } = Color.white; public float GetAlpha() => color.a; public void SetAlpha(float a) { var c = color; c.a = a; color = c; } public bool cull { get; set; } }
 }

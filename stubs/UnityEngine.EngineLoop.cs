@@ -49,7 +49,6 @@ namespace UnityEngine
 		// ---- host control ----
 		public static void RegisterScene(string name, Action builder) { if (!mScenes.ContainsKey(name)) mSceneOrder.Add(name); mScenes[name] = builder; }
 		public static void LoadSceneNow(string name) => DoLoadScene(name);
-		public static void Step(int frames) { for (int i = 0; i < frames; i++) Step(); }
 		public static void Step()
 		{
 			mInFrame = true;
@@ -99,15 +98,9 @@ namespace UnityEngine
 
 		// ---- input feeding ----
 		public static void SetKey(KeyCode k, bool held) { if (held) Input.mHeldNext.Add(k); else Input.mHeldNext.Remove(k); }
-		public static void SetMouseButton(int b, bool held) => SetKey(KeyCode.Mouse0 + b, held);
 		public static void SetMousePosition(Vector3 p) => Input.mousePosition = p;
-		public static void SetMouseScroll(Vector2 d) => Input.mScrollNext = d;
-		public static void SetAxis(string name, float v) => Input.mAxes[name] = v;
-		public static void SetButton(string name, bool held) { if (held) Input.mButtonsNext.Add(name); else Input.mButtonsNext.Remove(name); }
 		public static void AddInputString(string s) => Input.mStringNext += s;
 		public static void SetJoystickNames(params string[] names) => Input.mJoysticks = names ?? new string[0];
-		public static void SetTouches(params Touch[] t) => Input.mTouches = t ?? new Touch[0];
-		public static void ReleaseAllInput() { Input.mHeldNext.Clear(); Input.mButtonsNext.Clear(); Input.mAxes.Clear(); Input.mTouches = new Touch[0]; }
 
 		// ---- errors / reflection ----
 		internal static void Report(Exception e)
@@ -157,8 +150,6 @@ namespace UnityEngine
 		{
 			mObjects.RemoveAll(g => g.mDestroyed); mBehaviours.RemoveAll(b => b.mDestroyed); mEngineComps.RemoveAll(b => b.mDestroyed); mCoroutines.RemoveAll(c => c.mDone);
 		}
-		internal static int RootIndex(Transform t) => mObjects.Where(g => Object.Alive(g) && g.transform.mParent == null).Select(g => g.transform).ToList().IndexOf(t);
-		internal static string PathOf(Transform t) => t.mParent == null ? t.name : PathOf(t.mParent) + "/" + t.name;
 		internal static void SetDontDestroy(GameObject g, bool v) { g.mDontDestroy = v; foreach (var c in g.transform.mChildren) SetDontDestroy(c.mGameObject, v); }
 		static void Walk(GameObject g, Action<GameObject> f) { f(g); foreach (var c in g.transform.mChildren.ToArray()) Walk(c.mGameObject, f); }
 
@@ -459,9 +450,7 @@ namespace UnityEngine
 			catch (Exception e) { Report(e); }
 			c.mDone = true;
 		}
-		internal static void AddInvoke(MonoBehaviour mb, string m, float t, float rate) => mInvokes.Add(new InvokeEntry { mb = mb, m = m, at = Time.mTime + t, rate = rate });
 		internal static void CancelInvoke(Object mb, string m) => mInvokes.RemoveAll(i => (i.mb == (object)mb || (mb is GameObject g && i.mb.mGameObject == g)) && (m == null || i.m == m));
-		internal static bool IsInvoking(MonoBehaviour mb, string m) => mInvokes.Any(i => i.mb == (object)mb && (m == null || i.m == m));
 		static void RunInvokes()
 		{
 			foreach (var i in mInvokes.Where(i => Time.mTime >= i.at - 1e-5f).ToList())

@@ -54,18 +54,11 @@ namespace UnityEngine
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-	public enum TouchType { Direct, Indirect, Stylus }
 	public struct Touch
 	{
 		public int fingerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 rawPosition { get; set; }
-		public Vector2 deltaPosition { get; set; }
-		public float deltaTime { get; set; }
-		public int tapCount { get; set; }
 		public TouchPhase phase { get; set; }
-		public TouchType type { get; set; }
-		public float pressure { get; set; }
 	}
 
 	public static class Input
@@ -96,27 +89,10 @@ namespace UnityEngine
 			mAxes.Clear(); mString = mStringNext = ""; mJoysticks = new string[0]; mTouches = new Touch[0]; mousePosition = Vector3.zero; mScroll = mScrollNext = Vector2.zero;
 		}
 
-		static KeyCode Parse(string name)
-		{
-			string n = name.Replace(" ", "");
-			if (n.Length == 1 && char.IsLetter(n[0])) n = n.ToUpperInvariant();
-			if (n.Length == 1 && char.IsDigit(n[0])) n = "Alpha" + n;
-			if (name == "enter" || name == "return") n = "Return";
-			if (Enum.TryParse(n, true, out KeyCode k)) return k;
-			throw new ArgumentException("Input Key named: " + name + " is unknown");
-		}
 		public static bool GetKey(KeyCode k) => mHeld.Contains(k);
 		public static bool GetKeyDown(KeyCode k) => mDown.Contains(k);
-		public static bool GetKeyUp(KeyCode k) => mUp.Contains(k);
-		public static bool GetKey(string k) => GetKey(Parse(k));
-		public static bool GetKeyDown(string k) => GetKeyDown(Parse(k));
-		public static bool GetKeyUp(string k) => GetKeyUp(Parse(k));
 		public static bool GetMouseButton(int b) => GetKey(KeyCode.Mouse0 + b);
-		public static bool GetMouseButtonDown(int b) => GetKeyDown(KeyCode.Mouse0 + b);
-		public static bool GetMouseButtonUp(int b) => GetKeyUp(KeyCode.Mouse0 + b);
 		public static bool GetButton(string n) => mButtons.Contains(n);
-		public static bool GetButtonDown(string n) => mButtonsDown.Contains(n);
-		public static bool GetButtonUp(string n) => mButtonsUp.Contains(n);
 		// An axis set by the host wins; else the engine's default axes: Horizontal = A/D and arrows, Vertical = S/W and arrows.
 		public static float GetAxis(string n) => mAxes.TryGetValue(n, out var v) ? v
 			: n == "Horizontal" ? KeyAxis(KeyCode.A, KeyCode.LeftArrow, KeyCode.D, KeyCode.RightArrow)
@@ -126,19 +102,8 @@ namespace UnityEngine
 		public static string[] GetJoystickNames() => (string[])mJoysticks.Clone();
 		public static Touch GetTouch(int i) => mTouches[i];
 		public static int touchCount => mTouches.Length;
-		public static Touch[] touches => (Touch[])mTouches.Clone();
-		public static bool touchSupported => false;
-		public static bool multiTouchEnabled { get; set; } = true;
-		public static bool mousePresent => true;
 		public static Vector3 mousePosition { get; internal set; }
-		public static Vector2 mouseScrollDelta => mScroll;
-		public static bool anyKey => mHeld.Count > 0 || mButtons.Count > 0;
 		public static bool anyKeyDown => mDown.Count > 0 || mButtonsDown.Count > 0;
 		public static string inputString => mString;
-		public static string compositionString => "";
-		public static IMECompositionMode imeCompositionMode { get; set; }
-		public static Vector3 acceleration => Vector3.zero;
-		public static void ResetInputAxes() { mAxes.Clear(); }
 	}
-	public enum IMECompositionMode { Auto, On, Off }
 }

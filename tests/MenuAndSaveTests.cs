@@ -135,9 +135,6 @@ public class MenuAndSaveTests
 		Assert.True(cWindow_Options.mSpecificClassInstance.mIsActive);
 		Play.Do(O_EXIT, "wait 5", OK, "wait 5");
 		Assert.True(GameHost.Quit);
-		// A quit ends the process; here the next test starts the game in the same process, so the request is cleared.
-		typeof(cCore).GetField("mCloseApplicationRequest", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
-		cGameSettings.CAMERA_SHAKE_ENABLED = shake; cGameSettings.VIBRATION_ENABLED = vibration; cGameSettings.COMBAT_INVERTAIM = aim; cGUI_UserScale.mTargetScale = scale;
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
