@@ -51,7 +51,6 @@ public class DBAbility
 		refIn.mTargetingData = targetingDataIn;
 		refIn.mScriptedAttack = scriptedAttackIn;
 		refIn.mTier = tierIn;
-		refIn.mCategory = categoryIn;
 		refIn.mSkillData = skillDataIn;
 		refIn.mSkillData_Extra = skillDataExtraIn;
 		refIn.mLanguage = languageIn;

@@ -28,7 +28,6 @@ public class DBAchievement
 		refIn.mRequirementInt = requirementIntIn;
 		refIn.mName = nameIn;
 		refIn.mDescription = descriptionIn;
-		refIn.mPlatformID = platformIDIn;
 		refIn.mReward = rewardIn;
 		if (rewardIn != null) { rewardIn.mName = nameIn; }
 		mTotal++;

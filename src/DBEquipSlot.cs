@@ -17,13 +17,12 @@ public class DBEquipSlot
 		if (mData == null) { mData = new cEquipSlotData[sizeIn]; }
 	}
 
-	/// <summary>Adds the slot at the next index; its name is languagesIn[index].</summary>
+	/// <summary>Adds the slot at the next index.</summary>
 	public static void cr(ref cEquipSlotData e, cLanguageContainer[] languagesIn, bool isWeapon_MainIn, bool isWeapon_SecondaryIn, cEquipSlotData relyOnOtherSlotIn, cSkillData relyOnOtherSlot_MustHaveItemSkillEquippedIn)
 	{
 		if (e == null) { e = new cEquipSlotData(); }
 		mData[mTotal] = e;
 		e.mIndexInDatabase = mTotal;
-		e.mLanguage = (languagesIn != null && mTotal < languagesIn.Length) ? languagesIn[mTotal] : null;
 		e.mWeapon_IsMain = isWeapon_MainIn;
 		e.mWeapon_IsSecondary = isWeapon_SecondaryIn;
 		e.mRelyOnOtherEquipSlotData = relyOnOtherSlotIn;

@@ -20,12 +20,6 @@ public class DBFaction
 		return mData[indexIn];
 	}
 
-	public static cFactionData getSafe(int indexIn)
-	{
-		if (indexIn >= 0 && indexIn < mTotal) { return mData[indexIn]; }
-		return null;
-	}
-
 	public static cFactionData cr(ref cFactionData refIn, string nameIn, string descriptionIn)
 	{
 		refIn = new cFactionData(mTotal, nameIn, descriptionIn, mData.Length);

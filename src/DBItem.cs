@@ -240,8 +240,6 @@ public class DBItem
 		itemDataIn.mCooldown_DelayMS = cooldownIn;
 		itemDataIn.mShopPrice = priceIn;
 		itemDataIn.mColorGlow = glowColIn;
-		itemDataIn.mElementData = elementDataIn;
-		itemDataIn.mEquipSet = equipSetIn;
 		itemDataIn.mSubType = subTypeIn;
 		itemDataIn.mWeapon_Is2H = is2HIn;
 		itemDataIn.mDoesStack = DBItemTQ.calcDoesStackBasedOnItemBaseType(baseTypeIn);

@@ -16,7 +16,6 @@ public class DBTutorial
 	public static void cr(ref cTutorialData refIn)
 	{
 		refIn = new cTutorialData();
-		refIn.mIndexInDatabase = mTotal;
 		mData[mTotal] = refIn;
 		mTotal++;
 	}

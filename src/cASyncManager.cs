@@ -5,12 +5,10 @@ public class cASyncManager
 	public const int SUBSTATE_OFF = 0;
 
 	public static int mState = STATE_OFF;
-	public static int mSubState = SUBSTATE_OFF;
 
 	public static void setState(int stateIn, int subStateIn = SUBSTATE_OFF)
 	{
 		mState = stateIn;
-		mSubState = subStateIn;
 	}
 
 	public static void update()

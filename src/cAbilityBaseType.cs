@@ -6,11 +6,9 @@ public class cAbilityBaseType
 	public const int BASE_TYPE_NONE = -1;
 
 	public int mIndexInDatabase;
-	public string mName;
 
 	public cAbilityBaseType(int indexIn, string nameIn)
 	{
 		mIndexInDatabase = indexIn;
-		mName = nameIn;
 	}
 }

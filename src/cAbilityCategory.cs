@@ -4,14 +4,12 @@
 public class cAbilityCategory
 {
 	public string mName;
-	public int mIndexInDatabase;
 	public cAbilityCategoryPage[] mPages = new cAbilityCategoryPage[0];
 	public int mTotalPages;
 
 	public cAbilityCategory(string nameIn, int indexIn)
 	{
 		mName = nameIn;
-		mIndexInDatabase = indexIn;
 	}
 
 	public void addPage(cAbilityData[] dataIn)

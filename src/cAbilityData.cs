@@ -8,7 +8,6 @@ public class cAbilityData
 {
 	public const int TYPE_PASSIVE = 0;
 	public const int TYPE_ACTIVE_MAGIC = 1;
-	public const int TYPE_ACTIVE_PHYSICAL = 2;
 
 	// passive sub types (mSubType)
 	public const int PASS_I_PLAYER_MAXHPMULT = 1;
@@ -25,7 +24,6 @@ public class cAbilityData
 	public int mSubType;
 	public int mTier;
 	public int mScriptedAttack;
-	public cAbilityCategory mCategory;
 	public cSkillData mSkillData;
 	public cSkillData mSkillData_Extra;
 	public cLanguageContainer mLanguage;

@@ -6,7 +6,6 @@ public class cAchievementData
 	public int mIndexInDatabase;
 	public string mName = "";
 	public string mDescription = "";
-	public string mPlatformID = "";
 	public int mRequirementInt;
 	public cReward mReward;
 	public bool mHasBeenAchieved_ThisSession;

@@ -15,7 +15,6 @@ public class cAudioMusic
 	public static cAudioClipGroup mOverrideMusic = null;
 	public static cAudioClipGroup mCurrentMusic = null;
 	public static int mCurrentTrack = -1;
-	public static AudioClip mCurrentClip = null;
 	public static float mVolume = 0f;
 
 	private static float mFade = 1f;
@@ -30,13 +29,11 @@ public class cAudioMusic
 		{
 			mCurrentMusic = null;
 			mCurrentTrack = -1;
-			mCurrentClip = null;
 		}
 		else if (groupIn != mCurrentMusic)
 		{
 			mCurrentMusic = groupIn;
 			mCurrentTrack = groupIn.getVariant_Random();
-			mCurrentClip = groupIn.getClip(mCurrentTrack);
 		}
 		mFade = mFadeTarget = 1f;
 		syncVolume();

@@ -4,7 +4,6 @@
 /// </summary>
 public class cBuff
 {
-	public const int TYPE_NONE = 0;
 	public const int TYPE_MOVEMENTSPEED = 3;
 	public const int TYPE_HPMULT = 4;
 	public const int TYPE_ELEMENT_MOD_ATTACK = 6;
@@ -18,7 +17,6 @@ public class cBuff
 	public const int TYPE_WEAPON_ONHIT_ACTION = 14;
 	public const int TYPE_SPELLATTACKUP = 15;
 	public const int TYPE_CRAFTING = 16;
-	public const int TYPE_HITFRIENDLYNPCS = 17;
 
 	public static int mTYPE_WEAPONATTACK_BASE;
 	public static int mTYPE_WEAPONATTACK_ADDITIONAL;

@@ -16,11 +16,7 @@ public class cCardBattleMarker_GameObject : MonoBehaviour
 	[System.NonSerialized]
 	public enState mState_Current = enState.Inactive;
 	[System.NonSerialized]
-	public cCard_GameObject mLinkedCard;
-	[System.NonSerialized]
-	public cCardBattleMarker_GameObject mLinkedOpponentMarker;
-	[System.NonSerialized]
-	public bool mIsWinner, mIsMiddle;
+	public bool mIsWinner;
 	Vector3 mPosition_Start, mPosition_Target;
 	float mTimer;
 
@@ -31,10 +27,7 @@ public class cCardBattleMarker_GameObject : MonoBehaviour
 
 	public void request_Show(cCard_GameObject cardIn, cCardBattleMarker_GameObject opponentMarkerIn, int statIndexIn, Vector3 targetPositionIn, bool isWinnerIn, bool isMiddleIn)
 	{
-		mLinkedCard = cardIn;
-		mLinkedOpponentMarker = opponentMarkerIn;
 		mIsWinner = isWinnerIn;
-		mIsMiddle = isMiddleIn;
 		mPosition_Start = (cardIn.mText_StatArray_Attack != null && statIndexIn < cardIn.mText_StatArray_Attack.Length && cardIn.mText_StatArray_Attack[statIndexIn] != null)
 			? cardIn.mText_StatArray_Attack[statIndexIn].transform.position : cardIn.transform.position;
 		mPosition_Target = targetPositionIn;

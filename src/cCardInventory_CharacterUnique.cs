@@ -9,7 +9,6 @@ public class cCardInventory_CharacterUnique : cCardInventory
 	/// <summary>Chance that a held unique card is put into the deck for one match.</summary>
 	public const float CHANCE_USEUNIQUECARD = 0.35f;
 
-	public cCharacterData mLinkedCharacter;
 	public int mAILevel;
 	public bool mHasBeenBeaten;
 	public cCardData[] mContainer_Card_CharacterOnly_NewGameDefault;
@@ -21,7 +20,6 @@ public class cCardInventory_CharacterUnique : cCardInventory
 
 	public cCardInventory_CharacterUnique(cCharacterData characterIn, int aiLevelIn, params cCardData[] uniqueCardsIn)
 	{
-		mLinkedCharacter = characterIn;
 		mAILevel = aiLevelIn;
 		mContainer_Card_CharacterOnly_NewGameDefault = uniqueCardsIn;
 		resetForNewGame();

@@ -5,7 +5,6 @@ using System.IO;
 /// </summary>
 public class cCardInventory_Player : cCardInventory
 {
-	public cPlayerData mLinkedPlayerData;
 	public int[] mCardQuantities;
 	public cDeckPlayerPreset[] mDeckPreset;
 	public int
@@ -16,7 +15,6 @@ public class cCardInventory_Player : cCardInventory
 
 	public cCardInventory_Player(cPlayerData playerDataIn)
 	{
-		mLinkedPlayerData = playerDataIn;
 		mDeckPreset = new cDeckPlayerPreset[cCardGameManager.MAX_DECK_PLAYERPRESETS];
 		for (int i = 0; i < mDeckPreset.Length; i++)
 		{

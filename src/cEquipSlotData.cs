@@ -2,7 +2,6 @@
 public class cEquipSlotData
 {
 	public int mIndexInDatabase = -1;
-	public cLanguageContainer mLanguage;
 	public bool mWeapon_IsMain;
 	public bool mWeapon_IsSecondary;
 	public cEquipSlotData mRelyOnOtherEquipSlotData;

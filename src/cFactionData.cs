@@ -1,16 +1,12 @@
 public class cFactionData
 {
 	public int mIndexInDatabase;
-	public string mName;
-	public string mDescription;
 	public bool mIsImmortal = false;
 	private bool[] mIsFriendly;
 
 	public cFactionData(int indexIn, string nameIn, string descriptionIn, int factionArraySizeIn)
 	{
 		mIndexInDatabase = indexIn;
-		mName = nameIn;
-		mDescription = descriptionIn;
 		mIsFriendly = new bool[factionArraySizeIn];
 		for (int i = 0; i < mIsFriendly.Length; i++) { mIsFriendly[i] = true; }
 	}

@@ -84,8 +84,6 @@ public class cGUIButton
 		{
 			mExtension_Joypad = new cJoypadExtension_Button(this);
 		}
-		mExtension_Joypad.mCursorOffsetMultX = cursorOffsetMultX;
-		mExtension_Joypad.mCursorOffsetMultY = cursorOffsetMultY;
 		return mExtension_Joypad;
 	}
 
@@ -131,11 +129,6 @@ public class cGUIButton
 		{
 			mText.color = colorIn;
 		}
-	}
-
-	public void setClickEnabled(bool valIn, cColor colorIn, bool tintTextToo = false)
-	{
-		setClickEnabled(valIn, colorIn.mColor, tintTextToo);
 	}
 
 	/// <summary>

@@ -8,12 +8,10 @@ using UnityEngine.UI;
 public class cGUIButtonCollection_EquipSlot
 {
 	public cGUIButton_InvSlot mInvSlotButton;
-	public int mEquipSlotIndex;
 	private Image mImage_Empty;
 
 	public cGUIButtonCollection_EquipSlot(GameObject gameObjectIn, cWindow_Equipment windowIn, int equipSlotIndexIn)
 	{
-		mEquipSlotIndex = equipSlotIndexIn;
 		Transform t = gameObjectIn.transform.Find("buttonItemSlot");
 		mInvSlotButton = windowIn.button_CreateFromUIImageTransform_AsInvSlot(t ? t : gameObjectIn.transform);
 		mInvSlotButton.mIndexInContainer = equipSlotIndexIn;

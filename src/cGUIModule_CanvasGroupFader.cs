@@ -7,7 +7,6 @@ using UnityEngine;
 public class cGUIModule_CanvasGroupFader : MonoBehaviour
 {
 	public CanvasGroup mCanvasGroup;
-	public bool mDeactivateWhenHidden;
 	private float mTarget = 1f;
 	private float mSpeedMult = 1f;
 	private float mDelay;

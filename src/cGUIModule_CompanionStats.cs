@@ -12,11 +12,9 @@ public class cGUIModule_CompanionStats : MonoBehaviour
 	public cGUIModule_StatusIconBar mStatusIconBar;
 
 	[System.NonSerialized] public cEntity mCurrentLinkdEntity;
-	private cWindow_PlayerStats mParentWindow;
 
 	public void fullyInit(cWindow_PlayerStats parentWindowIn)
 	{
-		mParentWindow = parentWindowIn;
 		if (mStatusIconBar)
 		{
 			mStatusIconBar.fullyInit(parentWindowIn);

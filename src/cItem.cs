@@ -10,7 +10,6 @@ public class cItem
 	public const int TYPE_GEAR = 2;
 	public const int TYPE_QUEST_ITEM = 4;
 	public const int TYPE_INGREDIENT = 7;
-	public const int TYPE_BOOK = 8;
 	public const int TYPE_GEM = 9;
 	public const int TYPE_FISHING_ROD = 10;
 	public const int SUBTYPE_GEAR_WEAPON_OTHER_UNARMED = 300;

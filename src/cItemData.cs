@@ -27,8 +27,6 @@ public class cItemData : ScriptableObject
 	public cAction mOnReceiveAction;
 	public cAction mEquipmentOnly_SecondaryFunction;
 	public cColor mColorGlow;
-	public cElementData mElementData;
-	public cEquipSet mEquipSet;
 	public cAudioCollection_Item mAudioCollection;
 	public string mLastResortDescription = "";
 	public int mScriptedAttackForTrap;

@@ -13,12 +13,10 @@ public class cItemData_RandomSpecialItemDrop_ItemDataGroups_GUID
 	public string mEditorDataGUID;
 	public int mEditorID;
 	public Sprite mIconOverride;
-	public cItemData_RandomSpecialItemDrop_ItemDataGroups_GUID[] mGroupedAssignments;
 
 	/// <summary>Stands for a whole list of assignments; it takes its own values from the first of them.</summary>
 	public cItemData_RandomSpecialItemDrop_ItemDataGroups_GUID(cItemData_RandomSpecialItemDrop_ItemDataGroups_GUID[] assignmentsIn)
 	{
-		mGroupedAssignments = assignmentsIn;
 		if (assignmentsIn != null && assignmentsIn.Length > 0 && assignmentsIn[0] != null)
 		{
 			cItemData_RandomSpecialItemDrop_ItemDataGroups_GUID a = assignmentsIn[0];

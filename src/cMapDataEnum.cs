@@ -3,6 +3,5 @@
 /// </summary>
 public class cMapDataEnum
 {
-	public const int pOverworld	= DBMap.BASETYPE_OVERWORLD;
 	public const int pDungeon	= DBMap.BASETYPE_DUNGEON;
 }

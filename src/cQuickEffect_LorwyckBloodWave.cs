@@ -9,11 +9,6 @@ public class cQuickEffect_LorwyckBloodWave:cQuickEffect{
 	private static cQuickEffect_LorwyckBloodWave[] mStatic_Container;
 	private static int mStatic_Container_Total;
 	
-	public static void resetToEmpty_ForNewGame(){
-		for(int i=0;i<mStatic_Container_Total;i++){
-			mStatic_Container[i].setActive(false);
-		}
-	}
 	public static cQuickEffect_LorwyckBloodWave request(Vector3 posIn,int sortOrderIn){
 		if(mStatic_Prefab==null){
 			cUtil.log(cTextCol.red("Cannot create cQuickEffect_LorwyckBloodWave - prefab is null"));

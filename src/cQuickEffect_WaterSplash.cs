@@ -8,11 +8,6 @@ public class cQuickEffect_WaterSplash:cQuickEffect{
 	private static cQuickEffect_WaterSplash[] mStatic_Container;
 	private static int mStatic_Container_Total;
 	
-	public static void resetToEmpty_ForNewGame(){
-		for(int i=0;i<mStatic_Container_Total;i++){
-			mStatic_Container[i].setActive(false);
-		}
-	}
 	public static cQuickEffect_WaterSplash request(Vector3 posIn,Transform parentIn,int sortOrderIn){
 		if(mStatic_Prefab==null){
 			cUtil.log(cTextCol.red("Cannot create cQuickEffect_WaterSplash - prefab is null"));

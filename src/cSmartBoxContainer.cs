@@ -5,7 +5,6 @@ using UnityEngine;
 /// </summary>
 public class cSmartBoxContainer : MonoBehaviour
 {
-	public static cSmartBoxContainer mInstance_Player1;
 	public static cSmartBoxContainer mInstance_Player2;
 
 	public bool mIsForPlayer2;
@@ -16,10 +15,6 @@ public class cSmartBoxContainer : MonoBehaviour
 		if (mIsForPlayer2)
 		{
 			mInstance_Player2 = this;
-		}
-		else
-		{
-			mInstance_Player1 = this;
 		}
 	}
 }

@@ -3,7 +3,6 @@
 /// </summary>
 public class cTutorialData
 {
-	public int mIndexInDatabase;
 	public int mState;
 
 	public void setState(int stateIn)

@@ -10,7 +10,6 @@ public class cUnityAnimationHelper
 	public Animator mAnimator;
 	public string mCurrentAnimName = "";
 	public int mCurrentLayer = -1;
-	public bool mIsPaused = false;
 	private Queue<string> mQueue = new Queue<string>();
 
 	public cUnityAnimationHelper(Animator animatorIn)
@@ -60,7 +59,6 @@ public class cUnityAnimationHelper
 
 	public void setPaused(bool valIn)
 	{
-		mIsPaused = valIn;
 		if (mAnimator != null)
 		{
 			mAnimator.speed = valIn ? 0f : 1f;

@@ -8,7 +8,7 @@ using TMPro;
 /// </summary>
 public class cWindow : MonoBehaviour
 {
-	public static class eGUIWindow { public const int Passive = 0, Menu = 1, Fullscreen = 2; }
+	public static class eGUIWindow { public const int Fullscreen = 2; }
 	public static class eWindowType { public const int INTERACTION_DESCRIPTION = 0, inventory = 1; }
 	public static class enWindowType { public const int cWindow_CardGame = 1; }
 	public static class enWindowType_Extension { public const int cJoypadExtension_Window_Generic = 0; }
@@ -220,28 +220,6 @@ public class cWindow : MonoBehaviour
 	{
 		mJoypadExtension_Enabled = true;
 		mJoypadExtension_Priority = priorityIn;
-	}
-
-	/// <summary>
-	/// Nearest active joypad-enabled button of this window lying in direction (dirX, dirY) of fromIn.
-	/// </summary>
-	public cGUIButton joypad_GetNearestButton(cGUIButton fromIn, int dirX, int dirY)
-	{
-		Vector2 from = fromIn.getScreenCentre();
-		cGUIButton best = null;
-		float bestScore = float.MaxValue;
-		for (int i = 0; i < mButtons_Total; i++)
-		{
-			cGUIButton b = mButtons[i];
-			if (b == fromIn || b == mButton_Backdrop || b.mExtension_Joypad == null || !b.mExtension_Joypad.mGUINavEnabled || !b.isActive()) { continue; }
-			Vector2 d = b.getScreenCentre() - from;
-			float along = d.x * dirX + d.y * dirY;
-			if (along <= 0.01f) { continue; }
-			float across = Mathf.Abs(d.x * dirY) + Mathf.Abs(d.y * dirX);
-			float score = along + across * 2f;
-			if (score < bestScore) { bestScore = score; best = b; }
-		}
-		return best;
 	}
 
 	/// <summary>

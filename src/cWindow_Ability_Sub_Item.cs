@@ -9,7 +9,6 @@ using TMPro;
 public class cWindow_Ability_Sub_Item
 {
 	public GameObject mMainGameObject;
-	public int mIndexInRow;
 	public cGUIButton mButton;
 	public Image mAbilityIcon;
 	public Image mNextImage;
@@ -22,7 +21,6 @@ public class cWindow_Ability_Sub_Item
 	public cWindow_Ability_Sub_Item(GameObject gameObjectIn, int indexInRowIn)
 	{
 		mMainGameObject = gameObjectIn;
-		mIndexInRow = indexInRowIn;
 	}
 
 	public void setActive(bool valIn)

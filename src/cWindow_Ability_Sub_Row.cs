@@ -6,13 +6,11 @@ using UnityEngine;
 public class cWindow_Ability_Sub_Row
 {
 	public GameObject mMainGameObject;
-	public int mRowIndex;
 	public cWindow_Ability_Sub_Item[] mItems;
 
 	public cWindow_Ability_Sub_Row(GameObject gameObjectIn, int rowIndexIn)
 	{
 		mMainGameObject = gameObjectIn;
-		mRowIndex = rowIndexIn;
 		Transform t = gameObjectIn.transform;
 		mItems = new cWindow_Ability_Sub_Item[t.childCount];
 		for (int i = 0; i < t.childCount; i++)

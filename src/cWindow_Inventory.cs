@@ -14,7 +14,6 @@ public class cWindow_Inventory : cWindow
 
 	[System.NonSerialized] public int mInventoryWindowType;
 	[System.NonSerialized] public cInventory mCurrentSyncedInventory;
-	[System.NonSerialized] public cMapObject mCurrentSyncedMapObject;
 	[System.NonSerialized] public cGUIPageSystem mPageSystem;
 	[System.NonSerialized] public cGUIButton_InvSlot[] mButton_Slot;
 	[System.NonSerialized] public cGUIButton mButton_Close;
@@ -73,7 +72,6 @@ public class cWindow_Inventory : cWindow
 			mPageSystem.setCurrentPage(0);
 		}
 		mCurrentSyncedInventory = inventoryIn;
-		mCurrentSyncedMapObject = sourceMapObjectIn;
 		fullyInit();
 		if (mText_Title)
 		{

@@ -11,7 +11,6 @@ public class cWindow_SuperMessage : cWindow
 	public const int TYPE_JOYPAD_DISCONNECTED = 1;
 
 	private TextMeshProUGUI mText;
-	private int mType;
 
 	public void Awake()
 	{
@@ -47,7 +46,6 @@ public class cWindow_SuperMessage : cWindow
 			return;
 		}
 		w.fullyInit();
-		w.mType = typeIn;
 		w.mText.text = string.IsNullOrEmpty(textIn) && typeIn == TYPE_JOYPAD_DISCONNECTED ? "Controller disconnected.\nReconnect it, or click to continue." : textIn;
 		w.setActive_OverrideLinkedPlayer_ONLY_FOR_SHARED_WINDOWS(true, cPlayer.getMainPlayer());
 	}
