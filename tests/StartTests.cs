@@ -12,6 +12,11 @@ public class StartTests
 		Assert.True(cCore.isInMainMenu());
 		Assert.Equal(cWindow_MainMenu_GameSaveSlots.STATE_PRESSSTART, cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mCurrentState);
 		Assert.True(DBItem.mTotal > 1000);
+		// Every item the code binds by key is defined once the item data has loaded.
+		foreach (System.Reflection.FieldInfo f in typeof(DBItemTQ).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+		{
+			if (f.FieldType == typeof(cItemData)) { Assert.True(f.GetValue(null) != null, f.Name); }
+		}
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
