@@ -32,6 +32,7 @@ public class CreatureTests
 		Play.Do("wait 2", "press E", "wait 10");
 		Assert.Equal(1, pd.mCreatureParty_EntityList_Total);
 		Assert.False(rat.mIsActive);
+		Assert.True(DBAchievementTQ.aCreature_Catch1.mHasBeenAchieved_OnceAndSaved);
 		cWindow_Message.mSpecificClassInstance.button_OKClicked();
 
 		// Player menu, page "other" → creature party → manage → to storage (yes), then from the storage page back into the party.
@@ -62,7 +63,10 @@ public class CreatureTests
 		// The companion, unlocked (the quest's action 720) and ordered to follow from the player menu, joins the hero; Tab takes control of it.
 		cEntity companion = cGameSaveManager.playerEntity_GetFirstCompanionEntity(false);
 		cActionManager.processAction(new cAction(cActionManager.GAME_COMPANION_UNLOCK, 0, 0, null), hero, pl);
-		Play.Do("wait 10", "press Escape", "wait 10");
+		Play.Do("wait 10");
+		Assert.Equal(DBTutorialTQ.COMPANION_NOWUNLOCKED, DBTutorialTQ.mCompanion.mState);
+		Assert.True(cWindow_Literature.mSpecificClassInstance.mIsActive);
+		Play.Do("press Escape", "wait 10");
 		cGameChanger.companion_SetInstructionForOther_Follow(pl);
 		Play.Do("wait 10", "press Tab", "wait 10");
 		Assert.Same(companion, pl.mCurrentlyControllingEntity);
