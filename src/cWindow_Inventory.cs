@@ -141,10 +141,9 @@ public class cWindow_Inventory : cWindow
 			}
 			return true;
 		}
-		if (bIn == mPageSystem.mButton_PageNext || bIn == mPageSystem.mButton_PagePrev)
+		// The page system turns the page and runs the window's sync itself.
+		if (mPageSystem.button_HandleClick(bIn))
 		{
-			mPageSystem.page_Change(bIn == mPageSystem.mButton_PageNext ? 1 : -1);
-			syncToInventory();
 			return true;
 		}
 		cGUIButton_InvSlot slot = bIn as cGUIButton_InvSlot;

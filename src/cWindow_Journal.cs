@@ -264,10 +264,9 @@ public class cWindow_Journal : cWindow
 			setActive(false);
 			return true;
 		}
-		if (bIn == mPageSystem.mButton_PageNext || bIn == mPageSystem.mButton_PagePrev)
+		// The page system turns the page and runs the window's sync itself.
+		if (mPageSystem.button_HandleClick(bIn))
 		{
-			mPageSystem.page_Change(bIn == mPageSystem.mButton_PageNext ? 1 : -1);
-			sync();
 			return true;
 		}
 		cWindow_Journal_Sub s = getSub_FromGUIButton(bIn);

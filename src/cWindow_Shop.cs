@@ -132,10 +132,9 @@ public class cWindow_Shop : cWindow
 			setActive(false);
 			return true;
 		}
-		if (bIn == mPageSystem.mButton_PageNext || bIn == mPageSystem.mButton_PagePrev)
+		// The page system turns the page and runs the window's sync itself.
+		if (mPageSystem.button_HandleClick(bIn))
 		{
-			mPageSystem.page_Change(bIn == mPageSystem.mButton_PageNext ? 1 : -1);
-			syncToShop();
 			return true;
 		}
 		cGUIButton_InvSlot slot = bIn as cGUIButton_InvSlot;
