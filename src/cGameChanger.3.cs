@@ -525,6 +525,7 @@ public partial class cGameChanger
 			{
 				DBAchievement.mInstance.notify_EnemyKilled(deadEntityIn, killerEntityIn);
 			}
+			cRogueManager.bossRoom_CheckGateOpen();
 		}
 		if (deadEntityIn.mPlayerData != null)
 		{

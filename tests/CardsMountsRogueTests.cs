@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -144,6 +145,32 @@ public class CardsMountsRogueTests
 		cGameChanger.teleport_SendEntityTo(hero, 437f, 123f);
 		Play.Do("wait 30", "press E");
 		Assert.True(Play.Until(() => cRogueManager.isOnBossMap() && hero.mMapPosition.mMapIndex == cRogueManager.BOSSARENA_MAPINDEX, 300));
+
+		// The arena's foe, weakened (and the hero made to outlast its blows) so a new hero can end it: its death completes the run (switch 727).
+		cEntity boss = null;
+		Assert.True(Play.Until(() => (boss = Object.FindObjectsOfType<cEntity>().FirstOrDefault(e => e.mEntityData == DBEntityTQ.rBoss_CursedLair_)) != null));
+		Assert.False(DBSwitch.mData[DBSwitchTQ.SWITCH_ROGUE_COMPLETE].mIsActive);
+		boss.mStatHP_ = 1f;
+		hero.mStatHP_ = 1e6f;
+		cGameChanger.teleport_SendEntityTo(hero, boss.mMapPosition.mX, boss.mMapPosition.mY + 1f);
+		Play.Do("wait 5");
+		EngineLoop.SetMousePosition(cCamera.mCameraComponent.WorldToScreenPoint(boss.transform.position));
+		EngineLoop.SetKey(KeyCode.Mouse0, true);
+		Assert.True(Play.Until(() => boss.mIsDead, 300));
+		EngineLoop.SetKey(KeyCode.Mouse0, false);
+		Assert.True(DBSwitch.mData[DBSwitchTQ.SWITCH_ROGUE_COMPLETE].mIsActive);
+
+		// The arena's portal leads back to the hub, where the gate stands open and the Old Man speaks of the end.
+		cGameChanger.teleport_SendEntityTo(hero, 345.5f, 471f);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == cRogueManager.HUBWORLD_MAPINDEX && !cRogueManager.isOnBossMap(), 600));
+		cCharacterData oldMan = DBCharacterTQ.rRogue_OldMan;
+		cGameChanger.teleport_SendEntityTo(hero, oldMan.mMapPosition_Current_.mX, oldMan.mMapPosition_Current_.mY + 1f);
+		Assert.True(Play.Until(() => oldMan.mLinkedPlaceholder?.mLinkedEntity != null));
+		Assert.Equal(cMapObjectPlaceholder.STATE_INACTIVE, Object.FindObjectsOfType<cMapObject>().First(m => m.mMapObjectData == DBMapObjectTQ.rGate_Iron).getState());
+		cGameChanger.teleport_SendEntityTo(hero, oldMan.mLinkedPlaceholder.mMapPosition.mX, oldMan.mLinkedPlaceholder.mMapPosition.mY + 1f);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => cDialogueManager.isActive() && cWindow_Dialogue.mSpecificClassInstance.mCurrentText.Contains("saved us")));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
