@@ -8,11 +8,10 @@
 //   EngineLoop.QuitRequested                 set by Application.Quit()
 //   EngineLoop.DataFolder                    folder Resources.Load reads (default <AppContext.BaseDirectory>/Resources)
 //   EngineLoop.Errors / ErrorLog / ThrowOnError  exceptions caught in engine callbacks (Unity logs and goes on), logged errors
-//   Input feeding (held keys/buttons, scroll and inputString take effect at the next Step, Down/Up derived from held-state
-//   changes between frames; mouse position, axes, joystick names and touches are read as set):
-//   SetKey(KeyCode, bool held), SetMousePosition(Vector3), SetMouseButton(int, bool held), SetMouseScroll(Vector2),
-//   SetAxis(string, float), SetButton(string, bool held), AddInputString(string), SetJoystickNames(params string[]),
-//   SetTouches(params Touch[]), ReleaseAllInput()
+//   Input feeding (held keys and inputString take effect at the next Step, Down/Up derived from held-state changes
+//   between frames; mouse position, axes and joystick names are read as set):
+//   SetKey(KeyCode, bool held) (mouse buttons are KeyCode.Mouse0..), SetMousePosition(Vector3), SetAxis(string, float),
+//   AddInputString(string), SetJoystickNames(params string[])
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -99,6 +98,7 @@ namespace UnityEngine
 		// ---- input feeding ----
 		public static void SetKey(KeyCode k, bool held) { if (held) Input.mHeldNext.Add(k); else Input.mHeldNext.Remove(k); }
 		public static void SetMousePosition(Vector3 p) => Input.mousePosition = p;
+		public static void SetAxis(string name, float v) => Input.mAxes[name] = v;
 		public static void AddInputString(string s) => Input.mStringNext += s;
 		public static void SetJoystickNames(params string[] names) => Input.mJoysticks = names ?? new string[0];
 

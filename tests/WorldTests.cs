@@ -18,11 +18,9 @@ public class WorldTests
 		// The minimap's view moves along.
 		Assert.True(cWindow_Minimap.mSpecificClassInstance.mRawImage_Map.uvRect.x > minimapX);
 
-		// Roll: release Space quickly while holding a direction; it costs 50 SP.
+		// Roll: Space tapped while walking; it costs 50 SP.
 		float sp = hero.mPlayerData.mStatSP;
-		EngineLoop.SetKey(KeyCode.D, true);
-		Play.Do("hold Space 5");
-		EngineLoop.SetKey(KeyCode.D, false);
+		Play.Do("hold D+Space 5");
 		Assert.True(hero.mAI_IsLeaping);
 		Assert.Equal(sp - 50f, hero.mPlayerData.mStatSP);
 
