@@ -12,9 +12,11 @@ public class CombatTests
 			.OrderBy(e => (e.transform.position - p).magnitude).FirstOrDefault();
 	}
 
-	static void AimAt(cEntity e)
+	// The mouse moved onto the entity, as the script command.
+	static string AimAt(cEntity e)
 	{
-		EngineLoop.SetMousePosition(cCamera.mCameraComponent.WorldToScreenPoint(e.transform.position));
+		Vector3 p = cCamera.mCameraComponent.WorldToScreenPoint(e.transform.position);
+		return "move " + (int)p.x + " " + (int)p.y;
 	}
 
 	[Fact]
@@ -24,7 +26,7 @@ public class CombatTests
 		Play.Do("hold D 1120");
 		cEntity rat = Nearest("rat");
 		Assert.NotNull(rat);
-		AimAt(rat);
+		Play.Do(AimAt(rat));
 		EngineLoop.SetKey(KeyCode.Mouse0, true);
 		Assert.True(Play.Until(() => rat.mIsDead, 900));
 		EngineLoop.SetKey(KeyCode.Mouse0, false);

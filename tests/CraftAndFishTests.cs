@@ -7,16 +7,7 @@ public class CraftAndFishTests
 	const string C_QTYUP = "click 330 390", C_START = "click 250 280", C_ACTION = "click 250 200", C_COLLECT = "click 370 120", MSG_OK = "click 490 210";
 	const string E_CONFIRM = "click 250 220";
 
-	static void RightClick(cGUIButton b)
-	{
-		Vector2 p = b.getScreenCentre();
-		EngineLoop.SetMousePosition(new Vector3(p.x, p.y, 0f));
-		GameHost.Run(3);
-		EngineLoop.SetKey(KeyCode.Mouse1, true);
-		GameHost.Run(1);
-		EngineLoop.SetKey(KeyCode.Mouse1, false);
-		GameHost.Run(2);
-	}
+	static void RightClick(cGUIButton b) => Play.Do("move " + (int)b.getScreenCentre().x + " " + (int)b.getScreenCentre().y, "press Mouse1");
 
 	static cGUIButton_InvSlot Slot(cEntity hero, cItemData d)
 	{
@@ -92,9 +83,7 @@ public class CraftAndFishTests
 		Play.Do("press C", "wait 10");
 		RightClick(Slot(hero, DBItemTQ.rFishingRod_Basic));
 		RightClick(Slot(hero, DBItemTQ.rFishingBait_Bread));
-		Play.Do("press C", "hold W 300", "hold D 240");
-		EngineLoop.SetMousePosition(new Vector3(900f, 360f, 0f));
-		Play.Do("hold Mouse0 40");
+		Play.Do("press C", "hold W 300", "hold D 240", "move 900 360", "hold Mouse0 40");
 		cFishingGameData f = hero.mPlayerData.mFishingGameData;
 		Assert.NotNull(f);
 		Assert.True(Play.Until(() => f.mCurrentState == cFishingGameManager.STATE_WAITING_FOR_BITE, 120));

@@ -4,31 +4,15 @@ using Xunit;
 
 public class ItemTests
 {
-	static void MouseAt(Vector2 p) => EngineLoop.SetMousePosition(new Vector3(p.x, p.y, 0f));
+	static string At(Vector2 p) => (int)p.x + " " + (int)p.y;
 
-	static void RightClick(cGUIButton b)
-	{
-		MouseAt(b.getScreenCentre());
-		EngineLoop.SetKey(KeyCode.Mouse1, true);
-		GameHost.Run(1);
-		EngineLoop.SetKey(KeyCode.Mouse1, false);
-		GameHost.Run(2);
-	}
+	static void RightClick(cGUIButton b) => Play.Do("move " + At(b.getScreenCentre()), "press Mouse1");
 
-	static void Drag(cGUIButton from, Vector2 to)
-	{
-		MouseAt(from.getScreenCentre());
-		EngineLoop.SetKey(KeyCode.Mouse0, true);
-		GameHost.Run(3);
-		MouseAt(to);
-		GameHost.Run(3);
-		EngineLoop.SetKey(KeyCode.Mouse0, false);
-		GameHost.Run(2);
-	}
+	static void Drag(cGUIButton from, Vector2 to) => Play.Do("drag " + At(from.getScreenCentre()) + " " + At(to));
 
 	static long Count(cInventory inv, string name) => inv.getQuantity(DBItem.getFromName(name));
 
-	static void Click(cGUIButton b) => Play.Do("click " + (int)b.getScreenCentre().x + " " + (int)b.getScreenCentre().y, "wait 3");
+	static void Click(cGUIButton b) => Play.Do("click " + At(b.getScreenCentre()), "wait 3");
 
 	static cGUIButton Named(cWindow w, string name, int nth = 0) => w.mButtons.Where(b => b != null && b.mGameObject.name == name).ElementAt(nth);
 

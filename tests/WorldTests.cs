@@ -70,10 +70,7 @@ public class WorldTests
 		hero.mInventory.addItem(DBItemTQ.rSpawnPortalStone, 1);
 		Play.Do("wait 5", "press C", "wait 10");
 		cGUIButton stone = hero.mControlledByPlayer.mPlayerWindow.mWindow_Inventory_Player.mButton_Slot.First(b => b.mLinkedItem != null && b.mLinkedItem.mItemData == DBItemTQ.rSpawnPortalStone);
-		EngineLoop.SetMousePosition(stone.getScreenCentre());
-		EngineLoop.SetKey(KeyCode.Mouse1, true);
-		Play.Do("wait 1");
-		EngineLoop.SetKey(KeyCode.Mouse1, false);
+		Play.Do("move " + (int)stone.getScreenCentre().x + " " + (int)stone.getScreenCentre().y, "press Mouse1");
 		Assert.Equal(0, hero.mInventory.getQuantity(DBItemTQ.rSpawnPortalStone));
 		Play.Do("wait 90", "press Escape", "wait 5", "press E", "wait 240");
 		Assert.Equal(1, cMapManager.mCurrentMapIndex);
