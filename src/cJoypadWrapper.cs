@@ -198,8 +198,10 @@ public class cJoypadWrapper
 	/// </summary>
 	public void guiNav_Update()
 	{
-		if (!guiNav_CanNavigate()) { return; }
 		cWindow top = guiNav_FindTopWindow();
+		// Navigation switched off while a shared window served the other player comes back once one is this player's.
+		if (top != null && top.mLinkedPlayer == mInputManager.mLinkedPlayer) { mGUINav_IsActive = true; }
+		if (!guiNav_CanNavigate()) { return; }
 		if (top == null) { guiNav_Clear(); return; }
 		if (top != mGUINav_CurrentWindow) { guiNav_NotifyNewWindowActivated(top); return; }
 		guiNav_LookForNewOnSameWindow_IfCurrentButtonIsNoLongerActive();
