@@ -6,7 +6,7 @@ public class CardsMountsRogueTests
 	static void Click(Transform t) => Play.Do("click " + (int)t.position.x + " " + (int)t.position.y);
 
 	[Fact]
-	public void Job15_CardGameWithAnNpc_StarterCardsDeckPickedAndMatchPlayedToItsEnd() => Fresh.Run(() =>
+	public void Job15_CardGameWithAnNpcThenPlayer2_StarterCardsDeckPickedAndMatchesPlayedToTheirEnd() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cGameChanger.teleport_SendAllPlayerEntitiesTo(380.5f, 611.5f, 0, null);
@@ -25,11 +25,51 @@ public class CardsMountsRogueTests
 		cCardInventory_Player cards = hero.mPlayerData.mCardInventory;
 		Assert.True(cards.hasEnoughCardsForMatch());
 
+		PlayMatchToItsEnd(hero);
+		Assert.Equal(1, cards.mStat_NumberOfGamesPlayed);
+		Assert.Equal(18, cCardGameManager.mPlayer1.mScore + cCardGameManager.mPlayer2.mScore);
+		Assert.False(cCardGameManager.getWindow().mIsActive);
+
+		// Deck menu: player menu (C), its Cards button shows the player's collection in the deck picker.
+		Play.Do("press C", "wait 30");
+		Assert.True(hero.mControlledByPlayer.mPlayerWindow.mWindow_PlayerMenu.mIsActive);
+		cGameChanger.cardGame_ShowCardMenuFromPlayerMenu(hero.mControlledByPlayer);
+		Play.Do("wait 30");
+		cWindow_CardSelection picker = cCardGameManager.getWindowCardSelect();
+		Assert.True(picker.mIsActive);
+		Assert.Same(cards, picker.getCardInventory_Player());
+
+		// Player 2 joins by pad (starter cards given as the NPC gives them); the deck menu's 2-player button starts a match
+		// between the two players, which player 2 picks its deck for and plays with its pad.
+		Play.Do("press Escape", "press Escape", "wait 10");
+		cPlayer p2 = JoinPlayer2();
+		Play.Do("click 640 360", "wait 10", "pad 2 Circle", "wait 30");
+		cGameChanger.cardGame_GiveStarterCards(p2.mCurrentlyControllingEntity);
+		cGameChanger.cardGame_ShowCardMenuFromPlayerMenu(hero.mControlledByPlayer);
+		Play.Do("wait 30");
+		// The 2-player button (the menu's first) lies under the close button at 640,328 (host/Scenes.cs), so it is pressed in code.
+		picker.button_HandleClick(System.Array.Find(picker.mButtons, b => b != null && b.mGameObject.name == "menuButton0"), new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true });
+		Assert.True(Play.Until(cCardGameManager.isActive, 120));
+		Assert.Same(p2.mCurrentlyControllingEntity.mPlayerData, cCardGameManager.mPlayer2.mBelongTo_Player);
+		PlayMatchToItsEnd(hero);
+		Assert.Equal(2, cards.mStat_NumberOfGamesPlayed);
+		Assert.Equal(1, p2.mCurrentlyControllingEntity.mPlayerData.mCardInventory.mStat_NumberOfGamesPlayed);
+		Assert.Equal(18, cCardGameManager.mPlayer1.mScore + cCardGameManager.mPlayer2.mScore);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	// Player 2's path through the card picker: three Crosses on each card of the grid (each sends one copy to the deck), the
+	// D-pad along the two rows, then L1 to the page before.
+	static readonly string[] PAD_PICK = { "Right", "Right", "Right", "Down", "Left", "Left", "Left", "Up", "L1" };
+
+	// Plays the started match to its end: player 1 by mouse, player 2 (unless the AI plays it) by pad 2.
+	static void PlayMatchToItsEnd(cEntity hero)
+	{
 		cWindow_CardGame table = cCardGameManager.getWindow();
 		cWindow_CardSelection picker = cCardGameManager.getWindowCardSelect();
-		cCardGamePlayer me = cCardGameManager.mPlayer1;
+		cCardGamePlayer me = cCardGameManager.mPlayer1, two = cCardGameManager.mPlayer2;
 		var click = new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true };
-		int step = 0;
+		int step = 0, padStep = 0;
 		Assert.True(Play.Until(() =>
 		{
 			Play.Do("wait 10");
@@ -45,33 +85,31 @@ public class CardsMountsRogueTests
 				else if (k < 16 && k % 2 == 0) { Click(picker.mCardPicker_CardContainer_Transform.GetChild(k / 2).GetComponent<cCard_GameObject>().mImage_Background.transform); }
 				else if (k < 16) { Click(picker.mCardPicker_CardInfo_UseCard_ButtonTransform); }
 			}
+			else if (state == cCardGameManager.STATE_PICK_CARDS___PLAYER_2 && !two.isAI())
+			{
+				// With nine picked, Up leads from the grid's top row to player 2's accept button.
+				cJoypadWrapper pad = two.getPlayer().mInputManager_Mem.mJoypadWrapper;
+				if (two.mDeck.mPickingCards_TotalPicked == cCardDeck.TOTAL_MAX_ONE_PLAYER) { Play.Do(pad.mGUINav_CurrentButton == picker.mAcceptCards_Button_P2 ? "pad 2 Cross" : "pad 2 Up"); }
+				else { Play.Do("pad 2 Cross", "pad 2 Cross", "pad 2 Cross", "pad 2 " + PAD_PICK[padStep++ % PAD_PICK.Length]); }
+			}
 			else if (state == cCardGameManager.STATE_PLAY_GAME && cCardGameManager.mCurrentGame_CurrentTurnPlayer == me)
 			{
 				if (me.turnState_isPICKACARD()) { table.button_HandleClick(me.mDeck.getCard_WhichHasState(cCard_GameObject.STATE_INDECK).mButton, click); }
 				else if (me.turnState_isPLACESELECTEDCARD()) { table.button_HandleClick(table.getFirstCardSlotWithSpace().mButton, click); }
 			}
+			// Player 2's turn: Cross takes the card the pad points at, Cross again places it on the slot it then points at.
+			else if (state == cCardGameManager.STATE_PLAY_GAME && !two.isAI()) { Play.Do("pad 2 Cross"); }
 			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT && cCardGameManager.mCurrentGame_Winner == me)
 			{
-				cCard_GameObject won = System.Array.Find(cCardGameManager.mPlayer2.mDeck.mCards, c => c.mCardData != null && c.mBelongsToPlayer == me && c.state_isInDeck());
+				cCard_GameObject won = System.Array.Find(two.mDeck.mCards, c => c.mCardData != null && c.mBelongsToPlayer == me && c.state_isInDeck());
 				if (won != null) { table.button_HandleClick(won.mButton, click); }
 			}
-			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM) { table.button_HandleClick(table.mTakeACard_Button_Confirm, click); }
+			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM && cCardGameManager.mCurrentGame_Winner == me) { table.button_HandleClick(table.mTakeACard_Button_Confirm, click); }
+			else if ((state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT || state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM) && !two.isAI()) { Play.Do("pad 2 Cross"); }
 			else if (state == cCardGameManager.STATE_REMATCH_PROMPT) { table.button_HandleClick(table.mRematch_Button_Cancel, click); }
 			return step > 30 && !cCardGameManager.isActive();
-		}, 1000), "state " + cCardGameManager.mState_Current + " picked " + me.mDeck.mPickingCards_TotalPicked + " lit " + cWindow_Literature.mSpecificClassInstance.mIsActive + " turn " + (cCardGameManager.mCurrentGame_CurrentTurnPlayer == me));
-		Assert.Equal(1, cards.mStat_NumberOfGamesPlayed);
-		Assert.Equal(18, me.mScore + cCardGameManager.mPlayer2.mScore);
-		Assert.False(table.mIsActive);
-
-		// Deck menu: player menu (C), its Cards button shows the player's collection in the deck picker.
-		Play.Do("press C", "wait 30");
-		Assert.True(hero.mControlledByPlayer.mPlayerWindow.mWindow_PlayerMenu.mIsActive);
-		cGameChanger.cardGame_ShowCardMenuFromPlayerMenu(hero.mControlledByPlayer);
-		Play.Do("wait 30");
-		Assert.True(picker.mIsActive);
-		Assert.Same(cards, picker.getCardInventory_Player());
-		Assert.Empty(EngineLoop.ErrorLog);
-	});
+		}, 1000), "state " + cCardGameManager.mState_Current + " picked " + me.mDeck.mPickingCards_TotalPicked + "/" + two.mDeck.mPickingCards_TotalPicked + " lit " + cWindow_Literature.mSpecificClassInstance.mIsActive + " turn " + (cCardGameManager.mCurrentGame_CurrentTurnPlayer == me));
+	}
 
 	[Fact]
 	public void Job18_MinecartRunsToTheTrackEnd_CalledCamelCarriesTheRiderAndInteractLeaves() => Fresh.Run(() =>
@@ -168,6 +206,11 @@ public class CardsMountsRogueTests
 		// The main player dismisses the no-controller notice; player 2 backs out of the new look.
 		Play.Do("click 640 360", "wait 10", "pad 2 Circle", "wait 30");
 		Assert.False(cWindow_AppearanceEdit.mSpecificClassInstance.mIsActive);
+		// Player 2 walks with its stick: right, then up (the map's y falls).
+		Vector2 at = new Vector2(p2.mCurrentlyControllingEntity.mMapPosition.mX, p2.mCurrentlyControllingEntity.mMapPosition.mY);
+		Play.Do("stick 2 MOVE 1 0 60", "stick 2 MOVE 0 1 60");
+		Assert.True(p2.mCurrentlyControllingEntity.mMapPosition.mX > at.x + 0.5f);
+		Assert.True(p2.mCurrentlyControllingEntity.mMapPosition.mY < at.y - 0.5f);
 
 		// Player 2's Start opens the options for player 2; "leave" (action 42) drops player 2.
 		Play.Do("pad 2 Start", "wait 30");
@@ -185,8 +228,7 @@ public class CardsMountsRogueTests
 		Play.Do("click 640 360", "wait 10", "pad 2 Circle", "wait 30");
 		Assert.True(p2.mPlayerWindow.mWindow_PlayerMenu.mIsActive);
 		Assert.NotSame(cPlayer.getMainPlayer().mPlayerWindow, p2.mPlayerWindow);
-		EngineLoop.SetJoystickNames(new[] { "Joypad 1", "" });
-		Play.Do("wait 120");
+		Play.Do("unplug 2", "wait 60");
 		Assert.False(cPlayer.m2PlayerModeActive);
 		Assert.False(p2.mIsActive_);
 		Assert.Empty(EngineLoop.ErrorLog);
