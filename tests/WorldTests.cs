@@ -18,11 +18,9 @@ public class WorldTests
 		// The minimap's view moves along.
 		Assert.True(cWindow_Minimap.mSpecificClassInstance.mRawImage_Map.uvRect.x > minimapX);
 
-		// Roll: release Space quickly while holding a direction; it costs 50 SP.
+		// Roll: Space tapped while walking; it costs 50 SP.
 		float sp = hero.mPlayerData.mStatSP;
-		EngineLoop.SetKey(KeyCode.D, true);
-		Play.Do("hold Space 5");
-		EngineLoop.SetKey(KeyCode.D, false);
+		Play.Do("hold D+Space 5");
 		Assert.True(hero.mAI_IsLeaping);
 		Assert.Equal(sp - 50f, hero.mPlayerData.mStatSP);
 
@@ -72,10 +70,7 @@ public class WorldTests
 		hero.mInventory.addItem(DBItemTQ.rSpawnPortalStone, 1);
 		Play.Do("wait 5", "press C", "wait 10");
 		cGUIButton stone = hero.mControlledByPlayer.mPlayerWindow.mWindow_Inventory_Player.mButton_Slot.First(b => b.mLinkedItem != null && b.mLinkedItem.mItemData == DBItemTQ.rSpawnPortalStone);
-		EngineLoop.SetMousePosition(stone.getScreenCentre());
-		EngineLoop.SetKey(KeyCode.Mouse1, true);
-		Play.Do("wait 1");
-		EngineLoop.SetKey(KeyCode.Mouse1, false);
+		Play.Do("move " + (int)stone.getScreenCentre().x + " " + (int)stone.getScreenCentre().y, "press Mouse1");
 		Assert.Equal(0, hero.mInventory.getQuantity(DBItemTQ.rSpawnPortalStone));
 		Play.Do("wait 90", "press Escape", "wait 5", "press E", "wait 240");
 		Assert.Equal(1, cMapManager.mCurrentMapIndex);
