@@ -91,6 +91,12 @@ public static class Scenes
 			rt.localPosition = new Vector3(-300 + i % 4 * 200, 50 - i / 4 * 150, 0);
 			rt.sizeDelta = new Vector2(150, 100);
 		}
+		// The reader's looks by DBLiterature.GUI_CONTEXT_*: a sign's single page and a book's two facing pages, each
+		// putting the close button at the window's close spot.
+		var lit = gui.Find("cWindow_Literature").GetComponent<cWindow_Literature>();
+		lit.mContexts = new[] { Add<cWindow_Literature_Context>("sign", lit.transform), Add<cWindow_Literature_Context>("book", lit.transform) };
+		lit.mContexts[0].mText_Other = null;
+		foreach (var c in lit.mContexts) { c.mCloseButtonPosition.localPosition = new Vector3(370f, 220f, 0f); }
 		CardTable(gui.Find("cWindow_CardGame").GetComponent<cWindow_CardGame>(), gui.Find("cWindow_CardSelection").GetComponent<cWindow_CardSelection>());
 		// The map windows hold a map image in the scene.
 		gui.Find("cWindow_Minimap/rawImageMap").GetComponent<UnityEngine.UI.RawImage>().texture = new Texture2D(1000, 1000);
@@ -171,7 +177,7 @@ public static class Scenes
 
 	// The card table: six slots, the can't-place markers over them, four battle markers, each deck's
 	// cards with their three stat texts, and the frame, background and element sprites; the deck
-	// menu's five panel buttons, its picker cards and three deck presets of nine cards.
+	// menu's five panel buttons, its picker cards and three deck presets of nine cards in a row.
 	static void CardTable(cWindow_CardGame cg, cWindow_CardSelection cs)
 	{
 		cg.mCardSlots = new cCardSlot_GameObject[6];
@@ -215,7 +221,13 @@ public static class Scenes
 		cs.mCardPickerGrid_TotalColsX = 4;
 		cs.mCardPickerGrid_TotalRowsY = 2;
 		cs.mDeckPicker_Card_ButtonTransform_AlsoContainsCardsAsChildren = Kids("deckPreset", cs.transform, 3);
-		foreach (Transform t in cs.mDeckPicker_Card_ButtonTransform_AlsoContainsCardsAsChildren) { for (int j = 0; j < 9; j++) { Card("c" + j, t, j); } }
+		for (int i = 0; i < 3; i++)
+		{
+			var rt = (RectTransform)cs.mDeckPicker_Card_ButtonTransform_AlsoContainsCardsAsChildren[i];
+			rt.localPosition = new Vector3(300, 250 - i * 110, 0);
+			rt.sizeDelta = new Vector2(560, 100);
+			for (int j = 0; j < 9; j++) { Card("c" + j, rt, j * 60 - 240); }
+		}
 		cs.mDeckPicker_ClearDeck_ButtonTransform = Kids("clear", cs.transform, 3);
 		cs.mDeckPicker_DeckEmptyText = new TMPro.TextMeshProUGUI[3];
 		cs.mDeckPicker_DeckCanvasFader = new cGUIModule_CanvasGroupFader[3];
@@ -253,6 +265,7 @@ public static class Scenes
 		c.mText_StatArray_Attack = new TMPro.TextMeshProUGUI[3];
 		for (int i = 0; i < 3; i++) { c.mText_StatArray_Attack[i] = Child("stat" + i, c.transform).AddComponent<TMPro.TextMeshProUGUI>(); }
 		c.transform.localPosition = new Vector3(x, 0, 0);
+		((RectTransform)c.mImage_Background.transform).sizeDelta = new Vector2(56f, 80f);
 		return c;
 	}
 
@@ -292,7 +305,72 @@ public static class Scenes
 		g.AddComponent<RectTransform>();
 		g.AddComponent<Canvas>();
 		g.AddComponent<cGUIManager>();
+		g.AddComponent<ButtonGrid>();
 		return g.transform;
+	}
+
+	// The layout pass for the buttons the scene leaves where the placeholder puts them (100x100 at their window's
+	// centre): each frame, an open menu window's new such buttons take, in its click order, the next free cell of a
+	// grid of 100x50 cells (the button 90x40) over the window's area, left to right from its top; a cell is free when
+	// no laid-out part of the window (a child given a size) overlaps it. The area is the window's laid-out backdrop,
+	// else 600x600 set at the window's anchor as the window itself is. Each spot given is logged.
+	class ButtonGrid : MonoBehaviour
+	{
+		static readonly Vector2 PLACEHOLDER = new Vector2(100f, 100f), CELL = new Vector2(100f, 50f), AREA = new Vector2(600f, 600f);
+
+		void LateUpdate()
+		{
+			for (int i = 0; i < cGUIManager.mWindowContainer_Total; i++) { if (cGUIManager.mWindowContainer[i].mWindowType != 0) { Place(cGUIManager.mWindowContainer[i]); } }
+		}
+
+		static void Place(cWindow w)
+		{
+			Transform wt = w.transform;
+			var todo = new List<cGUIButton>();
+			for (int i = 0; i < w.mButtons_Total; i++)
+			{
+				RectTransform rt = w.mButtons[i].mRectTransform;
+				if (w.mButtons[i] != w.mButton_Backdrop && rt != null && rt != wt && rt.sizeDelta == PLACEHOLDER && (rt.position - wt.position).sqrMagnitude < 0.01f) { todo.Add(w.mButtons[i]); }
+			}
+			if (todo.Count == 0) { return; }
+			RectTransform back = w.mButton_Backdrop?.mRectTransform;
+			var taken = new List<(Vector2 c, Vector2 h)>();
+			foreach (RectTransform t in wt.GetComponentsInChildren<RectTransform>(true))
+			{
+				if (t != wt && t != back && t.sizeDelta != PLACEHOLDER) { taken.Add((wt.InverseTransformPoint(t.position), t.sizeDelta * 0.5f)); }
+			}
+			for (int i = 0; i < w.mButtons_Total; i++)
+			{
+				if (w.mButtons[i] != w.mButton_Backdrop && !todo.Contains(w.mButtons[i])) { taken.Add((wt.InverseTransformPoint(w.mButtons[i].getScreenCentre()), w.mButtons[i].mPixelSizeHalf)); }
+			}
+			Vector2 area = back != null && back.sizeDelta != PLACEHOLDER ? back.sizeDelta : AREA;
+			Vector2 half = back != null ? back.sizeDelta * 0.5f : Vector2.zero;
+			Vector2 corner = (back != null ? (Vector2)back.localPosition : Vector2.zero) + new Vector2(-area.x, area.y) * 0.5f
+				+ Vector2.Scale(area * 0.5f - half, new Vector2(1f - 2f * w.mPositionAnchorX, 1f - 2f * w.mPositionAnchorY));
+			int cols = Mathf.Max(1, (int)(area.x / CELL.x)), cell = 0;
+			var spots = new Dictionary<cGUIButton, Vector2>();
+			foreach (cGUIButton b in todo)
+			{
+				Vector2 c;
+				do { c = corner + new Vector2((cell % cols + 0.5f) * CELL.x, -(cell / cols + 0.5f) * CELL.y); cell++; }
+				while (taken.Exists(t => Mathf.Abs(t.c.x - c.x) < t.h.x + CELL.x * 0.5f - 5f && Mathf.Abs(t.c.y - c.y) < t.h.y + CELL.y * 0.5f - 5f));
+				taken.Add((c, CELL * 0.5f - new Vector2(5f, 5f)));
+				spots[b] = c;
+			}
+			// Parents first, so a child keeps its own spot.
+			todo.Sort((a, b) => Depth(a.mRectTransform) - Depth(b.mRectTransform));
+			Vector2 rest = w.mOnScreenPosition_FromWindowPositionSet;
+			foreach (cGUIButton b in todo)
+			{
+				b.mRectTransform.sizeDelta = CELL - new Vector2(10f, 10f);
+				b.mRectTransform.position = wt.TransformPoint(spots[b]);
+				b.recalcPixelSize();
+				Debug.Log("layout: " + w.name + " " + Path(b.mRectTransform, wt) + " at " + (int)(rest.x + spots[b].x) + " " + (int)(rest.y + spots[b].y));
+			}
+		}
+
+		static int Depth(Transform t) { int d = 0; for (; t != null; t = t.parent) { d++; } return d; }
+		static string Path(Transform t, Transform root) => t.parent == root || t.parent == null ? t.name : Path(t.parent, root) + "/" + t.name;
 	}
 
 	static Component Window(Type t, Transform parent)
@@ -331,7 +409,10 @@ public static class Scenes
 		{ typeof(cWindow_Rewards), new object[] {
 			"backdrop", 0, 0, 900, 400,  "buttonClose", 420, 170, 40, 40,  "buttonSubmit", 0, -160, 200, 60,  "choiceContainer/Child0/bkg", 0, 0, 250, 250,
 			"choiceContainer/Child0/buttonConfirm", 0, -80, 200, 60,  "choiceContainer/Child1/bkg", 0, 0, 250, 250,  "choiceContainer/Child1/buttonConfirm", 0, -80, 200, 60,
-			"choiceContainer/Child2/bkg", 0, 0, 250, 250,  "choiceContainer/Child2/buttonConfirm", 0, -80, 200, 60 } },
+			"choiceContainer/Child2/bkg", 0, 0, 250, 250,  "choiceContainer/Child2/buttonConfirm", 0, -80, 200, 60,  "choiceContainer/Child0/buttonItemSlot", 0, 40, 56, 56,
+			"choiceContainer/Child1/buttonItemSlot", 0, 40, 56, 56,  "choiceContainer/Child2/buttonItemSlot", 0, 40, 56, 56 } },
+		{ typeof(cWindow_Literature), new object[] { "backdrop", 0, 0, 800, 500,  "buttonClose", 370, 220, 40, 40 } },
+		{ typeof(cWindow_Ability), AbilityLayout() },
 		{ typeof(cWindow_Dialogue), new object[] {
 			"textParent_Choices/Child0", 0, -40, 400, 50,  "textParent_Choices/Child1", 0, -100, 400, 50,  "textParent_Choices/Child2", 0, -160, 400, 50,
 			"textParent_Choices/Child3", 0, -220, 400, 50,  "textParent_Choices/Child4", 0, -280, 400, 50,  "textParent_Choices/Child5", 0, -340, 400, 50 } },
@@ -366,6 +447,14 @@ public static class Scenes
 	{
 		var l = new List<object> { "backdrop", 0, 0, 400, 400, "buttonClose", 170, 170, 40, 40, "buttonTakeAll", 0, -170, 120, 40 };
 		for (int i = 0; i < cWindow_Inventory.SLOTS_PER_PAGE; i++) { l.AddRange(new object[] { "slots/slot_" + i, -150 + i % 6 * 60, 120 - i / 6 * 60, 56, 56 }); }
+		return l.ToArray();
+	}
+
+	// The ability window: a 400x400 backdrop holding four rows of four ability items (a row's children are its items).
+	static object[] AbilityLayout()
+	{
+		var l = new List<object> { "backdrop", 0, 0, 400, 400 };
+		for (int i = 0; i < 16; i++) { l.AddRange(new object[] { "container/row" + i / 4 + "/item" + i % 4, -105 + i % 4 * 70, 100 - i / 4 * 70, 60, 60 }); }
 		return l.ToArray();
 	}
 

@@ -152,7 +152,9 @@ public class CardsMountsRogueTests
 	{
 		Play.Do("pad 2 Start", "wait 10");
 		Assert.True(cWindow_JoypadAssign.mSpecificClassInstance.mIsActive);
-		Play.Do("pad 2 Start", "wait 10", "pad 2 Start", "wait 10", "click 640 360", "wait 60");
+		Play.Do("pad 2 Start", "wait 10", "pad 2 Start", "wait 10");
+		Click(cWindow_JoypadAssign.mSpecificClassInstance.transform.Find("buttonConfirm"));
+		Play.Do("wait 60");
 		return cPlayer.getPlayer(1);
 	}
 
