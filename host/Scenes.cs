@@ -311,12 +311,12 @@ public static class Scenes
 
 	// The layout pass for the buttons the scene leaves where the placeholder puts them (100x100 at their window's
 	// centre): each frame, an open menu window's new such buttons take, in its click order, the next free cell of a
-	// grid of 100x50 cells (the button 90x40) over the window's area, left to right from its top; a cell is free when
-	// no laid-out part of the window (a child given a size) overlaps it. The area is the window's laid-out backdrop,
-	// else 600x600 set at the window's anchor as the window itself is. Each spot given is logged.
+	// grid of 100x50 cells (the button 90x40) over the window's area, left to right from its top left; a cell is free
+	// when no other button of the window covers it. The area is the window's laid-out backdrop, else 600x600 set at
+	// the window's anchor as the window itself is. Each spot given is logged (screen pixels, the window at rest).
 	class ButtonGrid : MonoBehaviour
 	{
-		static readonly Vector2 PLACEHOLDER = new Vector2(100f, 100f), CELL = new Vector2(100f, 50f), AREA = new Vector2(600f, 600f);
+		static readonly Vector2 PLACEHOLDER = new Vector2(100f, 100f), CELL = new Vector2(100f, 50f), HALF = new Vector2(45f, 20f), AREA = new Vector2(600f, 600f);
 
 		void LateUpdate()
 		{
@@ -326,50 +326,29 @@ public static class Scenes
 		static void Place(cWindow w)
 		{
 			Transform wt = w.transform;
-			var todo = new List<cGUIButton>();
-			for (int i = 0; i < w.mButtons_Total; i++)
-			{
-				RectTransform rt = w.mButtons[i].mRectTransform;
-				if (w.mButtons[i] != w.mButton_Backdrop && rt != null && rt != wt && rt.sizeDelta == PLACEHOLDER && (rt.position - wt.position).sqrMagnitude < 0.01f) { todo.Add(w.mButtons[i]); }
-			}
+			var buttons = new List<cGUIButton>(w.mButtons).GetRange(0, w.mButtons_Total).FindAll(b => b != w.mButton_Backdrop && b.mRectTransform != null && b.mRectTransform != wt);
+			var todo = buttons.FindAll(b => b.mRectTransform.sizeDelta == PLACEHOLDER && (b.mRectTransform.position - wt.position).sqrMagnitude < 0.01f);
 			if (todo.Count == 0) { return; }
+			var taken = buttons.FindAll(b => !todo.Contains(b)).ConvertAll(b => (c: (Vector2)wt.InverseTransformPoint(b.getScreenCentre()), h: b.mPixelSizeHalf));
 			RectTransform back = w.mButton_Backdrop?.mRectTransform;
-			var taken = new List<(Vector2 c, Vector2 h)>();
-			foreach (RectTransform t in wt.GetComponentsInChildren<RectTransform>(true))
-			{
-				if (t != wt && t != back && t.sizeDelta != PLACEHOLDER) { taken.Add((wt.InverseTransformPoint(t.position), t.sizeDelta * 0.5f)); }
-			}
-			for (int i = 0; i < w.mButtons_Total; i++)
-			{
-				if (w.mButtons[i] != w.mButton_Backdrop && !todo.Contains(w.mButtons[i])) { taken.Add((wt.InverseTransformPoint(w.mButtons[i].getScreenCentre()), w.mButtons[i].mPixelSizeHalf)); }
-			}
-			Vector2 area = back != null && back.sizeDelta != PLACEHOLDER ? back.sizeDelta : AREA;
 			Vector2 half = back != null ? back.sizeDelta * 0.5f : Vector2.zero;
-			Vector2 corner = (back != null ? (Vector2)back.localPosition : Vector2.zero) + new Vector2(-area.x, area.y) * 0.5f
-				+ Vector2.Scale(area * 0.5f - half, new Vector2(1f - 2f * w.mPositionAnchorX, 1f - 2f * w.mPositionAnchorY));
+			Vector2 area = back != null && back.sizeDelta != PLACEHOLDER ? back.sizeDelta : AREA;
+			Vector2 corner = new Vector2(-area.x, area.y) * 0.5f + Vector2.Scale(area * 0.5f - half, new Vector2(1f - 2f * w.mPositionAnchorX, 1f - 2f * w.mPositionAnchorY));
 			int cols = Mathf.Max(1, (int)(area.x / CELL.x)), cell = 0;
-			var spots = new Dictionary<cGUIButton, Vector2>();
 			foreach (cGUIButton b in todo)
 			{
 				Vector2 c;
 				do { c = corner + new Vector2((cell % cols + 0.5f) * CELL.x, -(cell / cols + 0.5f) * CELL.y); cell++; }
-				while (taken.Exists(t => Mathf.Abs(t.c.x - c.x) < t.h.x + CELL.x * 0.5f - 5f && Mathf.Abs(t.c.y - c.y) < t.h.y + CELL.y * 0.5f - 5f));
-				taken.Add((c, CELL * 0.5f - new Vector2(5f, 5f)));
-				spots[b] = c;
-			}
-			// Parents first, so a child keeps its own spot.
-			todo.Sort((a, b) => Depth(a.mRectTransform) - Depth(b.mRectTransform));
-			Vector2 rest = w.mOnScreenPosition_FromWindowPositionSet;
-			foreach (cGUIButton b in todo)
-			{
-				b.mRectTransform.sizeDelta = CELL - new Vector2(10f, 10f);
-				b.mRectTransform.position = wt.TransformPoint(spots[b]);
+				while (taken.Exists(t => Mathf.Abs(t.c.x - c.x) < t.h.x + HALF.x && Mathf.Abs(t.c.y - c.y) < t.h.y + HALF.y));
+				taken.Add((c, HALF));
+				b.mRectTransform.sizeDelta = HALF * 2f;
+				b.mRectTransform.position = wt.TransformPoint(c);
 				b.recalcPixelSize();
-				Debug.Log("layout: " + w.name + " " + Path(b.mRectTransform, wt) + " at " + (int)(rest.x + spots[b].x) + " " + (int)(rest.y + spots[b].y));
+				Vector2 at = w.mOnScreenPosition_FromWindowPositionSet + c;
+				Debug.Log("layout: " + w.name + " " + Path(b.mRectTransform, wt) + " at " + (int)at.x + " " + (int)at.y);
 			}
 		}
 
-		static int Depth(Transform t) { int d = 0; for (; t != null; t = t.parent) { d++; } return d; }
 		static string Path(Transform t, Transform root) => t.parent == root || t.parent == null ? t.name : Path(t.parent, root) + "/" + t.name;
 	}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -28,7 +29,6 @@ public class CardsMountsRogueTests
 		cWindow_CardGame table = cCardGameManager.getWindow();
 		cWindow_CardSelection picker = cCardGameManager.getWindowCardSelect();
 		cCardGamePlayer me = cCardGameManager.mPlayer1;
-		var click = new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true };
 		int step = 0;
 		Assert.True(Play.Until(() =>
 		{
@@ -47,16 +47,17 @@ public class CardsMountsRogueTests
 			}
 			else if (state == cCardGameManager.STATE_PLAY_GAME && cCardGameManager.mCurrentGame_CurrentTurnPlayer == me)
 			{
-				if (me.turnState_isPICKACARD()) { table.button_HandleClick(me.mDeck.getCard_WhichHasState(cCard_GameObject.STATE_INDECK).mButton, click); }
-				else if (me.turnState_isPLACESELECTEDCARD()) { table.button_HandleClick(table.getFirstCardSlotWithSpace().mButton, click); }
+				// A card from the hand, then a slot: the middle ones (2 and 3) first.
+				if (me.turnState_isPICKACARD()) { Play.Click(me.mDeck.getCard_WhichHasState(cCard_GameObject.STATE_INDECK).mButton); }
+				else if (me.turnState_isPLACESELECTEDCARD()) { Play.Click(new[] { 2, 3, 0, 1, 4, 5 }.Select(i => table.mCardSlots[i]).First(s => s.hasSpaceForMoreCards()).mButton); }
 			}
 			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT && cCardGameManager.mCurrentGame_Winner == me)
 			{
 				cCard_GameObject won = System.Array.Find(cCardGameManager.mPlayer2.mDeck.mCards, c => c.mCardData != null && c.mBelongsToPlayer == me && c.state_isInDeck());
-				if (won != null) { table.button_HandleClick(won.mButton, click); }
+				if (won != null) { Play.Click(won.mButton); }
 			}
-			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM) { table.button_HandleClick(table.mTakeACard_Button_Confirm, click); }
-			else if (state == cCardGameManager.STATE_REMATCH_PROMPT) { table.button_HandleClick(table.mRematch_Button_Cancel, click); }
+			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM) { Play.Click(table.mTakeACard_Button_Confirm); }
+			else if (state == cCardGameManager.STATE_REMATCH_PROMPT) { Play.Click(table.mRematch_Button_Cancel); }
 			return step > 30 && !cCardGameManager.isActive();
 		}, 1000), "state " + cCardGameManager.mState_Current + " picked " + me.mDeck.mPickingCards_TotalPicked + " lit " + cWindow_Literature.mSpecificClassInstance.mIsActive + " turn " + (cCardGameManager.mCurrentGame_CurrentTurnPlayer == me));
 		Assert.Equal(1, cards.mStat_NumberOfGamesPlayed);

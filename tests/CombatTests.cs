@@ -56,7 +56,7 @@ public class CombatTests
 	});
 
 	[Fact]
-	public void Job09_DeathRespawnsAtTheSpawnPointAndExpLevelsUpIntoAttributePoints() => Fresh.Run(() =>
+	public void Job09_DeathRespawnsAtTheSpawnPointAndExpLevelsUpIntoAttributePointsSpentInTheMenu() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerData pd = hero.mPlayerData;
@@ -75,10 +75,20 @@ public class CombatTests
 		int points = pd.mAttribute_PointsToSpend;
 		Assert.True(points >= 5);
 		int wis = pd.mAttribute_Total[cGameSettings.ATTRIBUTE_WIS];
-		cGameChanger.attributes_ModifyCurrentlyEditing(hero.mControlledByPlayer, cGameSettings.ATTRIBUTE_WIS, 2);
-		cGameChanger.attributes_ConfirmCurrentlyEditingSpend(hero.mControlledByPlayer);
+		// Player menu (C) > Attributes: "+" twice on wisdom, then Confirm; then the menu's Abilities.
+		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
+		Play.Do("press C", "wait 30");
+		Play.Click(System.Array.Find(pw.mWindow_PlayerMenu.mPlayerMenuButtons, b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_PLAYER_ATTRIBUTES).mButton);
+		Play.Do("wait 30");
+		cGUIButton plus = System.Array.Find(pw.mWindow_Attributes.mSub, s => s.mIndexInArray == cGameSettings.ATTRIBUTE_WIS).mButton_Plus;
+		Play.Click(plus);
+		Play.Click(plus);
+		Play.Click(pw.mWindow_Attributes.mButton_Confirm);
 		Assert.Equal(wis + 2, pd.mAttribute_Total[cGameSettings.ATTRIBUTE_WIS]);
 		Assert.Equal(points - 2, pd.mAttribute_PointsToSpend);
+		Play.Do("press Escape", "wait 5", "press C", "wait 30");
+		Play.Click(System.Array.Find(pw.mWindow_PlayerMenu.mPlayerMenuButtons, b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_PLAYER_ABILITIES).mButton);
+		Assert.True(pw.mWindow_Ability.mIsActive);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 }

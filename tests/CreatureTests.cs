@@ -33,30 +33,29 @@ public class CreatureTests
 		Assert.Equal(1, pd.mCreatureParty_EntityList_Total);
 		Assert.False(rat.mIsActive);
 		Assert.True(DBAchievementTQ.aCreature_Catch1.mHasBeenAchieved_OnceAndSaved);
-		cWindow_Message.mSpecificClassInstance.button_OKClicked();
+		Play.Click(cWindow_Message.mSpecificClassInstance.mButton_OK);
 
 		// Player menu, page "other" → creature party → manage → to storage (yes), then from the storage page back into the party.
-		var click = new cClickInfo(pl) { mIsMouse = true, mMouse_LeftClick = true };
 		Play.Do("press C", "wait 20");
 		cWindow_PlayerMenu menu = pl.mPlayerWindow.mWindow_PlayerMenu;
-		for (int i = 0; i < 3; i++) { menu.button_HandleClick(Field<cGUIPageSystem>(menu, "mPageSystem").mButton_PageNext, click); }
-		menu.button_HandleClick(System.Array.Find(menu.mPlayerMenuButtons, b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_CREATURES_PARTY).mButton, click);
+		for (int i = 0; i < 3; i++) { Play.Click(Field<cGUIPageSystem>(menu, "mPageSystem").mButton_PageNext); }
+		Play.Click(System.Array.Find(menu.mPlayerMenuButtons, b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_CREATURES_PARTY).mButton);
 		cWindow_CreatureParty party = pl.mPlayerWindow.mWindow_CreatureParty;
 		cWindow_CreatureManage manage = pl.mPlayerWindow.mWindow_CreatureManage;
 		Assert.True(party.mIsActive);
 		Assert.Equal("Pet Rat", party.mCreaturePartyData[0].mText_Name.text);
-		party.button_HandleClick(party.mCreaturePartyData[0].mButton_Manage, click);
-		manage.button_HandleClick(Field<cGUIButton>(manage, "mButton_RemoveFromParty"), click);
-		cWindow_Message.mSpecificClassInstance.button_OKClicked();
+		Play.Click(party.mCreaturePartyData[0].mButton_Manage);
+		Play.Click(Field<cGUIButton>(manage, "mButton_RemoveFromParty"));
+		Play.Click(cWindow_Message.mSpecificClassInstance.mButton_OK);
 		Assert.Equal(0, pd.mCreatureParty_EntityList_Total);
 		Assert.Equal(1, pd.mCreatureParty_Storage_Total);
-		party.button_HandleClick(Field<cGUIPageSystem>(party, "mPageSystem").mButton_PageNext, click);
-		party.button_HandleClick(party.mCreaturePartyData[0].mButton_Manage, click);
-		manage.button_HandleClick(Field<cGUIButton>(manage, "mButton_AddToParty"), click);
+		Play.Click(Field<cGUIPageSystem>(party, "mPageSystem").mButton_PageNext);
+		Play.Click(party.mCreaturePartyData[0].mButton_Manage);
+		Play.Click(Field<cGUIButton>(manage, "mButton_AddToParty"));
 		Assert.Equal(1, pd.mCreatureParty_EntityList_Total);
 		Assert.Equal(0, pd.mCreatureParty_Storage_Total);
 		Assert.True(pd.mCreatureParty_EntityList[0].mIsActive);
-		party.button_HandleClick(Field<cGUIButton>(party, "mButton_Close"), click);
+		Play.Click(Field<cGUIButton>(party, "mButton_Close"));
 		Play.Do("press Escape", "wait 10");
 		Assert.False(menu.mIsActive);
 
@@ -74,7 +73,7 @@ public class CreatureTests
 	});
 
 	[Fact]
-	public void Job09_DeathWithACrystalBeanOffersARevivalWhereTheHeroFell() => Fresh.Run(() =>
+	public void Job09_DeathWithACrystalBeanOffersARevivalWhereTheHeroFell_DeclinedAtTheSpawnPoint() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		hero.mInventory.addItem(DBItem.mDefaultItemCrystalBean, 2);
@@ -85,10 +84,18 @@ public class CreatureTests
 		cWindow_Respawn_CrystalBean prompt = cWindow_Respawn_CrystalBean.mSpecificClassInstance;
 		Assert.True(prompt.mIsActive);
 		Assert.True(hero.mIsDead);
-		prompt.button_HandleClick(Field<cGUIButton>(prompt, "mButton_Yes"), new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true });
+		Play.Click(Field<cGUIButton>(prompt, "mButton_Yes"));
 		Play.Do("wait 600");
 		Assert.False(hero.mIsDead);
 		Assert.Equal(x, hero.mMapPosition.mX, 1);
+		Assert.Equal(1, hero.mInventory.getQuantity(DBItem.mDefaultItemCrystalBean));
+		// Declined, the next death respawns at the spawn point and keeps the bean.
+		cGameChanger.modifyHP(hero, -10000f);
+		Play.Do("wait 60");
+		Play.Click(Field<cGUIButton>(prompt, "mButton_No"));
+		Play.Do("wait 600");
+		Assert.False(hero.mIsDead);
+		Assert.Equal(366.5f, hero.mMapPosition.mX);
 		Assert.Equal(1, hero.mInventory.getQuantity(DBItem.mDefaultItemCrystalBean));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});

@@ -134,13 +134,16 @@ public class ItemTests
 		Assert.Equal(5, Count(hero.mInventory, "Water"));
 		Assert.Equal(gold - price2, hero.mInventory.mCurrencyTotal);
 
-		// Selling a potato back pays the sell price; a closer friend sells cheaper.
-		hero.mInventory.addItem(DBItem.getFromName("Potato"), 1);
+		// The third item, a potato, bought; selling it back pays the sell price; a closer friend sells cheaper.
+		long potato = cGameChanger.shop_GetBuyPrice(hero.mPlayerData, DBItem.getFromName("Potato"), 1, foddy);
+		RightClick(pw.mWindow_Shop.mButton_Slot[2]);
+		Click(Named(pw.mWindow_ShopConfirm, "buttonOK"));
+		Assert.Equal(1, Count(hero.mInventory, "Potato"));
 		long sell = cGameChanger.shop_GetSellPrice(hero.mPlayerData, DBItem.getFromName("Potato"), 1, foddy);
 		RightClick(pw.mWindow_Inventory_Player.mButton_Slot[7]);
 		Click(Named(pw.mWindow_ShopConfirm, "buttonOK"));
 		Assert.Equal(0, Count(hero.mInventory, "Potato"));
-		Assert.Equal(gold - price2 + sell, hero.mInventory.mCurrencyTotal);
+		Assert.Equal(gold - price2 - potato + sell, hero.mInventory.mCurrencyTotal);
 		float relationship = foddy.mRelationship_WithPlayer_Current;
 		foddy.mRelationship_WithPlayer_Current = 1f;
 		Assert.True(cGameChanger.shop_GetBuyPrice(hero.mPlayerData, water, 2, foddy) < price2);

@@ -8,7 +8,7 @@ public class MenuAndSaveTests
 	// delete button, and the options window's buttons.
 	const string OK = "click 490 210", SLOT0 = "click 190 360", DELETE = "click 790 80";
 	const string O_SAVE = "click 340 610", O_COMMAND = "click 340 530", O_EXIT = "click 340 290", O_CLOSE = "click 340 110";
-	const string O_SHAKE = "click 940 610", O_VIBRATION = "click 940 530", O_AIM = "click 940 450", O_GUISCALE = "click 940 210";
+	const string O_SHAKE = "click 940 610", O_VIBRATION = "click 940 530", O_AIM = "click 940 450", O_GUISCALE = "click 940 210", O_KEYS = "click 940 370";
 
 	static string SaveFile => Path.Combine(Play.DataDir, "SaveData", "gameBin5_0.txt");
 
@@ -111,6 +111,13 @@ public class MenuAndSaveTests
 		Assert.False(cWindow_Options.mSpecificClassInstance.mIsActive);
 		Assert.NotEqual(scale, cGUI_UserScale.mTargetScale);
 		float newScale = cGUI_UserScale.mTargetScale;
+
+		// The keyboard remap: the map's row, then the new key, which then opens the map.
+		Play.Do("press Escape", "wait 5", O_KEYS, "wait 5");
+		Play.Click(cWindow_KeyboardRemap.mButtonKB_Map.mButton);
+		Play.Do("press N", "press Escape", "wait 5", "press N", "wait 5");
+		Assert.True(cWindow_Fullmap.mSpecificClassInstance.mIsActive);
+		Play.Do("press Escape", "wait 5");
 
 		// The command prompt: a typed command runs.
 		Play.Do("press Escape", "wait 5", O_COMMAND, "wait 5", "type hardmode", "press Return", "wait 5", OK, "wait 5");

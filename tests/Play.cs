@@ -38,6 +38,9 @@ public static class Play
 		Assert.True(GameHost.RunScript(lines));
 	}
 
+	/// <summary>A left click on the button's own spot, as the player sees it.</summary>
+	public static void Click(cGUIButton b) => Do("click " + (int)b.getScreenCentre().x + " " + (int)b.getScreenCentre().y, "wait 5");
+
 	/// <summary>Runs frames until the condition holds; false if it never did within maxFrames.</summary>
 	public static bool Until(Func<bool> condition, int maxFrames = 600)
 	{

@@ -20,7 +20,7 @@ public class StoryTests
 	}
 
 	[Fact]
-	public void Job14_TalkingToTheCookStartsHisQuestAndTheQuestLogShowsIt() => Fresh.Run(() =>
+	public void Job14_TalkingToTheCookStartsHisQuestAndTheQuestLogShowsItAndItsStory() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cCharacterData cook = DBCharacterTQ.rAshwick_Foddy;
@@ -49,8 +49,11 @@ public class StoryTests
 		Assert.Equal(quest.mTitle, row.mText.text);
 		Vector2 p = row.mButton.getScreenCentre();
 		Play.Do($"click {(int)p.x} {(int)p.y}", "wait 30");
-		Assert.True(cWindow_Literature.mSpecificClassInstance.mIsActive);
-		Assert.Equal(quest.mTitle, cWindow_Literature.mSpecificClassInstance.mCurrentLiterature.mTitle);
+		cWindow_Literature story = cWindow_Literature.mSpecificClassInstance;
+		Assert.True(story.mIsActive);
+		Assert.Equal(quest.mTitle, story.mCurrentContext.mText_Title.text);
+		Assert.Equal(story.mCurrentLiterature.getTextArraySafe(0), story.mCurrentContext.mText_Main.text);
+		Assert.NotEmpty(story.mCurrentContext.mText_Main.text);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 

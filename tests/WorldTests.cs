@@ -167,7 +167,7 @@ public class WorldTests
 	});
 
 	[Fact]
-	public void Job21_LeverOrbChallengeAndFloorSpike() => Fresh.Run(() =>
+	public void Job21_LeverOrbChallengeFloorSpikeAndAppearanceChange() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		// The floor lever (switch 4) is turned on by Interact.
@@ -190,6 +190,15 @@ public class WorldTests
 		cGameChanger.teleport_SendEntityTo(hero, 324.5f, 702.5f);
 		Play.Do("wait 5", "hold W 40", "wait 30");
 		Assert.Equal(hp - 0.28f * hero.mStatTHP, hero.mStatHP_, 1);
+		// The appearance portal's request opens the look window: the hair button gives the next hair, Submit keeps it.
+		int hair = hero.mPlayerData.mHairType;
+		cGameChanger.appearance_RequestChange(hero);
+		Play.Do("wait 10");
+		cWindow_AppearanceEdit look = cWindow_AppearanceEdit.mSpecificClassInstance;
+		Click(look.mPlayerCreationModule.mButton_HairType);
+		Click(look.mButtons.First(b => b != null && b.mGameObject.name == "buttonSubmit"));
+		Assert.False(look.mIsActive);
+		Assert.Equal((hair + 1) % 15, hero.mPlayerData.mHairType);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
