@@ -363,8 +363,8 @@ public static class Scenes
 	}
 
 	// Where the scene puts the buttons a script clicks: child path, then x, y (pixels from the
-	// window's centre; windows sit at the screen centre) and width, height. Unlisted children sit
-	// at the window's centre.
+	// window's centre; a window sits where its anchors put it) and width, height. Unlisted children
+	// sit at the window's centre, but for a menu window's buttons, which ButtonGrid gives cells.
 	static readonly Dictionary<Type, object[]> mLayout = new Dictionary<Type, object[]>
 	{
 		{ typeof(cWindow_MainMenu_GameSaveSlots), new object[] {

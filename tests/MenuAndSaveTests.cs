@@ -107,8 +107,10 @@ public class MenuAndSaveTests
 		Play.Do("press Escape", "wait 5");
 		Assert.True(cWindow_Options.mSpecificClassInstance.mIsActive);
 		Assert.True(cGameTimer.isPaused_Except(-1));
-		Play.Do(O_SHAKE, O_VIBRATION, O_AIM, O_GUISCALE, O_CLOSE, "wait 5");
+		// The SFX slider, held down at 30% of its width.
+		Play.Do(O_SHAKE, O_VIBRATION, O_AIM, O_GUISCALE, "click 600 360", "hold Mouse0 10", O_CLOSE, "wait 5");
 		Assert.False(cWindow_Options.mSpecificClassInstance.mIsActive);
+		Assert.Equal(0.3f, cGameSettings.AUDIO_VOLUMEMULT_SFX, 2);
 		Assert.NotEqual(scale, cGUI_UserScale.mTargetScale);
 		float newScale = cGUI_UserScale.mTargetScale;
 
