@@ -48,8 +48,8 @@ public class CardsMountsRogueTests
 		cGameChanger.cardGame_GiveStarterCards(p2.mCurrentlyControllingEntity);
 		cGameChanger.cardGame_ShowCardMenuFromPlayerMenu(hero.mControlledByPlayer);
 		Play.Do("wait 30");
-		// The 2-player button (the menu's first) lies under the close button at 640,328 (host/Scenes.cs), so it is pressed in code.
-		picker.button_HandleClick(System.Array.Find(picker.mButtons, b => b != null && b.mGameObject.name == "menuButton0"), new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true });
+		// The 2-player button is the menu's first.
+		Play.Click(System.Array.Find(picker.mButtons, b => b != null && b.mGameObject.name == "menuButton0"));
 		Assert.True(Play.Until(cCardGameManager.isActive, 120));
 		Assert.Same(p2.mCurrentlyControllingEntity.mPlayerData, cCardGameManager.mPlayer2.mBelongTo_Player);
 		PlayMatchToItsEnd(hero);
@@ -69,7 +69,6 @@ public class CardsMountsRogueTests
 		cWindow_CardGame table = cCardGameManager.getWindow();
 		cWindow_CardSelection picker = cCardGameManager.getWindowCardSelect();
 		cCardGamePlayer me = cCardGameManager.mPlayer1, two = cCardGameManager.mPlayer2;
-		var click = new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true };
 		int step = 0, padStep = 0;
 		Assert.True(Play.Until(() =>
 		{
@@ -95,19 +94,20 @@ public class CardsMountsRogueTests
 			}
 			else if (state == cCardGameManager.STATE_PLAY_GAME && cCardGameManager.mCurrentGame_CurrentTurnPlayer == me)
 			{
-				if (me.turnState_isPICKACARD()) { table.button_HandleClick(me.mDeck.getCard_WhichHasState(cCard_GameObject.STATE_INDECK).mButton, click); }
-				else if (me.turnState_isPLACESELECTEDCARD()) { table.button_HandleClick(table.getFirstCardSlotWithSpace().mButton, click); }
+				// A card from the hand, then a slot: the middle ones (2 and 3) first.
+				if (me.turnState_isPICKACARD()) { Play.Click(me.mDeck.getCard_WhichHasState(cCard_GameObject.STATE_INDECK).mButton); }
+				else if (me.turnState_isPLACESELECTEDCARD()) { Play.Click(new[] { 2, 3, 0, 1, 4, 5 }.Select(i => table.mCardSlots[i]).First(s => s.hasSpaceForMoreCards()).mButton); }
 			}
 			// Player 2's turn: Cross takes the card the pad points at, Cross again places it on the slot it then points at.
 			else if (state == cCardGameManager.STATE_PLAY_GAME && !two.isAI()) { Play.Do("pad 2 Cross"); }
 			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT && cCardGameManager.mCurrentGame_Winner == me)
 			{
 				cCard_GameObject won = System.Array.Find(two.mDeck.mCards, c => c.mCardData != null && c.mBelongsToPlayer == me && c.state_isInDeck());
-				if (won != null) { table.button_HandleClick(won.mButton, click); }
+				if (won != null) { Play.Click(won.mButton); }
 			}
-			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM && cCardGameManager.mCurrentGame_Winner == me) { table.button_HandleClick(table.mTakeACard_Button_Confirm, click); }
+			else if (state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM && cCardGameManager.mCurrentGame_Winner == me) { Play.Click(table.mTakeACard_Button_Confirm); }
 			else if ((state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT || state == cCardGameManager.STATE_TAKE_CARD_FROM_OPPONENT_CONFIRM) && !two.isAI()) { Play.Do("pad 2 Cross"); }
-			else if (state == cCardGameManager.STATE_REMATCH_PROMPT) { table.button_HandleClick(table.mRematch_Button_Cancel, click); }
+			else if (state == cCardGameManager.STATE_REMATCH_PROMPT) { Play.Click(table.mRematch_Button_Cancel); }
 			return step > 30 && !cCardGameManager.isActive();
 		}, 1000), "state " + cCardGameManager.mState_Current + " picked " + me.mDeck.mPickingCards_TotalPicked + "/" + two.mDeck.mPickingCards_TotalPicked + " lit " + cWindow_Literature.mSpecificClassInstance.mIsActive + " turn " + (cCardGameManager.mCurrentGame_CurrentTurnPlayer == me));
 	}
@@ -217,7 +217,9 @@ public class CardsMountsRogueTests
 	{
 		Play.Do("pad 2 Start", "wait 10");
 		Assert.True(cWindow_JoypadAssign.mSpecificClassInstance.mIsActive);
-		Play.Do("pad 2 Start", "wait 10", "pad 2 Start", "wait 10", "click 640 360", "wait 60");
+		Play.Do("pad 2 Start", "wait 10", "pad 2 Start", "wait 10");
+		Click(cWindow_JoypadAssign.mSpecificClassInstance.transform.Find("buttonConfirm"));
+		Play.Do("wait 60");
 		return cPlayer.getPlayer(1);
 	}
 
