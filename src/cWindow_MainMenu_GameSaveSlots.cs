@@ -284,7 +284,7 @@ public class cWindow_MainMenu_GameSaveSlots : cWindow
 		{
 			// Escape on the title opens the options (their Exit quits the application).
 			if (im.mButtonKB_Escape.isFreshPress(true)) { im.mAnyKeyPressed = false; cActionManager.processAction(new cAction(cActionManager.ACTION_SYSTEMBUTTON_SETTINGS), null, p); }
-			else if (im.mAnyKeyPressed) { im.mAnyKeyPressed = false; state_Set(STATE_CHOOSEGAMESAVE); }
+			else if (im.mAnyKeyPressed && !im.mGUIClickedThisFrame) { im.mAnyKeyPressed = false; state_Set(STATE_CHOOSEGAMESAVE); }
 		}
 		else if (mCurrentState == STATE_CHOOSEGAMESAVE || mCurrentState == STATE_PLAYERCREATION)
 		{

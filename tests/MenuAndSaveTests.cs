@@ -4,9 +4,9 @@ using Xunit;
 
 public class MenuAndSaveTests
 {
-	// Screen points of the buttons as host/Scenes.cs lays them out (1280x720): message box OK, main-menu slot 0 and its
-	// delete button, and the options window's buttons.
-	const string OK = "click 490 210", SLOT0 = "click 190 360", DELETE = "click 790 80";
+	// Screen points of the buttons as host/Scenes.cs lays them out (1280x720): message box OK, main-menu slot 0, its
+	// delete button and Back, and the options window's buttons.
+	const string OK = "click 490 210", SLOT0 = "click 190 360", DELETE = "click 790 80", BACK = "click 190 80";
 	const string O_SAVE = "click 340 610", O_COMMAND = "click 340 530", O_EXIT = "click 340 290", O_CLOSE = "click 340 110";
 	const string O_SHAKE = "click 940 610", O_VIBRATION = "click 940 530", O_AIM = "click 940 450", O_GUISCALE = "click 940 210";
 
@@ -67,6 +67,10 @@ public class MenuAndSaveTests
 		Assert.False(File.Exists(SaveFile));
 		Assert.Single(Directory.GetFiles(Path.Combine(Play.DataDir, "SaveData_Deleted"), "gameBin5_0_DEL_*"));
 		Assert.False(cGameSaveManager.mGameSaveData[0].isValid());
+
+		// Back returns to "press start", and stays there.
+		Play.Do(BACK, "wait 5");
+		Assert.Equal(cWindow_MainMenu_GameSaveSlots.STATE_PRESSSTART, cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mCurrentState);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
