@@ -191,7 +191,7 @@ public class DBItem
 			case "W": tq.crWeap(ref d, r.mName, r.mSprite, r.mLevel, tq.skinWeap(r.mSprite, null), -1, 0); break;
 			case "E": tq.crEquip(ref d, r.mName, r.mSprite, -1, r.mPrice, r.mLevel, null, null, null, skinForSlot(tq, r)); break;
 			case "P": tq.crProj(ref d, r.mName, r.mSprite, r.mPrice, r.mLevel); break;
-			case "T": tq.crTrap(ref d, r.mName, r.mSprite, r.mName, r.mPrice, 0, null, null, action); break;
+			case "T": tq.crTrap(ref d, r.mName, r.mSprite, r.mName, r.mPrice, 0, null, null, action, (byte)r.mTrapAttack); break;
 			case "Q": tq.crQuest(ref d, r.mName, r.mSprite, 0, action); break;
 			case "M": tq.crMD(ref d, r.mName, r.mSprite, Mathf.Max(0.1f, r.mLevel * 0.1f), r.mSubType, 0); break;
 			default:
@@ -222,7 +222,7 @@ public class DBItem
 
 	/// <summary>
 	/// Registers an item in the table and fills its core values. Items stack by base type; consumables
-	/// are used up. cooldownIn is in seconds, as the cooldowns count down.
+	/// and traps are used up. cooldownIn is in seconds, as the cooldowns count down.
 	/// </summary>
 	public static cItemData cr(ref cItemData itemDataIn, string spriteNameIn, int baseTypeIn, cAction onUseActionIn, float cooldownIn, int priceIn, cAudioCollection_Item audioIn, string nameIn, cColor glowColIn = null, cElementData elementDataIn = null, cEquipSet equipSetIn = null, cAction onReceiveActionIn = null, int subTypeIn = 0, bool is2HIn = false)
 	{
@@ -243,7 +243,7 @@ public class DBItem
 		itemDataIn.mSubType = subTypeIn;
 		itemDataIn.mWeapon_Is2H = is2HIn;
 		itemDataIn.mDoesStack = DBItemTQ.calcDoesStackBasedOnItemBaseType(baseTypeIn);
-		itemDataIn.mDepleteOnUse = baseTypeIn == 1;
+		itemDataIn.mDepleteOnUse = baseTypeIn == 1 || baseTypeIn == 6;
 		itemDataIn.mAudioCollection = audioIn != null ? audioIn : new cAudioCollection_Item(baseTypeIn == 1 ? cAudioSFXTQ.sItem_Use_Generic : cAudioSFXTQ.sItem_Use_Trap, cAudioSFXTQ.sItem_Drop);
 		return itemDataIn;
 	}

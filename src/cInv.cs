@@ -23,6 +23,7 @@ public class cInv
 		public int mSubType;
 		public string mFlags = "";
 		public int mAction;
+		public int mTrapAttack;
 
 		public static cRow createPlain(string keyIn, string nameIn, string kindIn, int baseTypeIn)
 		{
@@ -64,6 +65,7 @@ public class cInv
 			r.mSubType = colInt(c, 9, 0);
 			r.mFlags = col(c, 10, "");
 			r.mAction = colInt(c, 11, 0);
+			r.mTrapAttack = colInt(c, 12, 0);
 			mRows[r.mKey] = r;
 			mTotalRows++;
 		}

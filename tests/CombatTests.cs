@@ -18,7 +18,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void Job08_HeldMouseKillsARatThatBitesBackAndAHotbarFireBallSpendsManaAndKillsTheNext() => Fresh.Run(() =>
+	public void Job08_HeldMouseKillsARatThatBitesBackAHotbarFireBallKillsTheNextAndALaidLegTrapTheSlime() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		Play.Do("hold D 1120");
@@ -52,6 +52,13 @@ public class CombatTests
 		Play.Do("press Alpha1");
 		Assert.Equal(mp - fireBall.mCost_Mana, pd.mStatMP, 1);
 		Assert.True(Play.Until(() => next.mIsDead, 120));
+
+		// A leg trap laid from hotbar slot 2 is used up, and the slime coming for the hero springs it.
+		cEntity slime = Nearest("slime");
+		cGameChanger.hotbar_RequestSet(hotbar, hotbar.mButton_Slot[1], hero.mInventory.addItem(DBItemTQ.rLegTrap_S, 3));
+		Play.Do("press Alpha2");
+		Assert.Equal(2, hero.mInventory.getQuantity(DBItemTQ.rLegTrap_S));
+		Assert.True(Play.Until(() => slime.mIsDead, 600));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
