@@ -7,7 +7,7 @@ public abstract class cAIManager
 	public const int AITYPE_NPC_GENERIC = 300;
 	public const int AITYPE_NPC_STANDSTILL_TELEPORTBACK = 302;
 	public const int AITYPE_NPC_STANDSTILL_DONTTELEPORTBACK = 303;
-	public const int AITYPE_NPC_FOLLOWPLAYERALWAYS = 304;
+	public const int AITYPE_NPC_FOLLOWPLAYERALWAYS = 900;
 	public const int AITYPE_NPC_GENERIC_GUARD = 305;
 	public const int AITYPE_NPC_ROGUE = 306;
 	public const int AITYPE_WILDLIFE_BIRD = 400;

@@ -19,6 +19,36 @@ public class StoryTests
 		Play.Do($"click {(int)p.x} {(int)p.y}", "wait 10");
 	}
 
+	// To a character on the world map as the game's teleports go, a few tiles south of him, then on foot up to him and E.
+	static void WalkUpTo(cCharacterData c)
+	{
+		cGameChanger.teleport_SendAllPlayerEntitiesTo(c.mMapPosition_Current_.mX, c.mMapPosition_Current_.mY + 4f, 0, null);
+		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == 0 && c.mLinkedPlaceholder?.mLinkedEntity != null));
+		cGameChanger.teleport_SendEntityTo(Play.Hero, c.mLinkedPlaceholder.mMapPosition.mX, c.mLinkedPlaceholder.mMapPosition.mY + 4f);
+		Play.Do("wait 30", "hold W 150", "press E");
+		Assert.True(Play.Until(() => cDialogueManager.isActive()));
+	}
+
+	[Fact]
+	public void Job17_MaxTheLostCatFollowsTheHeroHomeAndIsHandedInToSteeph() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		cCharacterData steeph = DBCharacterTQ.rLorwyck_Steeph, max = DBCharacterTQ.rPet_Cat_Max;
+		cQuestData quest = DBQuestTQ.rLorwyck_Steeph;
+		WalkUpTo(steeph);
+		TalkOn();
+		Assert.True(quest.hasStarted());
+
+		// Max, far off on the world map, agrees to follow; back at Steeph he is there too and is handed in.
+		WalkUpTo(max);
+		TalkOn();
+		WalkUpTo(steeph);
+		Choose("Here he is!");
+		TalkOn();
+		Assert.True(quest.isComplete_CallOnMainNodeOnly());
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
 	[Fact]
 	public void Job14_TalkingToTheCookStartsHisQuestAndTheQuestLogShowsIt() => Fresh.Run(() =>
 	{
