@@ -1,8 +1,8 @@
 using UnityEngine;
 
 //Screen fade to and from black. mPercChanger.mCurrent: 0 clear, 1 black.
-//When a fade to black completes, its cAction runs through cActionManager.processAction, then the screen fades back
-//unless told to stay black, or the action asked for something else (a new fade, forced black, a scene change).
+//When a fade to black completes, the screen starts to fade back (unless told to stay black) and its cAction runs through
+//cActionManager.processAction; the action may ask for something else instead (a new fade, forced black, a scene change).
 public class cFadeManager
 {
 	public const int STATE_CLEAR = 0, STATE_FADINGTOBLACK = 1, STATE_BLACK = 2, STATE_FADINGFROMBLACK = 3;
@@ -69,10 +69,9 @@ public class cFadeManager
 			cEntity e = mAction_Entity;
 			mAction_OnComplete = null;
 			mAction_Entity = null;
+			//the fade back starts first; the action may replace it with another fade or forced black
+			if (!mStayBlackAfter) request_FadeFromBlack_AsssumedAlreadyBlack(mFadeTime, null);
 			if (a != null) cActionManager.processAction(a, e);
-			//the action may have started another fade or forced black; otherwise fade back
-			if (mState == STATE_BLACK && !mStayBlackAfter && mAction_OnComplete == null)
-				request_FadeFromBlack_AsssumedAlreadyBlack(mFadeTime, null);
 		}
 		else if (mState == STATE_FADINGFROMBLACK)
 		{

@@ -283,9 +283,24 @@ public class cMapPresenter
 		cEntity.container_SpawnNew(p.mEntityData.mUniquePrefabData).initFromNewData(p, true);
 	}
 
+	/// <summary>
+	/// Hands back the shown entities before a map load. Players and their creature parties stay:
+	/// the carry-over list takes them to the new map.
+	/// </summary>
 	public static void entity_DeactivateAll()
 	{
-		cEntity.container_ClearAll_ExceptPlayers();
+		for (int i = 0; i < cEntity.mStaticArrayTotalInUse; i++)
+		{
+			cEntity.mStaticArray[i].setActive_FalseIfNotPlayerOrCreatureParty(true);
+		}
+		for (int q = 0; q < DBEntity.mUniquePrefabData_Total; q++)
+		{
+			cUniquePrefabData u = DBEntity.mUniquePrefabData[q];
+			for (int i = 0; i < u.mMapPresenterTotalInUse; i++)
+			{
+				u.mMapPresenter_Entity[i].setActive_FalseIfNotPlayerOrCreatureParty(true);
+			}
+		}
 	}
 
 	/// <summary>

@@ -60,6 +60,20 @@ public class CreatureTests
 		Play.Do("press Escape", "wait 10");
 		Assert.False(menu.mIsActive);
 
+		// The pet falls; it goes along to map 0 and back (rats about again), and the hero's next respawn revives it.
+		cEntity pet = pd.mCreatureParty_EntityList[0];
+		cGameChanger.modifyHP(pet, -1e6f);
+		Play.Do("wait 200");
+		float x = hero.mMapPosition.mX, y = hero.mMapPosition.mY;
+		cGameChanger.teleport_SendAllPlayerEntitiesTo(370.5f, 700.5f, 0, null);
+		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == 0 && cFadeManager.mState == cFadeManager.STATE_CLEAR));
+		cGameChanger.teleport_SendAllPlayerEntitiesTo(x, y, 1, null);
+		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == 1 && cFadeManager.mState == cFadeManager.STATE_CLEAR));
+		Assert.True(pet.mIsActive && pet.mIsDead && pet.mCreaturePartyData != null);
+		cGameChanger.modifyHP(hero, -1e6f);
+		Assert.True(Play.Until(() => !hero.mIsDead && cFadeManager.mState == cFadeManager.STATE_CLEAR, 900));
+		Assert.False(pet.mIsDead);
+
 		// The companion, unlocked (the quest's action 720) and ordered to follow from the player menu, joins the hero; Tab takes control of it.
 		cEntity companion = cGameSaveManager.playerEntity_GetFirstCompanionEntity(false);
 		cActionManager.processAction(new cAction(cActionManager.GAME_COMPANION_UNLOCK, 0, 0, null), hero, pl);
