@@ -281,6 +281,10 @@ public static class Scenes
 		{
 			Window(t, gui);
 		}
+		// The options' Google Play pair sits in its group, which the options hide off Android.
+		var options = gui.Find("cWindow_Options").GetComponent<cWindow_Options>();
+		options.mT_Button_GooglePlay_SignIn.SetParent(options.mGameObject_GooglePlayServies.transform, false);
+		options.mT_Button_GooglePlay_Achievements.SetParent(options.mGameObject_GooglePlayServies.transform, false);
 	}
 
 	// The camera: tagged MainCamera; past the launcher it also carries the pixel-perfect

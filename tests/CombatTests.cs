@@ -55,10 +55,11 @@ public class CombatTests
 		Assert.Equal(mp - fireBall.mCost_Mana, pd.mStatMP, 1);
 		Assert.True(Play.Until(() => next.mIsDead, 120));
 
-		// A leg trap laid from hotbar slot 2 is used up, and the slime coming for the hero springs it.
+		// A leg trap laid from hotbar slot 2 a few steps from a slime is used up, and the slime coming for the hero springs it.
 		cEntity slime = Nearest("slime");
 		cGameChanger.hotbar_RequestSet(hotbar, hotbar.mButton_Slot[1], hero.mInventory.addItem(DBItemTQ.rLegTrap_S, 3));
-		Play.Do("press Alpha2");
+		cGameChanger.teleport_SendEntityTo(hero, slime.mMapPosition.mX, slime.mMapPosition.mY + 2.5f);
+		Play.Do("wait 5", "press Alpha2");
 		Assert.Equal(2, hero.mInventory.getQuantity(DBItemTQ.rLegTrap_S));
 		Assert.True(Play.Until(() => slime.mIsDead, 600));
 		Assert.Empty(EngineLoop.ErrorLog);

@@ -6,6 +6,19 @@ using Xunit;
 public class RuleTests
 {
 	[Fact]
+	public void Gui_PadNavigationInTheOptionsSkipsTheHiddenGooglePlayButtons() => Fresh.Run(() =>
+	{
+		// Pad 1 joins at the title; Escape goes back to "press start", where Escape opens the options.
+		Play.Boot();
+		Play.Do("pad 1 Start", "wait 10", "press Escape", "wait 5", "press Escape", "wait 5");
+		cJoypadWrapper w = cPlayer.getMainPlayer().mInputManager_Mem.mJoypadWrapper;
+		Assert.Same(cWindow_Options.mSpecificClassInstance, w.mGUINav_CurrentWindow);
+		// Left from Camera Shake to Command, down to Credits, down again past the hidden Google Play pair to Exit.
+		Play.Do("pad 1 Left", "pad 1 Down", "pad 1 Down");
+		Assert.Equal("mT_Button_ExitGame", w.mGUINav_CurrentButton.mGameObject.name);
+	});
+
+	[Fact]
 	public void Items_StackablesMergeGearDoesNotAndRemovalSpansStacks() => Fresh.Run(() =>
 	{
 		Play.Boot();
