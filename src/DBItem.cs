@@ -204,6 +204,8 @@ public class DBItem
 				}
 				break;
 		}
+		// A points recipe's flexible extra ingredient (a jeweller's crystal) is told by craft buff 4 (cRecipeHelper.calcMaxQuantityCraftable).
+		if (r.mFlags.Contains("X")) { d.mCraftData_CanBeNull.mCraftBuff = 4; }
 		d.mEditorID = d.mIndexInDatabase;
 		inInv.setDefined(r.mKey, d);
 		DataTables.setUnitData("AW_Items", d.mEditorID, new string[] { d.mBaseType.ToString(), d.mItemName, d.mCraftData_CanBeNull != null ? "1" : "0", "1", "1", "1" });
