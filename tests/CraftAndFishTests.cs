@@ -4,7 +4,7 @@ using Xunit;
 public class CraftAndFishTests
 {
 	// The crafting and enchanting windows' buttons, where host/Scenes.cs lays them out (1280x720).
-	const string C_QTYUP = "click 330 390", C_START = "click 250 280", C_ACTION = "click 250 200", C_COLLECT = "click 370 120", MSG_OK = "click 490 210";
+	const string C_QTYUP = "click 330 390", C_RECIPE = "click 250 580", C_START = "click 250 280", C_ACTION = "click 250 200", C_COLLECT = "click 370 120", MSG_OK = "click 490 210";
 	const string E_CONFIRM = "click 250 220";
 
 	static void RightClick(cGUIButton b)
@@ -27,8 +27,22 @@ public class CraftAndFishTests
 		return null;
 	}
 
+	// Start the crafting window's minigame, keep the cursor in the band until it is complete, collect and close the message.
+	static void CraftAndCollect(cWindow_Crafting w)
+	{
+		Play.Do(C_START);
+		cRecipeActivity a = w.mRecipeActivity;
+		Assert.NotNull(a);
+		Assert.True(Play.Until(() =>
+		{
+			if (a.mMinigamePercChanger.mTarget < (a.mBar_Threshold_TooLow + a.mBar_Threshold_TooHigh) * 0.5f - 0.1f) { Play.Do(C_ACTION); }
+			return a.isComplete();
+		}, 1200));
+		Play.Do(C_COLLECT, "wait 5", MSG_OK, "press Escape", "wait 10");
+	}
+
 	[Fact]
-	public void Job13_CookAtTheFireAfterUnlockingTheRecipeThenEnchantTheVest() => Fresh.Run(() =>
+	public void Job13_CookAtTheFire_CraftAPowerGemAtTheJewellersTable_EnchantTheAxeWithIt() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
@@ -49,35 +63,41 @@ public class CraftAndFishTests
 		RightClick(Slot(hero, DBItemTQ.rWater));
 		RightClick(Slot(hero, DBItemTQ.rCarrot));
 		Assert.Equal(broth, w.mRecipeResolvedCurrent);
-		Play.Do(C_QTYUP, C_QTYUP, C_START);
-		cRecipeActivity a = w.mRecipeActivity;
-		Assert.NotNull(a);
-		Assert.True(Play.Until(() =>
-		{
-			if (a.mMinigamePercChanger.mTarget < (a.mBar_Threshold_TooLow + a.mBar_Threshold_TooHigh) * 0.5f - 0.1f) { Play.Do(C_ACTION); }
-			return a.isComplete();
-		}, 1200));
-		Play.Do(C_COLLECT, "wait 5");
-		long made = hero.mInventory.getQuantity(DBItemTQ.rCooking_SmellyBroth);
-		Assert.True(made >= 1);
+		Play.Do(C_QTYUP, C_QTYUP);
+		CraftAndCollect(w);
+		Assert.True(hero.mInventory.getQuantity(DBItemTQ.rCooking_SmellyBroth) >= 1);
 		Assert.Equal(0, hero.mInventory.getQuantity(DBItemTQ.rWater));
 		Assert.Equal(0, hero.mInventory.getQuantity(DBItemTQ.rCarrot));
 		Assert.True(hero.mPlayerData.mSkill[DBSkillTQ.rCraft_Cooking.mIndexInDatabase].mEXP > 0f);
-		Play.Do(MSG_OK, "press Escape", "wait 10");
 
-		// A power gem (as jewel crafting makes it) used from the inventory opens enchanting; the vest is its target.
-		cItem gem = hero.mInventory.addItem(DBItemTQ.rJewelers_PowerGem_ElemDefence_Phys, 1, true);
-		gem.mUnique_Buffs = new[] { new cBuff(cBuff.TYPE_ELEMENT_MULT_ATTACK, 0.1f, DBElementTQ.rPhysical.mIndexInDatabase) };
+		// Gemmy Le-Gem's reward for the 25 Goblin Blood her quest asks (and leaves): the Magical attack gem's recipe and
+		// eight crystal shards. At the jeweller's table Recipe opens the journal, whose entry sets the recipe (its entries
+		// all sit on one spot until host/Scenes.cs lays them out); the slots fill with blood and a shard.
+		cRecipeData gem = DBRecipeTQ.rJewelery_Weapon_ElementAttack_Magical;
+		cActionManager.processAction(DBQuestTQ.rElmson_GemmyLeGem.mChildQuestData[0].mAction_OnChecked, hero, hero.mControlledByPlayer);
+		hero.mInventory.addItem(DBItemTQ.rGoblinBlood, 25);
+		hero.mInventory.addItem(DBItemTQ.rWood_Axe, 1, true);
+		cGameChanger.teleport_SendEntityTo(hero, 356.5f, 685f);
+		Play.Do("wait 5", "press E", "wait 10", C_RECIPE, "wait 10");
+		Assert.True(pw.mWindow_Journal.mIsActive);
+		pw.request_Recipe_SetChosen(gem);
+		Assert.True(w.mIsActive);
+		Assert.Equal(gem, w.mRecipeResolvedCurrent);
+		CraftAndCollect(w);
+		cItem made = Slot(hero, gem.mResult).mLinkedItem;
+		Assert.Equal(gem.mUniqueItemBuffToGiveItems, Assert.Single(made.mUnique_Buffs).mType);
+		Assert.Equal(7, hero.mInventory.getQuantity(DBItemTQ.rJewelers_CrystalShard_S));
+
+		// The gem used from the inventory opens enchanting; the axe is its target; confirm moves the buff onto the axe.
 		Play.Do("press C", "wait 10");
-		RightClick(Slot(hero, gem.mItemData));
+		RightClick(Slot(hero, made.mItemData));
 		Assert.True(pw.mWindow_Enchanting.mIsActive);
-		cItem vest = Slot(hero, DBItem.getFromName("Cloth Vest")).mLinkedItem;
-		RightClick(Slot(hero, vest.mItemData));
-		Assert.Equal(vest, pw.mWindow_Enchanting.mItemToEnchant);
+		cItem axe = Slot(hero, DBItemTQ.rWood_Axe).mLinkedItem;
+		RightClick(Slot(hero, axe.mItemData));
+		Assert.Equal(axe, pw.mWindow_Enchanting.mItemToEnchant);
 		Play.Do(E_CONFIRM, "wait 10");
-		Assert.Single(vest.mUnique_Buffs);
-		Assert.Equal(cBuff.TYPE_ELEMENT_MULT_ATTACK, vest.mUnique_Buffs[0].mType);
-		Assert.Equal(0, hero.mInventory.getQuantity(gem.mItemData));
+		Assert.Equal(gem.mUniqueItemBuffToGiveItems, Assert.Single(axe.mUnique_Buffs).mType);
+		Assert.Equal(0, hero.mInventory.getQuantity(gem.mResult));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 

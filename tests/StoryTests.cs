@@ -5,13 +5,13 @@ using Xunit;
 public class StoryTests
 {
 	// Advances the dialogue with the interact key until it offers choices or ends.
-	static void TalkOn()
+	internal static void TalkOn()
 	{
 		for (int i = 0; i < 60 && cDialogueManager.isActive() && !cDialogueManager.mChoice_IsActive; i++) { Play.Do("press E", "wait 20"); }
 	}
 
 	// Clicks the offered choice whose text holds the given words, once its question has been typed out.
-	static void Choose(string words)
+	internal static void Choose(string words)
 	{
 		TalkOn();
 		Assert.True(Play.Until(() => cWindow_Dialogue.mSpecificClassInstance.mCurrentState == cWindow_Dialogue.STATE_SHOWING_FINISHEDPLAYINGTEXT));
@@ -19,10 +19,24 @@ public class StoryTests
 		Play.Do($"click {(int)p.x} {(int)p.y}", "wait 10");
 	}
 
+	// Interact at a sign or book: the literature window opens at its text (its text contexts come from host/Scenes.cs).
+	static void ReadAt(float x, float y, int literature)
+	{
+		cGameChanger.teleport_SendEntityTo(Play.Hero, x, y);
+		Play.Do("wait 5", "press E", "wait 10");
+		Assert.True(cWindow_Literature.mSpecificClassInstance.mIsActive);
+		Assert.Same(DBLiterature.getSafe(literature), cWindow_Literature.mSpecificClassInstance.mCurrentLiterature);
+		Play.Do("press Escape", "wait 5");
+		Assert.False(cWindow_Literature.mSpecificClassInstance.mIsActive);
+	}
+
 	[Fact]
-	public void Job14_TalkingToTheCookStartsHisQuestAndTheQuestLogShowsIt() => Fresh.Run(() =>
+	public void Job14_SignAndBook_TheCooksQuestInTheQuestLog_FlienLeadsTheHeroToGhenril() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
+		// The book text north-west of the start and the gate's sign on map 1.
+		ReadAt(352.5f, 685f, 9);
+		ReadAt(340.5f, 698f, 8);
 		cCharacterData cook = DBCharacterTQ.rAshwick_Foddy;
 		cQuestData quest = DBQuestTQ.rAshwick_Foddy_Food;
 		// To his town on the world map as the game's teleports go, then beside him where his schedule put him.
@@ -51,6 +65,25 @@ public class StoryTests
 		Play.Do($"click {(int)p.x} {(int)p.y}", "wait 30");
 		Assert.True(cWindow_Literature.mSpecificClassInstance.mIsActive);
 		Assert.Equal(quest.mTitle, cWindow_Literature.mSpecificClassInstance.mCurrentLiterature.mTitle);
+		// Escape closes the story, then the quest log.
+		Play.Do("press Escape", "wait 5", "press Escape", "wait 5");
+
+		// Flien: "Yes, I was just training!" sends her and the hero along their routes to Ghenril, who speaks to the
+		// hero at its end (a route left after six tries at a node would end without him).
+		cCharacterData flien = DBCharacterTQ.rAshwick_Flein;
+		cGameChanger.teleport_SendEntityTo(hero, flien.mMapPosition_Current_.mX, flien.mMapPosition_Current_.mY + 1f);
+		Assert.True(Play.Until(() => flien.mLinkedPlaceholder?.mLinkedEntity != null));
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => cDialogueManager.isActive()));
+		Assert.Same(DBDialogueTQ.rAshwick_Flein, cDialogueManager.mDia_Current);
+		Choose("Yes, I was just training!");
+		TalkOn();
+		Assert.True(hero.waypoint_HasOverride());
+		Assert.True(Play.Until(() => cDialogueManager.isActive(), 3600));
+		Play.Do("wait 10");
+		Assert.Same(DBDialogueTQ.rMQ_Ghenril, cDialogueManager.mDia_Current);
+		Assert.InRange(hero.mMapPosition.mX, 389f, 390f);
+		Assert.InRange(hero.mMapPosition.mY, 608f, 609f);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
@@ -69,7 +102,7 @@ public class StoryTests
 	}
 
 	[Fact]
-	public void Job22_TypedCommandsGiveItemsCoinsACreatureAndSetHardMode() => Fresh.Run(() =>
+	public void Job22_TypedCommandsGiveItemsCoinsACreatureOpenTheGateAndSetHardMode() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cItemData broth = DBItemTQ.rCooking_SmellyBroth;
@@ -77,6 +110,12 @@ public class StoryTests
 		Command("abilitycoin");
 		Command("ratty");
 		Command("donatorty");
+		// opengate opens the nearest gate, the floor lever's north-west of the start.
+		cGameChanger.teleport_SendEntityTo(hero, 338.5f, 699f);
+		Play.Do("wait 5");
+		WorldTests.AssertGateOpen(false);
+		Command("opengate");
+		WorldTests.AssertGateOpen(true);
 		Command("hardmode");
 		Assert.Equal(1, hero.mInventory.getQuantity(broth));
 		Assert.Equal(3, hero.mPlayerData.mAbilityCoins_);

@@ -166,14 +166,31 @@ public class WorldTests
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
+	// The gate of switch 4 at 336,697: closed it is alive and its tile solid, open neither.
+	internal static void AssertGateOpen(bool open)
+	{
+		cMapObjectPlaceholder gate = null;
+		for (int i = 0; i < cMapObjectPlaceholder.mStaticArrayTotal; i++)
+		{
+			cMapObjectPlaceholder p = cMapObjectPlaceholder.mStaticArray[i];
+			if (p.mMapObjectData.mBaseType == DBMapObject.BASETYPE_GATE && p.mMapPosition.mX == 336 && p.mMapPosition.mY == 697) { gate = p; }
+		}
+		Assert.Equal(4, gate.mFlag.mInt1);
+		Assert.Equal(open ? cMapObjectPlaceholder.STATE_INACTIVE : cMapObjectPlaceholder.STATE_ALIVE, gate.mCurrentState);
+		Assert.Equal(!open, cMapManager.getTileSafe(336, 697).mBakedCollisionType_Final == cCollision.STATE_SOLID);
+	}
+
 	[Fact]
-	public void Job21_LeverOrbChallengeAndFloorSpike() => Fresh.Run(() =>
+	public void Job21_LeverOpensItsGateOrbChallengeAndFloorSpike() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
-		// The floor lever (switch 4) is turned on by Interact.
+		// The floor lever (switch 4) is turned on by Interact and opens its gate four tiles north.
 		cGameChanger.teleport_SendEntityTo(hero, 336.5f, 702f);
-		Play.Do("wait 5", "press E", "wait 30");
+		Play.Do("wait 5");
+		AssertGateOpen(false);
+		Play.Do("press E", "wait 30");
 		Assert.True(DBSwitch.getSafe(4).mIsActive);
+		AssertGateOpen(true);
 		// The experience orb (switch 76) gives its experience, told in a message.
 		cGameChanger.teleport_SendEntityTo(hero, 332.5f, 702f);
 		Play.Do("wait 5", "press E", "wait 30");
@@ -190,6 +207,38 @@ public class WorldTests
 		cGameChanger.teleport_SendEntityTo(hero, 324.5f, 702.5f);
 		Play.Do("wait 5", "hold W 40", "wait 30");
 		Assert.Equal(hp - 0.28f * hero.mStatTHP, hero.mStatHP_, 1);
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	[Fact]
+	public void Job21_AfterTheSkinMorphersFeeTheMagicMirrorChangesTheLook() => Fresh.Run(() =>
+	{
+		cEntity hero = Play.NewGame();
+		hero.mInventory.addItem(DBItem.mCurrencyItemData, 10000);
+		cCharacterData morpher = DBCharacterTQ.rMirrorKeeper;
+		cGameChanger.teleport_SendAllPlayerEntitiesTo(morpher.mMapPosition_Current_.mX, morpher.mMapPosition_Current_.mY + 1f, 0, null);
+		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == 0 && morpher.mLinkedPlaceholder?.mLinkedEntity != null));
+		cGameChanger.teleport_SendEntityTo(hero, morpher.mLinkedPlaceholder.mMapPosition.mX, morpher.mLinkedPlaceholder.mMapPosition.mY + 1f);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => cDialogueManager.isActive()));
+		StoryTests.Choose("Give");
+		StoryTests.TalkOn();
+		Assert.True(DBSwitch.getSafe(650).mIsActive);
+		Assert.Equal(100, hero.mInventory.getQuantity(DBItem.mCurrencyItemData));
+
+		// The mirror beside him opens the appearance editor on the hero. Its buttons all sit at the window's centre until
+		// host/Scenes.cs lays them out, so the next hair style and Submit are pressed as a click on each would press them.
+		cGameChanger.teleport_SendEntityTo(hero, 612.5f, 496f);
+		Play.Do("wait 5", "press E", "wait 10");
+		cWindow_AppearanceEdit w = cWindow_AppearanceEdit.mSpecificClassInstance;
+		Assert.True(w.mIsActive);
+		Assert.Same(hero, w.mCurrentlyEditingEntity);
+		int hair = hero.mPlayerData.mHairType;
+		cClickInfo click = new cClickInfo(hero.mControlledByPlayer) { mIsMouse = true, mMouse_LeftClick = true };
+		w.button_HandleClick(w.mPlayerCreationModule.mButton_HairType, click);
+		w.button_HandleClick(w.mButtons.First(b => b != null && b.mGameObject.name == "buttonSubmit"), click);
+		Assert.False(w.mIsActive);
+		Assert.NotEqual(hair, hero.mPlayerData.mHairType);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
