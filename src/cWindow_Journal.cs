@@ -135,11 +135,11 @@ public class cWindow_Journal : cWindow
 		}
 		else if (contextIn == cJournalTypes.sCrafting)
 		{
-			if (recipeSkillIn == null || recipeSkillIn.mRecipeData_SortedBySkillLevel_Optional == null) { return; }
-			for (int i = 0; i < recipeSkillIn.mRecipeData_SortedBySkillLevel_Total_AutoCalculated; i++)
+			// The station's recipes, in the order they are registered (by skill level).
+			for (int i = 0; i < DBRecipe.mTotal; i++)
 			{
-				cRecipeData r = recipeSkillIn.mRecipeData_SortedBySkillLevel_Optional[i];
-				if (r == null) { continue; }
+				cRecipeData r = DBRecipe.mData[i];
+				if (r == null || r.mRelatedSkill != recipeSkillIn) { continue; }
 				cWindow_Journal_Sub s = new cWindow_Journal_Sub();
 				s.mLinkedRecipeData = r;
 				s.mIsEntryHidden = r.isLocked();

@@ -19,7 +19,7 @@ public class CardsMountsRogueTests
 		Assert.True(Play.Until(() =>
 		{
 			if (!cDialogueManager.mChoice_IsActive) { Play.Do("press E"); }
-			else { cWindow_Dialogue.mSpecificClassInstance.button_HandleClick(System.Array.Find(cDialogueManager.mChoice, c => c.mText.text == "Sure!").mButton, null); }
+			else { Play.Click(System.Array.Find(cDialogueManager.mChoice, c => c.mText.text == "Sure!").mButton); }
 			Play.Do("wait 10");
 			return cCardGameManager.isActive();
 		}, 100));
@@ -32,10 +32,7 @@ public class CardsMountsRogueTests
 		Assert.False(cCardGameManager.getWindow().mIsActive);
 
 		// Deck menu: player menu (C), its Cards button shows the player's collection in the deck picker.
-		Play.Do("press C", "wait 30");
-		Assert.True(hero.mControlledByPlayer.mPlayerWindow.mWindow_PlayerMenu.mIsActive);
-		cGameChanger.cardGame_ShowCardMenuFromPlayerMenu(hero.mControlledByPlayer);
-		Play.Do("wait 30");
+		OpenDeckMenu(hero);
 		cWindow_CardSelection picker = cCardGameManager.getWindowCardSelect();
 		Assert.True(picker.mIsActive);
 		Assert.Same(cards, picker.getCardInventory_Player());
@@ -46,8 +43,7 @@ public class CardsMountsRogueTests
 		cPlayer p2 = JoinPlayer2();
 		Play.Do("click 640 360", "wait 10", "pad 2 Circle", "wait 30");
 		cGameChanger.cardGame_GiveStarterCards(p2.mCurrentlyControllingEntity);
-		cGameChanger.cardGame_ShowCardMenuFromPlayerMenu(hero.mControlledByPlayer);
-		Play.Do("wait 30");
+		OpenDeckMenu(hero);
 		// The 2-player button is the menu's first.
 		Play.Click(System.Array.Find(picker.mButtons, b => b != null && b.mGameObject.name == "menuButton0"));
 		Assert.True(Play.Until(cCardGameManager.isActive, 120));
@@ -58,6 +54,18 @@ public class CardsMountsRogueTests
 		Assert.Equal(18, cCardGameManager.mPlayer1.mScore + cCardGameManager.mPlayer2.mScore);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
+
+	// Player 1's menu (C), turned to the page with its Cards button, which opens the deck menu.
+	static void OpenDeckMenu(cEntity hero)
+	{
+		cWindow_PlayerMenu menu = hero.mControlledByPlayer.mPlayerWindow.mWindow_PlayerMenu;
+		Play.Do("press C", "wait 30");
+		Assert.True(menu.mIsActive);
+		System.Predicate<cWindow_PlayerMenu_MainButton> cards = b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_CARDS;
+		for (int i = 0; i < 4 && !System.Array.Exists(menu.mPlayerMenuButtons, cards); i++) { Play.Click(menu.mButtons.First(b => b != null && b.mGameObject.name == "buttonPageNext")); }
+		Play.Click(System.Array.Find(menu.mPlayerMenuButtons, cards).mButton);
+		Play.Do("wait 30");
+	}
 
 	// Player 2's path through the card picker: three Crosses on each card of the grid (each sends one copy to the deck), the
 	// D-pad along the two rows, then L1 to the page before.

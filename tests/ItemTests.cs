@@ -84,7 +84,7 @@ public class ItemTests
 		cGameChanger.reward_Give_AllPlayers(new cReward(DBItem.getFromName("Apple"), 3, DBItem.getFromName("Water"), 2));
 		Play.Do("press Escape", "wait 5", "press C", "wait 5");
 		cWindow_PlayerMenu menu = pw.mWindow_PlayerMenu;
-		menu.button_HandleClick(System.Array.Find(menu.mPlayerMenuButtons, b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_PLAYER_REWARDS).mButton, new cClickInfo(hero.mControlledByPlayer));
+		Play.Click(System.Array.Find(menu.mPlayerMenuButtons, b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_PLAYER_REWARDS).mButton);
 		Play.Do("wait 60");
 		cWindow_Rewards rewards = cWindow_Rewards.mSpecificClassInstance;
 		Assert.True(rewards.mIsActive);
