@@ -136,13 +136,29 @@ public static class Scenes
 	// editor; the player's interaction area is a trigger reaching the neighbouring tiles.
 	static void Prefabs()
 	{
-		for (int i = 0; i < DBMapObject.mUniquePrefabData_Total; i++) { PrefabLayer(DBMapObject.mUniquePrefabData[i].mPrefab, cGameSettings.LAYER_MAPOBJECT); }
+		// A map object's colliders are its prefab's: the no-collision prefabs hold only a trigger (for the interaction
+		// sensor), and only the breakable prefab has the circle that is sized to the object.
+		for (int i = 0; i < DBMapObject.mUniquePrefabData_Total; i++)
+		{
+			GameObject p = DBMapObject.mUniquePrefabData[i].mPrefab;
+			PrefabLayer(p, cGameSettings.LAYER_MAPOBJECT);
+			p.GetComponent<Collider2D>().isTrigger = p.name.StartsWith("prefab_MapObject_NoCollision");
+			var mo = p.GetComponent<cMapObject>();
+			if (p.name != "prefab_MapObject_Breakable" && mo.mCollider_Circle_VaryingRadius != null) { UnityEngine.Object.DestroyImmediate(mo.mCollider_Circle_VaryingRadius.gameObject); mo.mCollider_Circle_VaryingRadius = null; }
+		}
 		for (int i = 0; i < DBEntity.mUniquePrefabData_Total; i++) { PrefabLayer(DBEntity.mUniquePrefabData[i].mPrefab, cGameSettings.LAYER_ENTITY_GROUND); }
 		// A projectile hits through a trigger collider (cProjectile.OnTriggerEnter2D), on a layer that passes through
 		// the players' interaction sensors and map items.
 		int projectileLayer = LayerMask.NameToLayer("projectile"), sensorLayer = LayerMask.NameToLayer("interaction");
 		Physics2D.IgnoreLayerCollision(projectileLayer, sensorLayer);
 		Physics2D.IgnoreLayerCollision(projectileLayer, cGameSettings.LAYER_MAPITEM);
+		// Each entity layer meets only the terrain layers of its collision mask; the sensors look for no terrain.
+		int[] movers = { cGameSettings.LAYER_ENTITY_GROUND, cGameSettings.LAYER_ENTITY_WATER, cGameSettings.LAYER_ENTITY_FLYING, sensorLayer };
+		int[] masks = { cGameSettings.LAYERMASK_ENTITYCOLLISION_GROUND, cGameSettings.LAYERMASK_ENTITYCOLLISION_WATER, cGameSettings.LAYERMASK_ENTITYCOLLISION_FLYING, 0 };
+		for (int i = 0; i < movers.Length; i++)
+		{
+			foreach (int t in new[] { cGameSettings.LAYER_TERRAIN_GROUND, cGameSettings.LAYER_TERRAIN_WATER, cGameSettings.LAYER_TERRAIN_WALL }) { Physics2D.IgnoreLayerCollision(movers[i], t, (masks[i] & (1 << t)) == 0); }
+		}
 		for (int i = 0; i < DBProjectile.mUniquePrefabData_Total; i++)
 		{
 			PrefabLayer(DBProjectile.mUniquePrefabData[i].mPrefab, projectileLayer);

@@ -65,6 +65,7 @@ public class cMapPresenter
 				t.transform.SetParent(mParentNode_Tiles);
 				t.mGridLocX = i;
 				t.mGridLocY = j;
+				t.gameObject.AddComponent<BoxCollider2D>().size = new Vector2(cGameSettings.UNITY_TILEW, cGameSettings.UNITY_TILEH);
 				mMapPresenterTile[i, j] = t;
 			}
 		}
@@ -176,6 +177,9 @@ public class cMapPresenter
 		mptIn.transform.position = cMapPosition.convertMapPositionToUnityPosition(xIn + 0.5f, yIn + 0.5f);
 		mptIn.mCurrentLinkedTerrainData = terrain;
 		mptIn.mLOS_HasBeenDone = false;
+		// The tile's collider sits on the layer of its terrain's collision type; a tile off the map is a wall.
+		mptIn.gameObject.layer = terrain == null || terrain.mCollisionTypeBYTE == DBTerrain.COLLISION_WALL ? cGameSettings.LAYER_TERRAIN_WALL
+			: terrain.mCollisionTypeBYTE == DBTerrain.COLLISION_WATER ? cGameSettings.LAYER_TERRAIN_WATER : cGameSettings.LAYER_TERRAIN_GROUND;
 		if (mptIn.mSpriteRenderer != null)
 		{
 			mptIn.mSpriteRenderer.sprite = terrain != null ? terrain.resolveSprite(cUtil.randomFloat(0f, 1f)) : null;

@@ -1,6 +1,7 @@
 // Stand-in for Unity (UnityEngine): engine components as plain holders of the values set and read (nothing is drawn,
 // no sound plays), Camera screen/world conversion, ParticleSystem, and a small 2D physics (bodies move by velocity each
-// fixed step; overlapping colliders send OnTrigger*/OnCollision* messages; Raycast/BoxCast/Overlap* test collider shapes).
+// fixed step and are pushed out of solid colliders; overlapping colliders send OnTrigger*/OnCollision* messages;
+// Raycast/BoxCast test collider shapes).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -248,7 +249,7 @@ namespace UnityEngine
 	{
 		public bool isTrigger { get; set; }
 		public Vector2 offset { get; set; }
-		public Rigidbody2D attachedRigidbody { get { for (var t = transform; t != null; t = t.parent) { var r = t.gameObject.GetComponents<Rigidbody2D>(); if (r.Length > 0) return r[0]; } return null; } }
+		public Rigidbody2D attachedRigidbody { get { for (var t = transform; t != null; t = t.parent) foreach (var c in t.gameObject.mComponents) if (c is Rigidbody2D r && Alive(r)) return r; return null; } }
 		internal bool Live => Alive(this) && enabled && gameObject.activeInHierarchy;
 		internal Vector2 Center => (Vector2)transform.TransformPoint(offset);
 		// Local half-size of the shape before scale; circles override the overlap test.
@@ -342,7 +343,8 @@ namespace UnityEngine
 		}
 		static void Send(Collider2D self, Collider2D other, bool trigger, string phase)
 		{
-			if (!Object.Alive(self) || !Object.Alive(other) || self.gameObject == null) return;
+			// As with Unity's messages, the scripts of an inactive object get none (its collider's Exit goes to the other side).
+			if (!Object.Alive(self) || !Object.Alive(other) || self.gameObject == null || !self.gameObject.activeInHierarchy) return;
 			object arg = trigger ? (object)other : new Collision2D { collider = other, otherCollider = self, relativeVelocity = (other.attachedRigidbody?.velocity ?? Vector2.zero) - (self.attachedRigidbody?.velocity ?? Vector2.zero) };
 			string m = (trigger ? "OnTrigger" : "OnCollision") + phase + "2D";
 			var targets = new List<GameObject> { self.gameObject }; var rb = self.attachedRigidbody; if (rb != null && rb.gameObject != self.gameObject) targets.Add(rb.gameObject);
@@ -351,22 +353,48 @@ namespace UnityEngine
 			finally { EngineLoop.mContactA = EngineLoop.mContactB = null; }
 		}
 
-		// One fixed step: move bodies, then find overlapping pairs (at least one with a Rigidbody2D) and send Enter/Stay/Exit.
+		// One fixed step: move bodies, then find overlapping pairs (at least one with a Rigidbody2D) and send Enter/Stay/Exit;
+		// a moving body's solid collider is pushed back out of the solid colliders without a moving body that it overlaps.
 		internal static void Simulate(float dt)
 		{
-			foreach (var rb in EngineLoop.mEngineComps.OfType<Rigidbody2D>().ToList()) if (Object.Alive(rb)) rb.StepBody(dt);
-			var cols = Live().Select(c => (c, b: c.bounds, rb: c.attachedRigidbody)).OrderBy(x => x.b.min.x).ToList();
+			var bodies = EngineLoop.mEngineComps.OfType<Rigidbody2D>().ToList();
+			foreach (var rb in bodies) if (Object.Alive(rb)) rb.StepBody(dt);
+			// Only colliders on a layer that meets a layer of a moving body's colliders can touch anything.
+			int moving = 0, meets = 0;
+			foreach (var rb in bodies) if (Object.Alive(rb) && Moves(rb)) foreach (var c in rb.GetComponentsInChildren<Collider2D>(false)) moving |= 1 << c.gameObject.layer;
+			for (int l = 0; l < 32; l++) for (int m = 0; m < 32; m++) if ((moving >> m & 1) != 0 && !GetIgnoreLayerCollision(l, m)) meets |= 1 << l;
+			var cols = new List<(Collider2D c, Bounds b, Rigidbody2D rb)>();
+			foreach (var c in EngineLoop.mEngineComps) if (c is Collider2D col && (meets >> col.gameObject.layer & 1) != 0 && Scan(col, out var box, out var body)) cols.Add((col, box, body));
+			cols.Sort((x, y) => x.b.min.x.CompareTo(y.b.min.x));
 			var now = new Dictionary<(int, int), Contact>();
+			var solid = new List<(Collider2D mover, Collider2D wall, float area)>();
+			float widest = cols.Count == 0 ? 0f : cols.Max(x => x.b.size.x);
+			// Each collider of a body that moves is paired with the colliders whose x range meets its own, found from the
+			// first one that starts no further left than its own start less the widest collider.
 			for (int i = 0; i < cols.Count; i++)
-				for (int j = i + 1; j < cols.Count && cols[j].b.min.x <= cols[i].b.max.x; j++)
+			{
+				if (!Moves(cols[i].rb)) continue;
+				int lo = 0, hi = i;
+				while (lo < hi) { int mid = (lo + hi) / 2; if (cols[mid].b.min.x < cols[i].b.min.x - widest) lo = mid + 1; else hi = mid; }
+				for (int j = lo; j < cols.Count && cols[j].b.min.x <= cols[i].b.max.x; j++)
 				{
 					var (a, ba, ra) = cols[i]; var (b, bb, rbb) = cols[j];
-					if (ra == null && rbb == null || ra != null && ra == rbb) continue;
-					if ((ra == null || ra.bodyType == RigidbodyType2D.Static) && (rbb == null || rbb.bodyType == RigidbodyType2D.Static)) continue;
+					if (j == i || j < i && Moves(rbb) || bb.max.x < ba.min.x || ra == rbb) continue;
 					if (GetIgnoreLayerCollision(a.gameObject.layer, b.gameObject.layer)) continue;
 					if (bb.min.y > ba.max.y || ba.min.y > bb.max.y || !Touch(a, b)) continue;
 					now[Key(a, b)] = new Contact { a = a, b = b, trigger = a.isTrigger || b.isTrigger };
+					if (!a.isTrigger && !b.isTrigger && Pushed(ra) != Pushed(rbb)) { var o = Overlap(ba, bb); solid.Add(Pushed(ra) ? (a, b, o.x * o.y) : (b, a, o.x * o.y)); }
 				}
+			}
+			// The deepest overlap first, so a body sliding along a row of tiles is not caught on the seam to the next one.
+			foreach (var (m, w, _) in solid.OrderByDescending(x => x.area))
+			{
+				Bounds bm = m.bounds, bw = w.bounds; var o = Overlap(bm, bw);
+				if (o.x <= 1e-5f || o.y <= 1e-5f) continue;
+				var rb = m.attachedRigidbody;
+				if (o.x < o.y) rb.position += new Vector2(bm.center.x < bw.center.x ? -o.x : o.x, 0f);
+				else rb.position += new Vector2(0f, bm.center.y < bw.center.y ? -o.y : o.y);
+			}
 			var old = mContacts.ToList();
 			foreach (var kv in old) if (!now.ContainsKey(kv.Key)) { mContacts.Remove(kv.Key); Notify(kv.Value, "Exit"); }
 			foreach (var kv in now)
@@ -375,6 +403,27 @@ namespace UnityEngine
 				mContacts[kv.Key] = kv.Value; Notify(kv.Value, "Enter");
 			}
 		}
+
+		// One walk up from a collider (hundreds of them each step): whether it is live, its world box and its body.
+		static bool Scan(Collider2D c, out Bounds box, out Rigidbody2D body)
+		{
+			box = default(Bounds); body = null;
+			if (!Object.Alive(c) || !c.enabled || c.gameObject.mAsset) return false;
+			Vector3 p = c.offset, s = c.LocalHalf * 2f;
+			for (var t = c.transform; t != null; t = t.mParent)
+			{
+				if (!t.mGameObject.mActiveSelf) return false;
+				if (body == null) foreach (var x in t.mGameObject.mComponents) if (x is Rigidbody2D r && Object.Alive(r)) { body = r; break; }
+				s = Vector3.Scale(t.mLocalScale, s); p = Vector3.Scale(t.mLocalScale, p);
+				p = t.mLocalPosition + (t.mLocalRotation.x == 0f && t.mLocalRotation.y == 0f && t.mLocalRotation.z == 0f ? p : t.mLocalRotation * p);
+			}
+			box = new Bounds(p, new Vector3(Math.Abs(s.x), Math.Abs(s.y), 0f));
+			return true;
+		}
+		// A body that is not static moves; a dynamic one is also pushed out of solid colliders.
+		static bool Moves(Rigidbody2D rb) => rb != null && rb.bodyType != RigidbodyType2D.Static;
+		static bool Pushed(Rigidbody2D rb) => rb != null && rb.bodyType == RigidbodyType2D.Dynamic && rb.simulated;
+		static Vector2 Overlap(Bounds a, Bounds b) => new Vector2(Math.Min(a.max.x, b.max.x) - Math.Max(a.min.x, b.min.x), Math.Min(a.max.y, b.max.y) - Math.Max(a.min.y, b.min.y));
 
 		static bool Pass(Collider2D c, int mask) => ((1 << c.gameObject.layer) & mask) != 0 && (queriesHitTriggers || !c.isTrigger);
 		// Casts step along the direction and report the first collider the shape touches (not ones it starts inside, for rays).

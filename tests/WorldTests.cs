@@ -36,6 +36,18 @@ public class WorldTests
 		Assert.True(cWindow_Fullmap.mSpecificClassInstance.mIsActive);
 		Play.Do("press M", "wait 5");
 		Assert.False(cWindow_Fullmap.mSpecificClassInstance.mIsActive);
+
+		// The edge wall stops the hero at its edge (a half hero above row 703), and holding S with D slides along it.
+		float x1 = hero.mMapPosition.mX;
+		EngineLoop.SetKey(KeyCode.S, true);
+		Play.Do("hold D 60");
+		EngineLoop.SetKey(KeyCode.S, false);
+		Assert.Equal(703f - 0.5f / cGameSettings.UNITY_TILEH, hero.mMapPosition.mY, 2);
+		Assert.InRange(hero.mMapPosition.mX - x1, 0.5f, 1.5f);
+		// The pond (from x 372) stops the hero at its shore.
+		cGameChanger.teleport_SendEntityTo(hero, 370.5f, 696.5f);
+		Play.Do("wait 5", "hold D 90");
+		Assert.Equal(372f - 0.5f / cGameSettings.UNITY_TILEW, hero.mMapPosition.mX, 2);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
@@ -86,7 +98,8 @@ public class WorldTests
 		Play.Do("wait 5", "press E", "wait 240");
 		Assert.Equal(0, cMapManager.mCurrentMapIndex);
 		Assert.Equal(DBPOI.getSafe(1).mMapPosition_NonDiscovery.mX, hero.mMapPosition.mX, 1);
-		Assert.Equal(DBPOI.getSafe(1).mMapPosition_NonDiscovery.mY, hero.mMapPosition.mY, 1);
+		// It stands at the post (pushed out of the post's collider).
+		Assert.InRange(hero.mMapPosition.mY, DBPOI.getSafe(1).mMapPosition_NonDiscovery.mY - 1f, DBPOI.getSafe(1).mMapPosition_NonDiscovery.mY + 1f);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
@@ -129,11 +142,16 @@ public class WorldTests
 	public void Job20_SleepingInTheBedRestoresTheHeroAndTurnsDayToNight() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
+		Assert.True(cTimeOfDayManager.isDaytime());
+		// A roll into the bed beside the hero leaves the bed offered for Interact.
+		cGameChanger.teleport_SendEntityTo(hero, 356f, 702.3f);
+		EngineLoop.SetKey(KeyCode.A, true);
+		Play.Do("wait 5", "hold Space 5");
+		EngineLoop.SetKey(KeyCode.A, false);
+		Assert.True(hero.mAI_IsLeaping);
 		cGameChanger.modifyHP(hero, -10f);
 		cGameChanger.modifySP(hero, -60f);
-		Assert.True(cTimeOfDayManager.isDaytime());
-		cGameChanger.teleport_SendEntityTo(hero, 356f, 702.3f);
-		Play.Do("wait 5", "press E", "wait 200");
+		Play.Do("wait 60", "press E", "wait 200");
 		Assert.Equal(hero.mStatTHP, hero.mStatHP_);
 		Assert.Equal(hero.mPlayerData.mStatTSP, hero.mPlayerData.mStatSP);
 		Assert.False(cTimeOfDayManager.isDaytime());
@@ -155,9 +173,15 @@ public class WorldTests
 		cGameChanger.teleport_SendEntityTo(hero, 364.5f, 693f);
 		Play.Do("wait 5", "press E", "wait 30");
 		Assert.True(keyDoor.mLock.mIsLocked);
+		// Locked, the door stops the hero below it.
+		Play.Do("hold W 30");
+		Assert.True(hero.mMapPosition.mY > 692.5f);
 		hero.mInventory.addItem(DBItemTQ.rQuestItem_AshwickSewerKey, 1);
 		Play.Do("press E", "wait 30");
 		Assert.False(keyDoor.mLock.mIsLocked);
+		// Unlocked, it opens and lets the hero through.
+		Play.Do("hold W 90");
+		Assert.True(hero.mMapPosition.mY < 691.5f);
 
 		cGameChanger.teleport_SendEntityTo(hero, 362.5f, 693f);
 		Play.Do("wait 5", "press E", "wait 30");
