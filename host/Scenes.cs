@@ -144,7 +144,11 @@ public static class Scenes
 			PrefabLayer(p, cGameSettings.LAYER_MAPOBJECT);
 			p.GetComponent<Collider2D>().isTrigger = p.name.StartsWith("prefab_MapObject_NoCollision");
 			var mo = p.GetComponent<cMapObject>();
-			if (p.name != "prefab_MapObject_Breakable" && mo.mCollider_Circle_VaryingRadius != null) { UnityEngine.Object.DestroyImmediate(mo.mCollider_Circle_VaryingRadius.gameObject); mo.mCollider_Circle_VaryingRadius = null; }
+			if (p.name != "prefab_MapObject_Breakable" && mo.mCollider_Circle_VaryingRadius != null)
+			{
+				UnityEngine.Object.DestroyImmediate(mo.mCollider_Circle_VaryingRadius.gameObject);
+				mo.mCollider_Circle_VaryingRadius = null;
+			}
 		}
 		for (int i = 0; i < DBEntity.mUniquePrefabData_Total; i++) { PrefabLayer(DBEntity.mUniquePrefabData[i].mPrefab, cGameSettings.LAYER_ENTITY_GROUND); }
 		// A projectile hits through a trigger collider (cProjectile.OnTriggerEnter2D), on a layer that passes through
@@ -157,7 +161,10 @@ public static class Scenes
 		int[] masks = { cGameSettings.LAYERMASK_ENTITYCOLLISION_GROUND, cGameSettings.LAYERMASK_ENTITYCOLLISION_WATER, cGameSettings.LAYERMASK_ENTITYCOLLISION_FLYING, 0 };
 		for (int i = 0; i < movers.Length; i++)
 		{
-			foreach (int t in new[] { cGameSettings.LAYER_TERRAIN_GROUND, cGameSettings.LAYER_TERRAIN_WATER, cGameSettings.LAYER_TERRAIN_WALL }) { Physics2D.IgnoreLayerCollision(movers[i], t, (masks[i] & (1 << t)) == 0); }
+			foreach (int t in new[] { cGameSettings.LAYER_TERRAIN_GROUND, cGameSettings.LAYER_TERRAIN_WATER, cGameSettings.LAYER_TERRAIN_WALL })
+			{
+				Physics2D.IgnoreLayerCollision(movers[i], t, (masks[i] & (1 << t)) == 0);
+			}
 		}
 		for (int i = 0; i < DBProjectile.mUniquePrefabData_Total; i++)
 		{

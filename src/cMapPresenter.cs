@@ -177,7 +177,7 @@ public class cMapPresenter
 		mptIn.transform.position = cMapPosition.convertMapPositionToUnityPosition(xIn + 0.5f, yIn + 0.5f);
 		mptIn.mCurrentLinkedTerrainData = terrain;
 		mptIn.mLOS_HasBeenDone = false;
-		// The tile's collider sits on the layer of its terrain's collision type; a tile off the map is a wall.
+		// The tile's collider sits on the layer of its terrain's collision type; a tile without terrain (as off the map) is a wall.
 		mptIn.gameObject.layer = terrain == null || terrain.mCollisionTypeBYTE == DBTerrain.COLLISION_WALL ? cGameSettings.LAYER_TERRAIN_WALL
 			: terrain.mCollisionTypeBYTE == DBTerrain.COLLISION_WATER ? cGameSettings.LAYER_TERRAIN_WATER : cGameSettings.LAYER_TERRAIN_GROUND;
 		if (mptIn.mSpriteRenderer != null)

@@ -359,24 +359,32 @@ namespace UnityEngine
 		{
 			var bodies = EngineLoop.mEngineComps.OfType<Rigidbody2D>().ToList();
 			foreach (var rb in bodies) if (Object.Alive(rb)) rb.StepBody(dt);
-			// Only colliders on a layer that meets a layer of a moving body's colliders can touch anything.
-			int moving = 0, meets = 0;
-			foreach (var rb in bodies) if (Object.Alive(rb) && Moves(rb)) foreach (var c in rb.GetComponentsInChildren<Collider2D>(false)) moving |= 1 << c.gameObject.layer;
+			// The colliders of the moving bodies: only they and colliders on a layer that meets one of theirs can touch anything.
+			var owner = new Dictionary<Collider2D, Rigidbody2D>();
+			foreach (var rb in bodies) if (Object.Alive(rb) && Moves(rb)) foreach (var c in rb.GetComponentsInChildren<Collider2D>(false)) owner[c] = c.attachedRigidbody;
+			int moving = 0;
+			foreach (var c in owner.Keys) moving |= 1 << c.gameObject.layer;
+			int meets = moving;
 			for (int l = 0; l < 32; l++) for (int m = 0; m < 32; m++) if ((moving >> m & 1) != 0 && !GetIgnoreLayerCollision(l, m)) meets |= 1 << l;
-			var cols = new List<(Collider2D c, Bounds b, Rigidbody2D rb)>();
-			foreach (var c in EngineLoop.mEngineComps) if (c is Collider2D col && (meets >> col.gameObject.layer & 1) != 0 && Scan(col, out var box, out var body)) cols.Add((col, box, body));
-			cols.Sort((x, y) => x.b.min.x.CompareTo(y.b.min.x));
+			var list = new List<(Collider2D c, Bounds b, Rigidbody2D rb)>(); var starts = new List<float>(); float widest = 0f;
+			foreach (var c in EngineLoop.mEngineComps)
+				if (c is Collider2D col && (meets >> col.gameObject.layer & 1) != 0 && Box(col, out var box))
+				{
+					owner.TryGetValue(col, out var body); list.Add((col, box, body));
+					starts.Add(box.center.x - box.extents.x); widest = Math.Max(widest, box.extents.x * 2f);
+				}
+			var cols = list.ToArray(); var x0 = starts.ToArray();
+			Array.Sort(x0, cols);
 			var now = new Dictionary<(int, int), Contact>();
 			var solid = new List<(Collider2D mover, Collider2D wall, float area)>();
-			float widest = cols.Count == 0 ? 0f : cols.Max(x => x.b.size.x);
 			// Each collider of a body that moves is paired with the colliders whose x range meets its own, found from the
 			// first one that starts no further left than its own start less the widest collider.
-			for (int i = 0; i < cols.Count; i++)
+			for (int i = 0; i < cols.Length; i++)
 			{
 				if (!Moves(cols[i].rb)) continue;
 				int lo = 0, hi = i;
-				while (lo < hi) { int mid = (lo + hi) / 2; if (cols[mid].b.min.x < cols[i].b.min.x - widest) lo = mid + 1; else hi = mid; }
-				for (int j = lo; j < cols.Count && cols[j].b.min.x <= cols[i].b.max.x; j++)
+				while (lo < hi) { int mid = (lo + hi) / 2; if (x0[mid] < x0[i] - widest) lo = mid + 1; else hi = mid; }
+				for (int j = lo; j < cols.Length && x0[j] <= cols[i].b.max.x; j++)
 				{
 					var (a, ba, ra) = cols[i]; var (b, bb, rbb) = cols[j];
 					if (j == i || j < i && Moves(rbb) || bb.max.x < ba.min.x || ra == rbb) continue;
@@ -404,20 +412,22 @@ namespace UnityEngine
 			}
 		}
 
-		// One walk up from a collider (hundreds of them each step): whether it is live, its world box and its body.
-		static bool Scan(Collider2D c, out Bounds box, out Rigidbody2D body)
+		// A live collider's world box, in plain float steps (hundreds of colliders each step).
+		static bool Box(Collider2D c, out Bounds box)
 		{
-			box = default(Bounds); body = null;
-			if (!Object.Alive(c) || !c.enabled || c.gameObject.mAsset) return false;
-			Vector3 p = c.offset, s = c.LocalHalf * 2f;
-			for (var t = c.transform; t != null; t = t.mParent)
+			box = default(Bounds);
+			if (c.mDestroyed || !c.mEnabled || c.mGameObject.mAsset) return false;
+			Vector2 o = c.offset, h = c.LocalHalf;
+			float px = o.x, py = o.y, sx = h.x * 2f, sy = h.y * 2f;
+			for (var t = c.mGameObject.mTransform; t != null; t = t.mParent)
 			{
 				if (!t.mGameObject.mActiveSelf) return false;
-				if (body == null) foreach (var x in t.mGameObject.mComponents) if (x is Rigidbody2D r && Object.Alive(r)) { body = r; break; }
-				s = Vector3.Scale(t.mLocalScale, s); p = Vector3.Scale(t.mLocalScale, p);
-				p = t.mLocalPosition + (t.mLocalRotation.x == 0f && t.mLocalRotation.y == 0f && t.mLocalRotation.z == 0f ? p : t.mLocalRotation * p);
+				Vector3 ls = t.mLocalScale; Quaternion q = t.mLocalRotation;
+				px *= ls.x; py *= ls.y; sx *= ls.x; sy *= ls.y;
+				if (q.x != 0f || q.y != 0f || q.z != 0f) { var v = q * new Vector3(px, py, 0f); px = v.x; py = v.y; }
+				px += t.mLocalPosition.x; py += t.mLocalPosition.y;
 			}
-			box = new Bounds(p, new Vector3(Math.Abs(s.x), Math.Abs(s.y), 0f));
+			box = new Bounds(new Vector3(px, py, 0f), new Vector3(Math.Abs(sx), Math.Abs(sy), 0f));
 			return true;
 		}
 		// A body that is not static moves; a dynamic one is also pushed out of solid colliders.

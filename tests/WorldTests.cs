@@ -37,17 +37,17 @@ public class WorldTests
 		Play.Do("press M", "wait 5");
 		Assert.False(cWindow_Fullmap.mSpecificClassInstance.mIsActive);
 
-		// The edge wall stops the hero at its edge (a half hero above row 703), and holding S with D slides along it.
+		// The edge wall (row 703) stops the hero at its edge, and holding S with D slides along it.
 		float x1 = hero.mMapPosition.mX;
 		EngineLoop.SetKey(KeyCode.S, true);
 		Play.Do("hold D 60");
 		EngineLoop.SetKey(KeyCode.S, false);
-		Assert.Equal(703f - 0.5f / cGameSettings.UNITY_TILEH, hero.mMapPosition.mY, 2);
+		Assert.Equal(703f - hero.mCollider.bounds.extents.y / cGameSettings.UNITY_TILEH, hero.mMapPosition.mY, 2);
 		Assert.InRange(hero.mMapPosition.mX - x1, 0.5f, 1.5f);
 		// The pond (from x 372) stops the hero at its shore.
 		cGameChanger.teleport_SendEntityTo(hero, 370.5f, 696.5f);
 		Play.Do("wait 5", "hold D 90");
-		Assert.Equal(372f - 0.5f / cGameSettings.UNITY_TILEW, hero.mMapPosition.mX, 2);
+		Assert.Equal(372f - hero.mCollider.bounds.extents.x / cGameSettings.UNITY_TILEW, hero.mMapPosition.mX, 2);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
