@@ -158,13 +158,15 @@ public static class Scenes
 		}
 		for (int i = 0; i < DBEntity.mUniquePrefabData_Total; i++) { PrefabLayer(DBEntity.mUniquePrefabData[i].mPrefab, cGameSettings.LAYER_ENTITY_GROUND); }
 		// A projectile hits through a trigger collider (cProjectile.OnTriggerEnter2D), on a layer that passes through
-		// the players' interaction sensors and map items.
+		// the players' interaction sensors, map items and other projectiles (any other contact ends it as terrain).
 		int projectileLayer = LayerMask.NameToLayer("projectile"), sensorLayer = LayerMask.NameToLayer("interaction");
+		Physics2D.IgnoreLayerCollision(projectileLayer, projectileLayer);
 		Physics2D.IgnoreLayerCollision(projectileLayer, sensorLayer);
 		Physics2D.IgnoreLayerCollision(projectileLayer, cGameSettings.LAYER_MAPITEM);
-		// Each entity layer meets only the terrain layers of its collision mask; the sensors look for no terrain.
-		int[] movers = { cGameSettings.LAYER_ENTITY_GROUND, cGameSettings.LAYER_ENTITY_WATER, cGameSettings.LAYER_ENTITY_FLYING, sensorLayer };
-		int[] masks = { cGameSettings.LAYERMASK_ENTITYCOLLISION_GROUND, cGameSettings.LAYERMASK_ENTITYCOLLISION_WATER, cGameSettings.LAYERMASK_ENTITYCOLLISION_FLYING, 0 };
+		// Each entity layer meets only the terrain layers of its collision mask; a shot flies (only walls stop it); the
+		// sensors look for no terrain.
+		int[] movers = { cGameSettings.LAYER_ENTITY_GROUND, cGameSettings.LAYER_ENTITY_WATER, cGameSettings.LAYER_ENTITY_FLYING, projectileLayer, sensorLayer };
+		int[] masks = { cGameSettings.LAYERMASK_ENTITYCOLLISION_GROUND, cGameSettings.LAYERMASK_ENTITYCOLLISION_WATER, cGameSettings.LAYERMASK_ENTITYCOLLISION_FLYING, cGameSettings.LAYERMASK_ENTITYCOLLISION_FLYING, 0 };
 		for (int i = 0; i < movers.Length; i++)
 		{
 			foreach (int t in new[] { cGameSettings.LAYER_TERRAIN_GROUND, cGameSettings.LAYER_TERRAIN_WATER, cGameSettings.LAYER_TERRAIN_WALL })

@@ -21,6 +21,8 @@ public abstract class cAIManager
 	/// </summary>
 	public static bool processAI_FIXED_UPDATE(cEntity e, int aiTypeIn)
 	{
+		// A scripted move (automove) steps here, as the player's steps in cEntity; the AI runs on and waits for it.
+		if (e.mExtension_Automove != null && !e.mExtension_Automove.movement_Update(e.transform.position)) { e.automove_Delete(); }
 		return mInstance.processAI_GameSpecific_FIXED_UPDATE(e, aiTypeIn);
 	}
 

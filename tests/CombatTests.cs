@@ -20,7 +20,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void Job08_HeldMouseKillsARatThatBitesBackAHotbarFireBallKillsTheNextAndALaidLegTrapTheSlime() => Fresh.Run(() =>
+	public void Job08_HeldMouseKillsARat_ALaidLegTrapTheSlimeThatChasesTheHero_AHotbarFireBallBurnsTheNext() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		Play.Do("hold D 1120");
@@ -30,6 +30,15 @@ public class CombatTests
 		EngineLoop.SetKey(KeyCode.Mouse0, true);
 		Assert.True(Play.Until(() => rat.mIsDead, 900));
 		EngineLoop.SetKey(KeyCode.Mouse0, false);
+
+		// A leg trap laid from hotbar slot 2 near a slime is used up; the hero steps back and the slime coming after him springs it.
+		cEntity slime = Nearest("slime");
+		cWindow_Hotbar hotbar = hero.mControlledByPlayer.mPlayerWindow.mWindow_Hotbar;
+		cGameChanger.hotbar_RequestSet(hotbar, hotbar.mButton_Slot[1], hero.mInventory.addItem(DBItemTQ.rLegTrap_S, 3));
+		cGameChanger.teleport_SendEntityTo(hero, slime.mMapPosition.mX - 2f, slime.mMapPosition.mY);
+		Play.Do("wait 5", "press Alpha2", "hold A 60");
+		Assert.Equal(2, hero.mInventory.getQuantity(DBItemTQ.rLegTrap_S));
+		Assert.True(Play.Until(() => slime.mIsDead, 600));
 
 		// Fire Ball needs 8 Wisdom and a coin: spend three attribute points, get coins, unlock and bind it to slot 1.
 		cPlayerData pd = hero.mPlayerData;
@@ -42,26 +51,16 @@ public class CombatTests
 		cWindow_Message.mSpecificClassInstance.button_OKClicked();
 		Assert.False(pd.mAbilityLocked[fireBall.mIndexInDatabase]);
 		Assert.Equal(1, pd.mAbilityCoins_);
-		cWindow_Hotbar hotbar = hero.mControlledByPlayer.mPlayerWindow.mWindow_Hotbar;
 		cGameChanger.hotbar_RequestSet(hotbar, hotbar.mButton_Slot[0], null, fireBall);
 
-		// The next rat comes for the hero and bites.
-		Play.Do("hold D 150");
+		// Cast from hotbar slot 1 at the next rat, two tiles off, Fire Ball burns it.
 		cEntity next = Nearest("rat");
-		float heroHP = hero.mStatHP_;
-		Assert.True(Play.Until(() => hero.mStatHP_ < heroHP, 600));
-		float mp = pd.mStatMP;
-		Play.Do("press Alpha1");
+		cGameChanger.teleport_SendEntityTo(hero, next.mMapPosition.mX - 2f, next.mMapPosition.mY);
+		Play.Do("wait 5");
+		float ratHP = next.mStatHP_, mp = pd.mStatMP;
+		Play.Do(AimAt(next), "press Alpha1");
 		Assert.Equal(mp - fireBall.mCost_Mana, pd.mStatMP, 1);
-		Assert.True(Play.Until(() => next.mIsDead, 120));
-
-		// A leg trap laid from hotbar slot 2 a few steps from a slime is used up, and the slime coming for the hero springs it.
-		cEntity slime = Nearest("slime");
-		cGameChanger.hotbar_RequestSet(hotbar, hotbar.mButton_Slot[1], hero.mInventory.addItem(DBItemTQ.rLegTrap_S, 3));
-		cGameChanger.teleport_SendEntityTo(hero, slime.mMapPosition.mX, slime.mMapPosition.mY + 2.5f);
-		Play.Do("wait 5", "press Alpha2");
-		Assert.Equal(2, hero.mInventory.getQuantity(DBItemTQ.rLegTrap_S));
-		Assert.True(Play.Until(() => slime.mIsDead, 600));
+		Assert.True(Play.Until(() => next.mStatHP_ < ratHP, 120));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 

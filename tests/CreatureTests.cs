@@ -23,7 +23,8 @@ public class CreatureTests
 		for (int i = 0; i < 12 && !rat.hasStatus(DBStatusTQ.rCreature_Pacified); i++)
 		{
 			Assert.True(cGameChangerTQ.item_RequestUseItem(rat.hasStatus(DBStatusTQ.rCreature_Charm) ? DBItemTQ.rCreature_SnareTrap_L : DBItemTQ.rCreature_Bait_L, hero));
-			Play.Do("hold A 100", "wait 60");
+			Play.Do("hold A 100");
+			Play.Until(() => (rat.transform.position - hero.transform.position).magnitude < 1.5f, 400);
 		}
 		Assert.True(rat.hasStatus(DBStatusTQ.rCreature_Pacified));
 		EngineLoop.SetKey(KeyCode.D, true);

@@ -118,6 +118,9 @@ public class StoryTests
 		Assert.Same(DBDialogueTQ.rMQ_Ghenril, cDialogueManager.mDia_Current);
 		Assert.InRange(hero.mMapPosition.mX, 389f, 390f);
 		Assert.InRange(hero.mMapPosition.mY, 608f, 609f);
+		// Flien has walked her own route to Ghenril's west side.
+		Assert.InRange(flien.mLinkedPlaceholder.mLinkedEntity.mMapPosition.mX, 387.5f, 389f);
+		Assert.InRange(flien.mLinkedPlaceholder.mLinkedEntity.mMapPosition.mY, 607f, 608.5f);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
