@@ -51,6 +51,8 @@ public class CreatureTests
 		Assert.Equal(0, pd.mCreatureParty_EntityList_Total);
 		Assert.Equal(1, pd.mCreatureParty_Storage_Total);
 		Play.Click(Field<cGUIPageSystem>(party, "mPageSystem").mButton_PageNext);
+		// The storage page shows the stored rat alone.
+		Assert.Equal("Pet Rat", Assert.Single(party.mCreaturePartyData, c => c.mButton_Manage.mIsActive).mText_Name.text);
 		Play.Click(party.mCreaturePartyData[0].mButton_Manage);
 		Play.Click(Field<cGUIButton>(manage, "mButton_AddToParty"));
 		Assert.Equal(1, pd.mCreatureParty_EntityList_Total);
