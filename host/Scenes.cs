@@ -352,12 +352,19 @@ public static class Scenes
 			for (int i = 0; i < cGUIManager.mWindowContainer_Total; i++) { if (cGUIManager.mWindowContainer[i].mWindowType != 0) { Place(cGUIManager.mWindowContainer[i]); } }
 		}
 
+		// A button of the window's own (not its backdrop or the window itself), and one still where the placeholder put it.
+		static bool Own(cWindow w, cGUIButton b) => b != w.mButton_Backdrop && b.mRectTransform != null && b.mRectTransform != w.transform;
+		static bool Unplaced(cWindow w, cGUIButton b) => Own(w, b) && b.mRectTransform.sizeDelta == PLACEHOLDER && (b.mRectTransform.position - w.transform.position).sqrMagnitude < 0.01f;
+
 		static void Place(cWindow w)
 		{
+			// Most frames place nothing: look before building the lists.
+			int first = 0;
+			while (first < w.mButtons_Total && !Unplaced(w, w.mButtons[first])) { first++; }
+			if (first == w.mButtons_Total) { return; }
 			Transform wt = w.transform;
-			var buttons = new List<cGUIButton>(w.mButtons).GetRange(0, w.mButtons_Total).FindAll(b => b != w.mButton_Backdrop && b.mRectTransform != null && b.mRectTransform != wt);
-			var todo = buttons.FindAll(b => b.mRectTransform.sizeDelta == PLACEHOLDER && (b.mRectTransform.position - wt.position).sqrMagnitude < 0.01f);
-			if (todo.Count == 0) { return; }
+			var buttons = new List<cGUIButton>(w.mButtons).GetRange(0, w.mButtons_Total).FindAll(b => Own(w, b));
+			var todo = buttons.FindAll(b => Unplaced(w, b));
 			var taken = buttons.FindAll(b => !todo.Contains(b)).ConvertAll(b => (c: (Vector2)wt.InverseTransformPoint(b.getScreenCentre()), h: b.mPixelSizeHalf));
 			RectTransform back = w.mButton_Backdrop?.mRectTransform;
 			Vector2 half = back != null ? back.sizeDelta * 0.5f : Vector2.zero;
