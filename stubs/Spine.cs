@@ -1,8 +1,9 @@
 // Stand-in for the Spine runtime (namespaces Spine, Spine.Unity): nothing is drawn, but skeletons keep their state
 // (animation per track, loop, time scale, skin, slot attachments and colours, scale/flip) and animations advance
 // with the frame loop, firing Start/Complete/End and their named events. Which animations exist, how long each
-// runs and which events it carries is read from Resources/Spine/skeleton_events.txt (one shared table); an unknown
-// animation runs the table's default length with no events.
+// runs and which events it carries is read from Resources/Spine/skeleton_events.txt (one table, whose lines may name
+// the skeleton they are for); an unknown animation runs the table's default length with no events. A placeholder
+// prefab's skeleton data asset is named after the prefab.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,26 +32,37 @@ namespace Spine
 		public Animation(string name, float duration) { Name = name; Duration = duration; }
 	}
 
-	// The shared skeleton data: lines "animationName duration event@time ...", "#" comments, and "default duration".
+	// A skeleton's data: lines "animationName duration event@time ...", "#" comments, and "default duration"; a line
+	// "skeletonName/animationName ..." is for that skeleton only and takes the place of the shared line.
 	public class SkeletonData
 	{
 		public const string RESOURCE_PATH = "Spine/skeleton_events";
-		static SkeletonData sDefault;
-		public static SkeletonData Default => sDefault ?? (sDefault = Parse(Resources.Load<TextAsset>(RESOURCE_PATH)?.text));
+		static readonly Dictionary<string, SkeletonData> sByName = new Dictionary<string, SkeletonData>();
+		public static SkeletonData Default => For("");
+		public static SkeletonData For(string skeletonName)
+		{
+			skeletonName = skeletonName ?? "";
+			if (!sByName.TryGetValue(skeletonName, out SkeletonData d)) sByName[skeletonName] = d = Parse(Resources.Load<TextAsset>(RESOURCE_PATH)?.text, skeletonName);
+			return d;
+		}
 
 		public float DefaultDuration = 1f;
 		readonly Dictionary<string, Animation> mAnimations = new Dictionary<string, Animation>();
 
-		public static SkeletonData Parse(string text)
+		public static SkeletonData Parse(string text, string skeletonName)
 		{
 			var d = new SkeletonData();
+			foreach (bool own in new[] { false, true })
 			foreach (string raw in (text ?? "").Split('\n'))
 			{
 				string[] p = raw.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
 				if (p.Length < 2 || p[0].StartsWith("#")) continue;
+				int slash = p[0].IndexOf('/');
+				if ((slash >= 0) != own || own && p[0].Substring(0, slash) != skeletonName) continue;
+				string name = p[0].Substring(slash + 1);
 				float dur = float.Parse(p[1], CultureInfo.InvariantCulture);
-				if (p[0] == "default") { d.DefaultDuration = dur; continue; }
-				var a = new Animation(p[0], dur);
+				if (name == "default") { d.DefaultDuration = dur; continue; }
+				var a = new Animation(name, dur);
 				for (int i = 2; i < p.Length; i++)
 				{
 					int at = p[i].LastIndexOf('@');
@@ -236,17 +248,23 @@ namespace Spine.Unity
 
 	public class SkeletonRenderer : MonoBehaviour
 	{
+		public SkeletonDataAsset skeletonDataAsset;
 		public SpriteMaskInteraction maskInteraction = SpriteMaskInteraction.None;
 		Skeleton mSkeleton;
-		public Skeleton skeleton => mSkeleton ?? (mSkeleton = new Skeleton(SkeletonData.Default));
+		public Skeleton skeleton => mSkeleton ?? (mSkeleton = new Skeleton(SkeletonData.For(skeletonDataAsset != null ? skeletonDataAsset.name : null)));
 		public Skeleton Skeleton => skeleton;
+		internal override void PlaceholderDefaults()
+		{
+			skeletonDataAsset = ScriptableObject.CreateInstance<SkeletonDataAsset>();
+			skeletonDataAsset.name = gameObject.name;
+		}
 	}
 
 	public class SkeletonAnimation : SkeletonRenderer, ISkeletonAnimation, IAnimationStateComponent
 	{
 		public float timeScale = 1f;
 		AnimationState mState;
-		public AnimationState AnimationState => mState ?? (mState = new AnimationState(SkeletonData.Default));
+		public AnimationState AnimationState => mState ?? (mState = new AnimationState(skeleton.Data));
 		public void Update() { mState?.Update(Time.deltaTime * timeScale); }
 	}
 

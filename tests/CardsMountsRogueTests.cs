@@ -214,6 +214,9 @@ public class CardsMountsRogueTests
 		cGameChanger.teleport_SendEntityTo(hero, oldMan.mMapPosition_Current_.mX, oldMan.mMapPosition_Current_.mY + 1f);
 		Assert.True(Play.Until(() => oldMan.mLinkedPlaceholder?.mLinkedEntity != null));
 		Assert.Equal(cMapObjectPlaceholder.STATE_INACTIVE, Object.FindObjectsOfType<cMapObject>().First(m => m.mMapObjectData == DBMapObjectTQ.rGate_Iron).getState());
+		cGameChanger.teleport_SendEntityTo(hero, 435.5f, 125.5f);
+		Play.Do("wait 5", "hold W 150");
+		Assert.True(hero.mMapPosition.mY < 123.5f);
 		cGameChanger.teleport_SendEntityTo(hero, oldMan.mLinkedPlaceholder.mMapPosition.mX, oldMan.mLinkedPlaceholder.mMapPosition.mY + 1f);
 		Play.Do("wait 30", "press E");
 		Assert.True(Play.Until(() => cDialogueManager.isActive() && cWindow_Dialogue.mSpecificClassInstance.mCurrentText.Contains("saved us")));

@@ -192,7 +192,7 @@ public class WorldTests
 		for (int i = 0; i < cMapObjectPlaceholder.mStaticArrayTotal; i++)
 		{
 			cMapObjectPlaceholder p = cMapObjectPlaceholder.mStaticArray[i];
-			if (p.mMapObjectData.mBaseType == DBMapObject.BASETYPE_GATE && p.mMapPosition.mX == 336 && p.mMapPosition.mY == 697) { gate = p; }
+			if (p.mMapObjectData.mBaseType == DBMapObject.BASETYPE_GATE && p.mMapPosition.mX == 336.5f && p.mMapPosition.mY == 697.5f) { gate = p; }
 		}
 		Assert.Equal(4, gate.mFlag.mInt1);
 		Assert.Equal(open ? cMapObjectPlaceholder.STATE_INACTIVE : cMapObjectPlaceholder.STATE_ALIVE, gate.mCurrentState);
@@ -210,6 +210,10 @@ public class WorldTests
 		Play.Do("press E", "wait 30");
 		Assert.True(DBSwitch.getSafe(4).mIsActive);
 		AssertGateOpen(true);
+		// The open gateway lets the hero walk north through it.
+		cGameChanger.teleport_SendEntityTo(hero, 336.5f, 698.5f);
+		Play.Do("wait 5", "hold W 150");
+		Assert.True(hero.mMapPosition.mY < 696.5f);
 		// The experience orb (switch 76) gives its experience, told in a message.
 		cGameChanger.teleport_SendEntityTo(hero, 332.5f, 702f);
 		Play.Do("wait 5", "press E", "wait 30");
