@@ -168,7 +168,7 @@ public class DBItem
 		if (existing != null) { return existing; }
 		DBItemTQ tq = (DBItemTQ)this;
 		cItemData d = new cItemData();
-		cAction action = r.mAction > 0 ? new cAction(r.mAction) : null;
+		cAction action = r.mAction > 0 ? new cAction(r.mAction, r.mActionInt, r.mActionFloat) : null;
 		mEquipSlotCurrent = r.mSlot != null ? r.mSlot.mIndexInDatabase : -1;
 		mEquipmentSkill = r.mSkill;
 		mEquipmentSkill_Collective = r.mSkill;

@@ -3,7 +3,7 @@ using System.Globalization;
 
 /// <summary>
 /// The item asset: one row per item key, read from tab-separated text (lines starting with # are comments).
-/// Columns: key, kind, name, sprite, base type, price, level, equip slot, skill, sub type, flags, action on use.
+/// Columns: key, kind, name, sprite, base type, price, level, equip slot, skill, sub type, flags, action on use (index, or index:int:float), trap attack.
 /// Kind picks the creator: I item, F fish, M crafting material, W weapon, E equipment, P ammo, T trap, Q quest item.
 /// It also remembers the item defined for each key, so a key defined twice yields the same item.
 /// </summary>
@@ -23,6 +23,8 @@ public class cInv
 		public int mSubType;
 		public string mFlags = "";
 		public int mAction;
+		public int mActionInt;
+		public float mActionFloat;
 		public int mTrapAttack;
 
 		public static cRow createPlain(string keyIn, string nameIn, string kindIn, int baseTypeIn)
@@ -64,7 +66,10 @@ public class cInv
 			if (skill.Length > 0) { r.mSkill = staticField(typeof(DBSkillTQ), skill) as cSkillData; }
 			r.mSubType = colInt(c, 9, 0);
 			r.mFlags = col(c, 10, "");
-			r.mAction = colInt(c, 11, 0);
+			string[] a = col(c, 11, "0").Split(':');
+			r.mAction = colInt(a, 0, 0);
+			r.mActionInt = colInt(a, 1, 0);
+			r.mActionFloat = colFloat(a, 2, 0f);
 			r.mTrapAttack = colInt(c, 12, 0);
 			mRows[r.mKey] = r;
 			mTotalRows++;
@@ -73,6 +78,7 @@ public class cInv
 
 	private static string col(string[] c, int i, string defaultIn) { return (i < c.Length && c[i].Length > 0) ? c[i] : defaultIn; }
 	private static int colInt(string[] c, int i, int defaultIn) { int v; return (i < c.Length && int.TryParse(c[i], NumberStyles.Integer, CultureInfo.InvariantCulture, out v)) ? v : defaultIn; }
+	private static float colFloat(string[] c, int i, float defaultIn) { float v; return (i < c.Length && float.TryParse(c[i], NumberStyles.Float, CultureInfo.InvariantCulture, out v)) ? v : defaultIn; }
 	private static object staticField(System.Type typeIn, string nameIn)
 	{
 		System.Reflection.FieldInfo f = typeIn.GetField(nameIn, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);

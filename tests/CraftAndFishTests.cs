@@ -40,9 +40,44 @@ public class CraftAndFishTests
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
 		cRecipeData broth = DBRecipeTQ.rCooking_SmellyBroth;
 		Assert.True(broth.isLocked());
-		cActionManager.processAction(cAction.crUnlockRecipe(broth), hero, hero.mControlledByPlayer);
+
+		// Foddy's quest unlocks the recipe. Foddy (on the world map, reached as the game's teleports go, then on foot) asks
+		// for his Special Ingredients; Medium John gives the sewer key (stage 1).
+		cCharacterData foddy = DBCharacterTQ.rAshwick_Foddy;
+		cQuestData meal = DBQuestTQ.rAshwick_Foddy_Food;
+		Play.TravelTo(foddy.mMapPosition_Current_.mX, foddy.mMapPosition_Current_.mY + 4f, 0);
+		Play.TalkTo(foddy);
+		StoryTests.Choose(meal.mTitle);
+		StoryTests.Choose("Of course.");
+		StoryTests.TalkOn();
+		Play.TalkTo(DBCharacterTQ.rAshwick_MediumJohn);
+		StoryTests.Choose(meal.mTitle);
+		StoryTests.TalkOn();
+		Play.Click(cWindow_Message.mSpecificClassInstance.mButton_OK);
+		// On map 1 the key opens the key door (stage 2); Take in the window of treasure 3's chest gives the ingredients,
+		// whose on-receive action sets stage 3.
+		Play.TravelTo(364.5f, 695f, 1);
+		Play.WalkTo(364.5f, 693.3f);
+		Play.Do("press E", "wait 30");
+		Assert.Equal(2, meal.mQuestCurrentlyAtNode.mQuestID_ChildOnly);
+		Play.TravelTo(386.5f, 627f, 1);
+		Play.WalkTo(386.5f, 624.8f);
+		Play.Do("press E", "wait 10");
+		Play.Click(pw.mWindow_Inventory_Other.mButton_TakeAll);
+		Assert.Equal(3, meal.mQuestCurrentlyAtNode.mQuestID_ChildOnly);
+		// Handed to Foddy, they complete the quest: the recipe, carrots and water (with the chest's).
+		Play.Do("press Escape", "wait 5");
+		Play.TravelTo(foddy.mMapPosition_Current_.mX, foddy.mMapPosition_Current_.mY + 4f, 0);
+		Play.TalkTo(foddy);
+		StoryTests.Choose(meal.mTitle);
+		StoryTests.Choose("Yes");
+		StoryTests.TalkOn();
+		Play.Click(cWindow_Message.mSpecificClassInstance.mButton_OK);
+		Assert.True(meal.isComplete_CallOnMainNodeOnly());
 		Assert.False(broth.isLocked());
-		hero.mInventory.addItem(DBItemTQ.rCarrot, 3);
+		Assert.Equal(7, hero.mInventory.getQuantity(DBItemTQ.rCarrot));
+		Assert.Equal(11, hero.mInventory.getQuantity(DBItemTQ.rWater));
+		Play.TravelTo(366.5f, 702.5f, 1);
 
 		// Walk up to the cooking fire and interact: the cooking window opens beside the inventory.
 		Play.Do("hold W 240");
@@ -51,15 +86,20 @@ public class CraftAndFishTests
 		cWindow_Crafting w = pw.mWindow_Crafting;
 		Assert.True(w.mIsActive && pw.mWindow_Inventory_Player.mIsActive);
 
-		// Place water and carrot (right click), three portions, start, keep the cursor in the band, collect.
-		RightClick(Slot(hero, DBItemTQ.rWater));
-		RightClick(Slot(hero, DBItemTQ.rCarrot));
+		// Recipe opens the journal, which lists the broth as known; its entry (pointed at, then clicked) places water and
+		// carrot. Three portions, start, keep the cursor in the band, collect.
+		Play.Do(C_RECIPE, "wait 10");
+		cWindow_Journal journal = pw.mWindow_Journal;
+		System.Func<cRecipeData, cGUIButton> entry = r => journal.mButtons.FirstOrDefault(b => b != null && b.mIsActive && journal.getSub_FromGUIButton(b)?.mLinkedRecipeData == r);
+		Assert.False(journal.getSub_FromGUIButton(entry(broth)).mIsEntryHidden);
+		Play.Do("move " + (int)entry(broth).getScreenCentre().x + " " + (int)entry(broth).getScreenCentre().y, "wait 5");
+		Play.Click(entry(broth));
 		Assert.Equal(broth, w.mRecipeResolvedCurrent);
 		Play.Do(C_QTYUP, C_QTYUP);
 		CraftAndCollect(w);
 		Assert.True(hero.mInventory.getQuantity(DBItemTQ.rCooking_SmellyBroth) >= 1);
-		Assert.Equal(0, hero.mInventory.getQuantity(DBItemTQ.rWater));
-		Assert.Equal(0, hero.mInventory.getQuantity(DBItemTQ.rCarrot));
+		Assert.Equal(8, hero.mInventory.getQuantity(DBItemTQ.rWater));
+		Assert.Equal(4, hero.mInventory.getQuantity(DBItemTQ.rCarrot));
 		Assert.True(hero.mPlayerData.mSkill[DBSkillTQ.rCraft_Cooking.mIndexInDatabase].mEXP > 0f);
 
 		// Gemmy Le-Gem's reward for the 25 Goblin Blood her quest asks (and leaves): the Magical attack gem's recipe and
@@ -72,10 +112,8 @@ public class CraftAndFishTests
 		cGameChanger.teleport_SendEntityTo(hero, 356.5f, 685f);
 		Play.Do("wait 5", "press E", "wait 10", C_RECIPE, "wait 10");
 		Assert.True(pw.mWindow_Journal.mIsActive);
-		cWindow_Journal journal = pw.mWindow_Journal;
-		System.Func<cGUIButton> entry = () => journal.mButtons.FirstOrDefault(b => b != null && b.mIsActive && journal.getSub_FromGUIButton(b)?.mLinkedRecipeData == gem);
-		for (int i = 0; i < 10 && entry() == null; i++) { Play.Click(journal.mPageSystem.mButton_PageNext); }
-		Play.Click(entry());
+		for (int i = 0; i < 10 && entry(gem) == null; i++) { Play.Click(journal.mPageSystem.mButton_PageNext); }
+		Play.Click(entry(gem));
 		Assert.True(w.mIsActive);
 		Assert.Equal(gem, w.mRecipeResolvedCurrent);
 		CraftAndCollect(w);

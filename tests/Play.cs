@@ -41,6 +41,42 @@ public static class Play
 	/// <summary>A left click on the button's own spot, as the player sees it.</summary>
 	public static void Click(cGUIButton b) => Do("click " + (int)b.getScreenCentre().x + " " + (int)b.getScreenCentre().y, "wait 5");
 
+	/// <summary>To a map point as the game's teleports go (travel setup), once the fade is over.</summary>
+	public static void TravelTo(float x, float y, int map)
+	{
+		cGameChanger.teleport_SendAllPlayerEntitiesTo(x, y, map, null);
+		Do("wait 10");
+		Assert.True(Until(() => cMapManager.mCurrentMapIndex == map && cFadeManager.mState == cFadeManager.STATE_CLEAR));
+	}
+
+	/// <summary>Holds the walking keys (W A S D) toward a map point, ten frames at a time, until the hero is there.</summary>
+	public static void WalkTo(float x, float y)
+	{
+		for (int i = 0; i < 500; i++)
+		{
+			float dx = x - Hero.mMapPosition.mX, dy = y - Hero.mMapPosition.mY;
+			string keys = (dx > 0.15f ? "+D" : dx < -0.15f ? "+A" : "") + (dy > 0.15f ? "+S" : dy < -0.15f ? "+W" : "");
+			if (keys.Length == 0) { return; }
+			Do("hold " + keys.Substring(1) + " 10");
+		}
+	}
+
+	/// <summary>Walks up to the character from the south, Q until he is the offered interaction, then E opens his dialogue.</summary>
+	public static void TalkTo(cCharacterData c)
+	{
+		cEntityPlaceholder p = c.mLinkedPlaceholder;
+		Assert.True(Until(() =>
+		{
+			cEntity e = Hero.mPlayerData.mInteractionManager.mCurrentEntry?.mEntity;
+			if (e != null && e == p.mLinkedEntity) { return true; }
+			WalkTo(p.mMapPosition.mX, p.mMapPosition.mY + 0.9f);
+			Do("press Q");
+			return false;
+		}, 60));
+		Do("press E");
+		Assert.True(Until(() => cDialogueManager.isActive()));
+	}
+
 	/// <summary>Runs frames until the condition holds; false if it never did within maxFrames.</summary>
 	public static bool Until(Func<bool> condition, int maxFrames = 600)
 	{
