@@ -142,13 +142,16 @@ public static class Scenes
 	// editor; the player's interaction area is a trigger reaching the neighbouring tiles.
 	static void Prefabs()
 	{
-		// A map object's colliders are its prefab's: the no-collision prefabs hold only a trigger (for the interaction
-		// sensor), and only the breakable prefab has the circle that is sized to the object.
+		// A map object's colliders are its prefab's: solid where the objects that use the prefab have a collision type (those
+		// mark their tiles solid for path-finding), else only a trigger (for the interaction sensor); only the breakable
+		// prefab has the circle that is sized to the object.
 		for (int i = 0; i < DBMapObject.mUniquePrefabData_Total; i++)
 		{
 			GameObject p = DBMapObject.mUniquePrefabData[i].mPrefab;
 			PrefabLayer(p, cGameSettings.LAYER_MAPOBJECT);
-			p.GetComponent<Collider2D>().isTrigger = p.name.StartsWith("prefab_MapObject_NoCollision");
+			bool solid = false;
+			for (int j = 0; j < DBMapObject.mTotal; j++) { solid |= DBMapObject.mData[j].mUniquePrefabData.mPrefab == p && DBMapObject.mData[j].mCollision_NumberOfTilesToSetAsPathFindingCollision_X > 0; }
+			p.GetComponent<Collider2D>().isTrigger = !solid;
 			var mo = p.GetComponent<cMapObject>();
 			if (p.name != "prefab_MapObject_Breakable" && mo.mCollider_Circle_VaryingRadius != null)
 			{

@@ -155,11 +155,7 @@ public class CardsMountsRogueTests
 	[Fact]
 	public void Job19_RoguelikeNewGame_GeneratedFloorsLadderHubFloorChooserAndBoss() => Fresh.Run(() =>
 	{
-		// A new game with the RogueLike mode ticked (its warning confirmed) starts on generated floor 1.
-		Play.Boot();
-		Play.Do("press Return", "click 190 360", "wait 30", "click 190 320", "wait 30", "click 490 210", "wait 30",
-			"click 640 560", "type Rogue", "press Return", "click 1090 80", "wait 300");
-		cEntity hero = Play.Hero;
+		cEntity hero = RoguelikeGame();
 		Assert.True(cGameSettings.MODE_ROGUELIKE);
 		Assert.Equal(1, cRogueManager.mCurrentFloor);
 		Assert.Equal(1, hero.mMapPosition.mMapIndex);
@@ -218,6 +214,84 @@ public class CardsMountsRogueTests
 		Play.Do("wait 30", "press E");
 		Assert.True(Play.Until(() => cDialogueManager.isActive() && cWindow_Dialogue.mSpecificClassInstance.mCurrentText.Contains("saved us")));
 		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	// A new game with the RogueLike mode ticked (its warning confirmed) starts on generated floor 1.
+	static cEntity RoguelikeGame()
+	{
+		Play.Boot();
+		Play.Do("press Return", "click 190 360", "wait 30", "click 190 320", "wait 30", "click 490 210", "wait 30",
+			"click 640 560", "type Rogue", "press Return", "click 1090 80", "wait 300");
+		return Play.Hero;
+	}
+
+	[Fact]
+	public void Job27_GeneratedFloorWalkedByHeldKeysFromItsEntryToItsLadderDown() => Fresh.Run(() =>
+	{
+		cEntity hero = RoguelikeGame();
+		// The hero's centre may stand on a quarter-tile grid where its box (h tiles each side, with a margin) meets no wall or water tile
+		// and no box (the hero's size) of a map object that has a collision type; doors open as the hero comes.
+		float h = hero.mCollider.bounds.extents.x / cGameSettings.UNITY_TILEW + 0.05f, step = hero.getMovementSpeed_Player() * Time.fixedDeltaTime / cGameSettings.UNITY_TILEW;
+		System.Collections.Generic.List<(int, int)> Route()
+		{
+			// The floor's foes are taken off first: the walk is about its map objects.
+			for (int i = 0; i < cEntityPlaceholder.mStaticArrayTotal; i++) { cEntityPlaceholder.mStaticArray[i].setState(cEntityPlaceholder.STATE_DEAD); }
+			cMapPresenter.entity_DeactivateAll();
+			var solid = cMapObjectPlaceholder.mStaticArray.Take(cMapObjectPlaceholder.mStaticArrayTotal).Where(o => o.mMapObjectData != null
+				&& o.mMapObjectData.mCollision_NumberOfTilesToSetAsPathFindingCollision_X > 0 && o.mMapObjectData.mBaseType != DBMapObject.BASETYPE_AUTODOOR).Select(o => o.mMapPosition).ToList();
+			bool Free((int, int) n)
+			{
+				float x = n.Item1 / 4f, y = n.Item2 / 4f;
+				for (int tx = (int)(x - h); tx <= (int)(x + h); tx++)
+					for (int ty = (int)(y - h); ty <= (int)(y + h); ty++) { if (cMapManager.getTileSafe(tx, ty).mTerrainData.mCollisionTypeBYTE != 0) { return false; } }
+				return !solid.Exists(m => Mathf.Abs(m.mX - x) < 2 * h && Mathf.Abs(m.mY - y) < 2 * h);
+			}
+			// A breadth-first search from the hero to a spot within half a tile of the ladder down (at the end of the floor's path).
+			cMapPosition ladder = cRogueManager.mMapPosition_EndPoint;
+			var start = (Mathf.RoundToInt(hero.mMapPosition.mX * 4), Mathf.RoundToInt(hero.mMapPosition.mY * 4));
+			var from = new System.Collections.Generic.Dictionary<(int, int), (int, int)> { [start] = start };
+			var queue = new System.Collections.Generic.Queue<(int, int)>(new[] { start });
+			while (queue.Count > 0)
+			{
+				var n = queue.Dequeue();
+				if (Mathf.Abs(n.Item1 / 4f - ladder.mX) <= 0.5f && Mathf.Abs(n.Item2 / 4f - ladder.mY) <= 0.5f)
+				{
+					var path = new System.Collections.Generic.List<(int, int)> { n };
+					while (path[0] != start) { path.Insert(0, from[path[0]]); }
+					return path;
+				}
+				foreach (var m in new[] { (n.Item1 + 1, n.Item2), (n.Item1 - 1, n.Item2), (n.Item1, n.Item2 + 1), (n.Item1, n.Item2 - 1) })
+				{
+					if (!from.ContainsKey(m) && Free(m)) { from[m] = n; queue.Enqueue(m); }
+				}
+			}
+			return null;
+		}
+		// Breakables are smashed rather than walked past: a floor whose every route meets one is left by its ladder.
+		var route = Route();
+		for (int f = 2; route == null && f < 30; f++)
+		{
+			cGameChanger.teleport_SendEntityTo(hero, cRogueManager.mMapPosition_EndPoint.mX, cRogueManager.mMapPosition_EndPoint.mY);
+			Play.Do("wait 30", "press E");
+			Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == f && hero.mMapPosition.mMapIndex == f, 300));
+			Play.Do("wait 30");
+			route = Route();
+		}
+		Assert.NotNull(route);
+		int floor = cRogueManager.mCurrentFloor;
+		// Held keys take the hero from corner to corner (D/A along x, S/W along y; the map's y grows downwards).
+		for (int i = 1; i < route.Count; i++)
+		{
+			if (i + 1 < route.Count && (route[i + 1].Item1 == route[i - 1].Item1 || route[i + 1].Item2 == route[i - 1].Item2)) { continue; }
+			for (int k = 0; k < 10; k++)
+			{
+				float dx = route[i].Item1 / 4f - hero.mMapPosition.mX, dy = route[i].Item2 / 4f - hero.mMapPosition.mY, d = Mathf.Abs(dx) > 0.02f ? dx : dy;
+				if (Mathf.Abs(d) > 0.02f) { Play.Do("hold " + (Mathf.Abs(dx) > 0.02f ? (d > 0 ? "D " : "A ") : (d > 0 ? "S " : "W ")) + Mathf.Max(1, Mathf.RoundToInt(Mathf.Abs(d) / step))); }
+			}
+			Assert.True(Mathf.Abs(route[i].Item1 / 4f - hero.mMapPosition.mX) < 0.05f && Mathf.Abs(route[i].Item2 / 4f - hero.mMapPosition.mY) < 0.05f, "stopped at " + hero.mMapPosition.mX + "," + hero.mMapPosition.mY + " on the way to " + route[i].Item1 / 4f + "," + route[i].Item2 / 4f);
+		}
+		Play.Do("press E");
+		Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == floor + 1 && hero.mMapPosition.mMapIndex == floor + 1, 300));
 	});
 
 	// Pad 2's Start asks to join and opens the assign window; two more presses move it to player 2; the main player confirms.

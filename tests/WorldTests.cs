@@ -71,10 +71,10 @@ public class WorldTests
 	{
 		cEntity hero = Play.NewGame();
 		// The spawn point west of the start: Interact makes it the hero's spawn.
-		cGameChanger.teleport_SendEntityTo(hero, 340.5f, 702f);
+		cGameChanger.teleport_SendEntityTo(hero, 340.5f, 702.5f);
 		Play.Do("wait 5", "press E", "wait 120");
-		Assert.Equal(340f, hero.mPlayerData.mSpawnPosition.mX);
-		Assert.Equal(701f, hero.mPlayerData.mSpawnPosition.mY);
+		Assert.Equal(340.5f, hero.mPlayerData.mSpawnPosition.mX);
+		Assert.Equal(701.5f, hero.mPlayerData.mSpawnPosition.mY);
 
 		// Away from it, a spawn portal stone used from the inventory opens a personal portal; Interact on it
 		// takes the hero back to the spawn point on this map.
@@ -86,10 +86,10 @@ public class WorldTests
 		Assert.Equal(0, hero.mInventory.getQuantity(DBItemTQ.rSpawnPortalStone));
 		Play.Do("wait 90", "press Escape", "wait 5", "press E", "wait 240");
 		Assert.Equal(1, cMapManager.mCurrentMapIndex);
-		Assert.Equal(340f, hero.mMapPosition.mX, 1);
+		Assert.Equal(340.5f, hero.mMapPosition.mX, 1);
 
 		// The portal beside it leads to the Ashwick travel post on the world map.
-		cGameChanger.teleport_SendEntityTo(hero, 344.5f, 702f);
+		cGameChanger.teleport_SendEntityTo(hero, 344.5f, 702.5f);
 		Play.Do("wait 5", "press E", "wait 240");
 		Assert.Equal(0, cMapManager.mCurrentMapIndex);
 		Assert.Equal(DBPOI.getSafe(1).mMapPosition_NonDiscovery.mX, hero.mMapPosition.mX, 1);
@@ -162,10 +162,10 @@ public class WorldTests
 		for (int i = 0; i < cMapObjectPlaceholder.mStaticArrayTotal; i++)
 		{
 			cMapObjectPlaceholder p = cMapObjectPlaceholder.mStaticArray[i];
-			if (p.mMapPosition.mY == 692 && p.mMapPosition.mX == 364) { keyDoor = p; }
-			if (p.mMapPosition.mY == 692 && p.mMapPosition.mX == 362) { levelDoor = p; }
+			if (p.mMapPosition.mY == 692.5f && p.mMapPosition.mX == 364.5f) { keyDoor = p; }
+			if (p.mMapPosition.mY == 692.5f && p.mMapPosition.mX == 362.5f) { levelDoor = p; }
 		}
-		cGameChanger.teleport_SendEntityTo(hero, 364.5f, 693f);
+		cGameChanger.teleport_SendEntityTo(hero, 364.5f, 693.5f);
 		Play.Do("wait 5", "press E", "wait 30");
 		Assert.True(keyDoor.mLock.mIsLocked);
 		// Locked, the door stops the hero below it.
@@ -175,7 +175,7 @@ public class WorldTests
 		Play.Do("press E", "wait 30");
 		Assert.False(keyDoor.mLock.mIsLocked);
 		// Unlocked, it opens and lets the hero through.
-		Play.Do("hold W 90");
+		Play.Do("hold W 150");
 		Assert.True(hero.mMapPosition.mY < 691.5f);
 
 		cGameChanger.teleport_SendEntityTo(hero, 362.5f, 693f);
@@ -192,7 +192,7 @@ public class WorldTests
 		for (int i = 0; i < cMapObjectPlaceholder.mStaticArrayTotal; i++)
 		{
 			cMapObjectPlaceholder p = cMapObjectPlaceholder.mStaticArray[i];
-			if (p.mMapObjectData.mBaseType == DBMapObject.BASETYPE_GATE && p.mMapPosition.mX == 336 && p.mMapPosition.mY == 697) { gate = p; }
+			if (p.mMapObjectData.mBaseType == DBMapObject.BASETYPE_GATE && p.mMapPosition.mX == 336.5f && p.mMapPosition.mY == 697.5f) { gate = p; }
 		}
 		Assert.Equal(4, gate.mFlag.mInt1);
 		Assert.Equal(open ? cMapObjectPlaceholder.STATE_INACTIVE : cMapObjectPlaceholder.STATE_ALIVE, gate.mCurrentState);
