@@ -157,7 +157,8 @@ public static class Scenes
 			}
 		}
 		for (int i = 0; i < DBEntity.mUniquePrefabData_Total; i++) { PrefabLayer(DBEntity.mUniquePrefabData[i].mPrefab, cGameSettings.LAYER_ENTITY_GROUND); }
-		// A projectile hits through a trigger collider (cProjectile.OnTriggerEnter2D), on a layer that passes through
+		// A projectile hits through a trigger collider (cProjectile.OnTriggerEnter2D) on a kinematic body, which its own code
+		// moves and which meets the map objects and wall tiles that have no body, on a layer that passes through
 		// the players' interaction sensors, map items and other projectiles (any other contact ends it as terrain).
 		int projectileLayer = LayerMask.NameToLayer("projectile"), sensorLayer = LayerMask.NameToLayer("interaction");
 		Physics2D.IgnoreLayerCollision(projectileLayer, projectileLayer);
@@ -178,6 +179,9 @@ public static class Scenes
 		{
 			PrefabLayer(DBProjectile.mUniquePrefabData[i].mPrefab, projectileLayer);
 			DBProjectile.mUniquePrefabData[i].mPrefab.GetComponent<Collider2D>().isTrigger = true;
+			DBProjectile.mUniquePrefabData[i].mPrefab.GetComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
+			// The player's melee box, set 0.15 ahead of the hero, is two tiles wide: it reaches past the next tile's centre, short of the tile beyond.
+			if (DBProjectile.mUniquePrefabData[i].mPrefab.name == "playerMelee") { ((BoxCollider2D)DBProjectile.mUniquePrefabData[i].mPrefab.GetComponent<Collider2D>()).size = new Vector2(2.4f, 2.4f); }
 		}
 		// A map item is a small trigger on its own layer, picked up on contact.
 		PrefabLayer(cSpawnManager.mPrefab_MapItem, cGameSettings.LAYER_MAPITEM);

@@ -12,8 +12,8 @@ public class CombatTests
 			.OrderBy(e => (e.transform.position - p).magnitude).FirstOrDefault();
 	}
 
-	// The mouse moved onto the entity, as the script command.
-	static string AimAt(cEntity e)
+	// The mouse moved onto the entity or map object, as the script command.
+	static string AimAt(Component e)
 	{
 		Vector3 p = cCamera.mCameraComponent.WorldToScreenPoint(e.transform.position);
 		return "move " + (int)p.x + " " + (int)p.y;
@@ -26,8 +26,13 @@ public class CombatTests
 		Play.Do("hold D 1120");
 		cEntity rat = Nearest("rat");
 		Assert.NotNull(rat);
-		Play.Do(AimAt(rat));
+		// From the next tile the first swing reaches it, the rat still a tile off.
+		cGameChanger.teleport_SendEntityTo(hero, rat.mMapPosition.mX - 1f, rat.mMapPosition.mY);
+		Play.Do("wait 5", AimAt(rat));
+		float ratFullHP = rat.mStatHP_;
 		EngineLoop.SetKey(KeyCode.Mouse0, true);
+		Assert.True(Play.Until(() => rat.mStatHP_ < ratFullHP, 30));
+		Assert.True((rat.transform.position - hero.transform.position).magnitude > 1.17f);
 		Assert.True(Play.Until(() => rat.mIsDead, 900));
 		EngineLoop.SetKey(KeyCode.Mouse0, false);
 
@@ -61,6 +66,27 @@ public class CombatTests
 		Play.Do(AimAt(next), "press Alpha1");
 		Assert.Equal(mp - fireBall.mCost_Mana, pd.mStatMP, 1);
 		Assert.True(Play.Until(() => next.mStatHP_ < ratHP, 120));
+		Assert.Empty(EngineLoop.ErrorLog);
+	});
+
+	[Fact]
+	public void Job28_MouseAttacksFromTheNextTileBreakARoguelikeFloorsBarrelOrCrate() => Fresh.Run(() =>
+	{
+		// A roguelike floor scatters barrels and crates; the hero stands on the centre of a ground tile beside one, with no
+		// other map object within a tile, and attacks it (the terrain tells ground, as a generated floor's tiles bake none).
+		Play.Boot();
+		Play.Do("press Return", "click 190 360", "wait 30", "click 190 320", "wait 30", "click 490 210", "wait 30",
+			"click 640 560", "type Rogue", "press Return", "click 1090 80", "wait 300");
+		cEntity hero = Play.Hero;
+		var objects = Object.FindObjectsOfType<cMapObject>().Where(m => m.mIsActive).ToList();
+		var (box, x, y) = objects.Where(m => m.mMapObjectData.mName.StartsWith("Barrel") || m.mMapObjectData.mName.StartsWith("Crate"))
+			.SelectMany(m => new[] { (-1, 0), (1, 0), (0, -1), (0, 1) }.Select(d => (m, x: (int)m.mMapPosition.mX + d.Item1 + 0.5f, y: (int)m.mMapPosition.mY + d.Item2 + 0.5f)))
+			.First(s => cMapManager.getTile((int)s.x, (int)s.y).mTerrainData.mCollisionTypeBYTE == DBTerrain.COLLISION_NORMAL_GROUND
+				&& objects.All(o => Mathf.Abs(o.mMapPosition.mX - s.x) >= 1f || Mathf.Abs(o.mMapPosition.mY - s.y) >= 1f));
+		cGameChanger.teleport_SendEntityTo(hero, x, y);
+		Play.Do("wait 5");
+		Play.Do(AimAt(box), "hold Mouse0 600");
+		Assert.True(box.mStatHP <= 0);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
