@@ -220,7 +220,7 @@ public class CardsMountsRogueTests
 	});
 
 	// A new game with the RogueLike mode ticked (its warning confirmed) starts on generated floor 1.
-	static cEntity RoguelikeGame()
+	internal static cEntity RoguelikeGame()
 	{
 		Play.Boot();
 		Play.Do("press Return", "click 190 360", "wait 30", "click 190 320", "wait 30", "click 490 210", "wait 30",

@@ -74,10 +74,7 @@ public class CombatTests
 	{
 		// A roguelike floor scatters barrels and crates; the hero stands on the centre of a ground tile beside one, with no
 		// other map object within a tile, and attacks it (the terrain tells ground, as a generated floor's tiles bake none).
-		Play.Boot();
-		Play.Do("press Return", "click 190 360", "wait 30", "click 190 320", "wait 30", "click 490 210", "wait 30",
-			"click 640 560", "type Rogue", "press Return", "click 1090 80", "wait 300");
-		cEntity hero = Play.Hero;
+		cEntity hero = CardsMountsRogueTests.RoguelikeGame();
 		var objects = Object.FindObjectsOfType<cMapObject>().Where(m => m.mIsActive).ToList();
 		var (box, x, y) = objects.Where(m => m.mMapObjectData.mName.StartsWith("Barrel") || m.mMapObjectData.mName.StartsWith("Crate"))
 			.SelectMany(m => new[] { (-1, 0), (1, 0), (0, -1), (0, 1) }.Select(d => (m, x: (int)m.mMapPosition.mX + d.Item1 + 0.5f, y: (int)m.mMapPosition.mY + d.Item2 + 0.5f)))
