@@ -45,8 +45,7 @@ public class CraftAndFishTests
 		// for his Special Ingredients; Medium John gives the sewer key (stage 1).
 		cCharacterData foddy = DBCharacterTQ.rAshwick_Foddy;
 		cQuestData meal = DBQuestTQ.rAshwick_Foddy_Food;
-		Play.TravelTo(foddy.mMapPosition_Current_.mX, foddy.mMapPosition_Current_.mY + 4f, 0);
-		Play.TalkTo(foddy);
+		StoryTests.WalkUpTo(foddy);
 		StoryTests.Choose(meal.mTitle);
 		StoryTests.Choose("Of course.");
 		StoryTests.TalkOn();
@@ -67,8 +66,7 @@ public class CraftAndFishTests
 		Assert.Equal(3, meal.mQuestCurrentlyAtNode.mQuestID_ChildOnly);
 		// Handed to Foddy, they complete the quest: the recipe, carrots and water (with the chest's).
 		Play.Do("press Escape", "wait 5");
-		Play.TravelTo(foddy.mMapPosition_Current_.mX, foddy.mMapPosition_Current_.mY + 4f, 0);
-		Play.TalkTo(foddy);
+		StoryTests.WalkUpTo(foddy);
 		StoryTests.Choose(meal.mTitle);
 		StoryTests.Choose("Yes");
 		StoryTests.TalkOn();

@@ -20,13 +20,10 @@ public class StoryTests
 	}
 
 	// To a character on the world map as the game's teleports go, a few tiles south of him, then on foot up to him and E.
-	static void WalkUpTo(cCharacterData c)
+	internal static void WalkUpTo(cCharacterData c)
 	{
-		cGameChanger.teleport_SendAllPlayerEntitiesTo(c.mMapPosition_Current_.mX, c.mMapPosition_Current_.mY + 4f, 0, null);
-		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == 0 && c.mLinkedPlaceholder?.mLinkedEntity != null));
-		cGameChanger.teleport_SendEntityTo(Play.Hero, c.mLinkedPlaceholder.mMapPosition.mX, c.mLinkedPlaceholder.mMapPosition.mY + 4f);
-		Play.Do("wait 30", "hold W 150", "press E");
-		Assert.True(Play.Until(() => cDialogueManager.isActive()));
+		Play.TravelTo(c.mMapPosition_Current_.mX, c.mMapPosition_Current_.mY + 4f, 0);
+		Play.TalkTo(c);
 	}
 
 	[Fact]
@@ -70,12 +67,7 @@ public class StoryTests
 		ReadAt(340.5f, 698f, 8);
 		cCharacterData cook = DBCharacterTQ.rAshwick_Foddy;
 		cQuestData quest = DBQuestTQ.rAshwick_Foddy_Food;
-		// To his town on the world map as the game's teleports go, then beside him where his schedule put him.
-		cGameChanger.teleport_SendAllPlayerEntitiesTo(cook.mMapPosition_Current_.mX, cook.mMapPosition_Current_.mY + 1f, 0, null);
-		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == 0 && cook.mLinkedPlaceholder?.mLinkedEntity != null));
-		cGameChanger.teleport_SendEntityTo(hero, cook.mLinkedPlaceholder.mMapPosition.mX, cook.mLinkedPlaceholder.mMapPosition.mY + 1f);
-		Play.Do("wait 30", "press E");
-		Assert.True(Play.Until(() => cDialogueManager.isActive()));
+		WalkUpTo(cook);
 		Assert.Same(DBDialogueTQ.rAshwick_Foddy, cDialogueManager.mDia_Current);
 
 		Choose(quest.mTitle);

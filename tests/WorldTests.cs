@@ -239,11 +239,7 @@ public class WorldTests
 		cEntity hero = Play.NewGame();
 		hero.mInventory.addItem(DBItem.mCurrencyItemData, 10000);
 		cCharacterData morpher = DBCharacterTQ.rMirrorKeeper;
-		cGameChanger.teleport_SendAllPlayerEntitiesTo(morpher.mMapPosition_Current_.mX, morpher.mMapPosition_Current_.mY + 1f, 0, null);
-		Assert.True(Play.Until(() => cMapManager.mCurrentMapIndex == 0 && morpher.mLinkedPlaceholder?.mLinkedEntity != null));
-		cGameChanger.teleport_SendEntityTo(hero, morpher.mLinkedPlaceholder.mMapPosition.mX, morpher.mLinkedPlaceholder.mMapPosition.mY + 1f);
-		Play.Do("wait 30", "press E");
-		Assert.True(Play.Until(() => cDialogueManager.isActive()));
+		StoryTests.WalkUpTo(morpher);
 		StoryTests.Choose("Give");
 		StoryTests.TalkOn();
 		Assert.True(DBSwitch.getSafe(650).mIsActive);
