@@ -163,9 +163,8 @@ public class CardsMountsRogueTests
 		// The ladder down at the end of the floor's path leads to floor 2.
 		cGameChanger.teleport_SendEntityTo(hero, cRogueManager.mMapPosition_EntryPoint.mX, cRogueManager.mMapPosition_EntryPoint.mY);
 		Play.Do("wait 10");
-		cGameChanger.teleport_SendEntityTo(hero, cRogueManager.mMapPosition_EndPoint.mX, cRogueManager.mMapPosition_EndPoint.mY);
-		Play.Do("wait 30", "press E");
-		Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == 2 && hero.mMapPosition.mMapIndex == 2, 300));
+		LadderDown(hero);
+		Assert.Equal(2, cRogueManager.mCurrentFloor);
 
 		// A floor's portal (as its Interact requests) leads to the hub, map 50.
 		cRogueManager.portal_Process(1, hero.mControlledByPlayer, true, hero.mMapPosition, true);
@@ -218,6 +217,15 @@ public class CardsMountsRogueTests
 		Assert.True(Play.Until(() => cDialogueManager.isActive() && cWindow_Dialogue.mSpecificClassInstance.mCurrentText.Contains("saved us")));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
+
+	// E on the floor's ladder down (at the end of its path) takes the hero to the next floor.
+	internal static void LadderDown(cEntity hero)
+	{
+		int next = cRogueManager.mCurrentFloor + 1;
+		cGameChanger.teleport_SendEntityTo(hero, cRogueManager.mMapPosition_EndPoint.mX, cRogueManager.mMapPosition_EndPoint.mY);
+		Play.Do("wait 30", "press E");
+		Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == next && hero.mMapPosition.mMapIndex == next, 300));
+	}
 
 	// A new game with the RogueLike mode ticked (its warning confirmed) starts on generated floor 1.
 	internal static cEntity RoguelikeGame()
@@ -274,9 +282,7 @@ public class CardsMountsRogueTests
 		var route = Route();
 		for (int f = 2; route == null && f < 30; f++)
 		{
-			cGameChanger.teleport_SendEntityTo(hero, cRogueManager.mMapPosition_EndPoint.mX, cRogueManager.mMapPosition_EndPoint.mY);
-			Play.Do("wait 30", "press E");
-			Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == f && hero.mMapPosition.mMapIndex == f, 300));
+			LadderDown(hero);
 			Play.Do("wait 30");
 			route = Route();
 		}

@@ -74,12 +74,24 @@ public class CombatTests
 	{
 		// A roguelike floor scatters barrels and crates; the hero stands on the centre of a ground tile beside one, with no
 		// other map object within a tile, and attacks it (the terrain tells ground, as a generated floor's tiles bake none).
+		// A floor with no such spot is left by its ladder.
 		cEntity hero = CardsMountsRogueTests.RoguelikeGame();
-		var objects = Object.FindObjectsOfType<cMapObject>().Where(m => m.mIsActive).ToList();
-		var (box, x, y) = objects.Where(m => m.mMapObjectData.mName.StartsWith("Barrel") || m.mMapObjectData.mName.StartsWith("Crate"))
-			.SelectMany(m => new[] { (-1, 0), (1, 0), (0, -1), (0, 1) }.Select(d => (m, x: (int)m.mMapPosition.mX + d.Item1 + 0.5f, y: (int)m.mMapPosition.mY + d.Item2 + 0.5f)))
-			.First(s => cMapManager.getTile((int)s.x, (int)s.y).mTerrainData.mCollisionTypeBYTE == DBTerrain.COLLISION_NORMAL_GROUND
-				&& objects.All(o => Mathf.Abs(o.mMapPosition.mX - s.x) >= 1f || Mathf.Abs(o.mMapPosition.mY - s.y) >= 1f));
+		(cMapObject, float, float) Spot()
+		{
+			var objects = Object.FindObjectsOfType<cMapObject>().Where(m => m.mIsActive).ToList();
+			return objects.Where(m => m.mMapObjectData.mName.StartsWith("Barrel") || m.mMapObjectData.mName.StartsWith("Crate"))
+				.SelectMany(m => new[] { (-1, 0), (1, 0), (0, -1), (0, 1) }.Select(d => (m, (int)m.mMapPosition.mX + d.Item1 + 0.5f, (int)m.mMapPosition.mY + d.Item2 + 0.5f)))
+				.FirstOrDefault(s => cMapManager.getTile((int)s.Item2, (int)s.Item3).mTerrainData.mCollisionTypeBYTE == DBTerrain.COLLISION_NORMAL_GROUND
+					&& objects.All(o => Mathf.Abs(o.mMapPosition.mX - s.Item2) >= 1f || Mathf.Abs(o.mMapPosition.mY - s.Item3) >= 1f));
+		}
+		var (box, x, y) = Spot();
+		for (int f = 2; box == null && f < 10; f++)
+		{
+			CardsMountsRogueTests.LadderDown(hero);
+			Play.Do("wait 30");
+			(box, x, y) = Spot();
+		}
+		Assert.NotNull(box);
 		cGameChanger.teleport_SendEntityTo(hero, x, y);
 		Play.Do("wait 5");
 		Play.Do(AimAt(box), "hold Mouse0 600");
