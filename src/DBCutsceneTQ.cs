@@ -216,9 +216,9 @@ public class DBCutsceneTQ : DBCutscene
                         if (entity != sourceEntity && entity != null && entity.isOK(true))
                         {
                             cGameChanger.teleport_SendEntityTo(entity, sourceEntity.mMapPosition.mX, sourceEntity.mMapPosition.mY, -1, true);
-                            // The automove is set on sourceEntity, not on entity, so each pass
-                            // replaces the previous target.
-                            sourceEntity.automove_Get(true).set(0, cMapPosition.convertMapPositionToUnityPosition((num == 0) ? 237.5f : 239.5f, 547.5f), 0.7f, 3f, null, true, null);
+                            // The automove is set on each companion entity, so the player's
+                            // walk-up target is kept.
+                            entity.automove_Get(true).set(0, cMapPosition.convertMapPositionToUnityPosition((num == 0) ? 237.5f : 239.5f, 547.5f), 0.7f, 3f, null, true, null);
                             num++;
                         }
                     }
@@ -314,7 +314,7 @@ public class DBCutsceneTQ : DBCutscene
                             cGameChanger.teleport_SendEntityTo(entity, sourceEntity.mMapPosition.mX, sourceEntity.mMapPosition.mY, -1, true);
                             // Companions are spread one tile either side of the player's target:
                             // 458.5 for the first and 460.5 after that.
-                            sourceEntity.automove_Get(true).set(0, cMapPosition.convertMapPositionToUnityPosition((num == 0) ? 458.5f : 460.5f, 269.5f), 0.7f, 3f, null, true, null);
+                            entity.automove_Get(true).set(0, cMapPosition.convertMapPositionToUnityPosition((num == 0) ? 458.5f : 460.5f, 269.5f), 0.7f, 3f, null, true, null);
                             num++;
                         }
                     }
