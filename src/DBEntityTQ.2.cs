@@ -1754,7 +1754,7 @@ public partial class DBEntityTQ : DBEntity
             mCurrentEntity.mAIType = rogueBoss;
 
             // BOSS 24 Clan Magus
-            mCurrentEntity = crEntity(ref rBoss_ClanMagus_, "same", "Abyssal Lich", 1.34f, false, siOfsPlayer, 13, 4.5f, "skeleton_de_Lich-2", 150, .05f, DBProjectileTQ.mCombatData_Lich, .8f, 100, null, 1f, null, true, -1, false);
+            mCurrentEntity = crEntity(ref rBoss_ClanMagus_, "lich", "Abyssal Lich", 1.34f, false, siOfsPlayer, 13, 4.5f, "skeleton_de_Lich-2", 150, .05f, DBProjectileTQ.mCombatData_Lich, .8f, 100, null, 1f, null, true, -1, false);
             elem(rDark, .5f);
             itemDrop(DBItemTQ.rLichBlood, .13f, DBItemTQ.rLichSkull, .1f);
             fs(cAudioSFXTQ.fs_Ghost, null);
