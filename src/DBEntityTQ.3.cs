@@ -78,7 +78,7 @@ public partial class DBEntityTQ : DBEntity
 			return;
 		}
 
-		cSpineHelper_ManualSkin skinCol = mNPCSkinColors[ Mathf.Min( skinColIndexIn, cColor.mColor_SkinColor_Array.Length ) ] as cSpineHelper_ManualSkin;
+		cSpineHelper_ManualSkin skinCol = mNPCSkinColors[ Mathf.Min( skinColIndexIn, cColor.mColor_SkinColor_Array.Length - 1 ) ] as cSpineHelper_ManualSkin;
 
 		skinCol.applyManualSkin_ColorOnly( entityIn.mSpineHelper_Base );
 	}
