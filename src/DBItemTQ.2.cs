@@ -3961,9 +3961,9 @@ public partial class DBItemTQ : DBItem
 		// int.Parse throws FormatException when the cell is empty or not numeric, so every item
 		// row needs numbers in these columns.
 		lItemExtension.mCraftable = int.Parse(lResults [mIndexer_AW_Items_Craftable]);
-		// float.Parse follows the current culture. A value like 1.5 can be read differently, or
-		// rejected, on a machine that uses a comma as the decimal separator.
-		lItemExtension.mSellMod = float.Parse(lResults [mIndexer_AW_Items_SellMod]);
+		// float.Parse uses the invariant culture here, so a value like 1.5 reads the same on a
+		// machine that uses a comma as the decimal separator.
+		lItemExtension.mSellMod = float.Parse(lResults [mIndexer_AW_Items_SellMod], System.Globalization.CultureInfo.InvariantCulture);
 		lItemExtension.mSpawnMin = int.Parse(lResults [mIndexer_AW_Items_Spawn_Min]);
 		lItemExtension.mSpawnMax = int.Parse(lResults [mIndexer_AW_Items_Spawn_Max]);
 
@@ -4055,6 +4055,7 @@ public partial class DBItemTQ : DBItem
 					// matched.
 					for (int lcopy = 0; lcopy < inSnapshot.mUCD.Count; lcopy++)
 					{
+						lUIDCopy = new cItemDataGroupConfigData_CharacterGUID();
 						//Dafault these values
 						lUIDCopy.mUCD.mDefaultValueNameString = inSnapshot.mUCD[lcopy].Value.mDefaultValueNameString;
 						lUIDCopy.mUCD.mGroupChosen = inSnapshot.mUCD[lcopy].Value.mGroupChosen;
@@ -4105,7 +4106,8 @@ public partial class DBItemTQ : DBItem
 
 		
 		//Update the provided one with the Default values we selected. ~ This makes it so that every time you get an item of this type from this container, it will return the same item instead of a new one, if you've provided that flag.
-		ReturnPersonalItemDefault(ref inSnapshot, lFoundIndex);
+		if (lFoundIndex != -1)
+			ReturnPersonalItemDefault(ref inSnapshot, lFoundIndex);
 
 
 		//We return this, if no item is found from the provided ItemGroupsList assignements.... you're fucked.
