@@ -25,11 +25,10 @@ public class DBLock
     //Will call this when creating a new game.
     public static void resetToEmpty_ForNewGame()
     {
-        // Re-locks only the top-level lock of each entry; child locks keep whatever state they
-        // had.
+        // Re-locks each entry together with its whole chain of child locks.
         for ( int i = 0; i < mTotal; ++i )
         {
-            mData[ i ].mIsLocked = true;
+            mData[ i ].setAllLocked();
         }
     }
 
@@ -410,6 +409,7 @@ public class cMapHPBar : MonoBehaviour
     public void set_Immediate( float val, float max )
     {
         mPercChanger_Bar.setCurrentAndTarget_AsSame( Mathf.Clamp( val / max, 0, 1 ) );
+        sync();
 
         if ( !mHasBeenSetSinceSpawning )
         {
