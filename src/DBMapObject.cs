@@ -215,10 +215,11 @@ public class DBMapObject : MonoBehaviour
             // BASETYPE_GATE equals 10 here, so this pads the index to three digits: _007, _012,
             // _123. Frame names must be contiguous from _000, because the first missing frame ends
             // the search.
+            if (i >= mSpritesForLoading.Length) { System.Array.Resize(ref mSpritesForLoading, mSpritesForLoading.Length * 2); }
             if (i < BASETYPE_GATE) { mSpritesForLoading[i] = spriteAtlasIn.GetSprite(filenameIn + "_00" + i); }
             else if (i < 100) { mSpritesForLoading[i] = spriteAtlasIn.GetSprite(filenameIn + "_0" + i); }
             else { mSpritesForLoading[i] = spriteAtlasIn.GetSprite(filenameIn + "_" + i); }
-            // Only 60 staging slots exist, so a sprite with 60 or more frames overruns the buffer.
+            // The staging buffer grows when a sprite has more frames than it can hold.
             if (mSpritesForLoading[i] == null) { break; }
             i++;
         }
@@ -329,8 +330,9 @@ public class DBMapObject : MonoBehaviour
 
             while (true)
             {
-                // The frame naming and the 60-frame limit are the same as in
+                // The frame naming and the staging buffer growth are the same as in
                 // resolveSprites_External.
+                if (mSpriteVariations >= mSpritesForLoading.Length) { System.Array.Resize(ref mSpritesForLoading, mSpritesForLoading.Length * 2); }
                 if (mSpriteVariations < BASETYPE_GATE) { mSpritesForLoading[mSpriteVariations] = spriteAtlas_Local.GetSprite(spriteNameIn + "_00" + mSpriteVariations); }
                 else if (mSpriteVariations < 100) { mSpritesForLoading[mSpriteVariations] = spriteAtlas_Local.GetSprite(spriteNameIn + "_0" + mSpriteVariations); }
                 else { mSpritesForLoading[mSpriteVariations] = spriteAtlas_Local.GetSprite(spriteNameIn + "_" + mSpriteVariations); }
