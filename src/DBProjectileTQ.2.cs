@@ -571,7 +571,7 @@ public partial class DBProjectileTQ : DBProjectile
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileNaiad, cAudioSFXTQ.sProjectileNaiad, 4, true, 0.4f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess),
             cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,255,242,170)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Naiad_Queen.setData(new cProjectileData[]
