@@ -152,6 +152,7 @@ public partial class DBProjectileTQ : DBProjectile
             cAudioSFX.play(cAudioSFXTQ.mAbility_CallMount);
             //--create
             cGameChanger.mount_SendMountTo(d, mWorkingMapPositionTemp);
+            return true;
         }//--end of scripted attack CAMEL.
 
         // Attacks 1 to 3 are the same weapon burst at rising power. The weapon's skill picks the
