@@ -128,6 +128,7 @@ public partial class DBProjectileTQ : DBProjectile
 					index = 0;
 				}
 				cEntity other = cEntity.mStaticArray[index];
+				index++;
 				if (!(other == e) && other.isOK(true) && !(other.mStatHP_ >= other.mStatTHP * 0.9f) && e.isFriendlyWith(other) && e.mMapPosition.isInRange(other.mMapPosition, rangeX, rangeY))
 				{
 					healTargets[targetCount] = other;
@@ -164,6 +165,7 @@ public partial class DBProjectileTQ : DBProjectile
 						index = 0;
 					}
 					cEntity presenter = prefabData.mMapPresenter_Entity[index];
+					index++;
 					if (!(presenter == e) && presenter.isOK(true) && !(presenter.mStatHP_ >= presenter.mStatTHP * 0.9f) && e.isFriendlyWith(presenter) && e.mMapPosition.isInRange(presenter.mMapPosition, rangeX, rangeY))
 					{
 						healTargets[targetCount] = presenter;
