@@ -403,8 +403,8 @@ public class DBQuestTQ : DBQuest {
         // Reassigned locals keep this section independent of the one above.
         rDungeon_SerpentPit = DBPOITQ.rDungeon_SerpentPit; rSettlement_Ashwick = DBPOITQ.rSettlement_Ashwick;
         cItemData rSnakeSkin_Green = DBItemTQ.rSnakeSkin_Green;
-        // The completion action takes one Snakeskin Leggings and gives a light shield. The green
-        // snake skins named in the text are not taken by this action.
+        // The completion action takes the 10 green snake skins named in the text and gives a
+        // light shield.
         DBQuest.cr(DBPOITQ.rDungeon_SerpentPit, ref rAshwick_Blonir_SnakeSkin, "Snakey Help",
             rAshwick_Blonir.getName() + " has asked you to find "+
             rSnakeSkin_Green.getName_WithQuantity(10)+ " from "+rDungeon_SerpentPit.getNameForDialogue()+" to help keep the nearby thread under control.",
@@ -413,7 +413,7 @@ public class DBQuestTQ : DBQuest {
             "Snakey Champion",
             rAshwick_Blonir.getName()+" has thanked you for your efforts and given you a reward!"
         )).mAction_OnChecked = cAction.crItemTake(
-            DBItemTQ.rSnakeskin_Leggings,1, cAction.crItemGive(
+            rSnakeSkin_Green,10, cAction.crItemGive(
                 DBItemTQ.rSnakeSkin_LightShield));
 
 
@@ -1375,7 +1375,7 @@ public class DBQuestTQ : DBQuest {
         */
         cItemData rLichSkull = DBItemTQ.rLichSkull;
         cCharacterData rHoldune_Wunfeid = DBCharacterTQ.rHoldune_Wunfeid;
-        // qty_25 is also read by the FeastMaker section below.
+        // qty_25 sets the lich skull count in both texts and the take.
         long qty_25 = 25;
         DBQuest.cr(null, ref DBQuestTQ.rHoldune_Wunfeid, "Think you're tough?",
             rHoldune_Wunfeid.getName()+" thinks that you think that you are tough.\n\nThey have challenged "+
@@ -1402,8 +1402,8 @@ public class DBQuestTQ : DBQuest {
             rCooking_FishZesty = DBItemTQ.rCooking_FishZesty, rCooking_PoachedFish = DBItemTQ.rCooking_PoachedFish, rCooking_FriedShellfish = DBItemTQ.rCooking_FriedShellfish;
         cCharacterData rLorwyck_FeastMaker = DBCharacterTQ.rLorwyck_FeastMaker;
         rSettlement_LorwyckCastle = DBPOITQ.rSettlement_LorwyckCastle; rCraft_Cooking = DBSkillTQ.rCraft_Cooking;
-        // The requested dishes are listed only in the text. The completion action reuses
-        // rLichSkull and qty_25 from the Wunfeid section.
+        // The requested dishes are listed in the text. The completion action takes one of each
+        // requested dish.
         DBQuest.cr(null, ref DBQuestTQ.rLorwyck_FeastMaker, "Judge my "+rCraft_Cooking.getName_NoQuotesOrColor(),
             rLorwyck_FeastMaker.getName()+" has asked you to bring them a variety of dishes to prove your skill in " +
             rCraft_Cooking.getName()+". Bring them the following: "+
@@ -1415,12 +1415,13 @@ public class DBQuestTQ : DBQuest {
             "You have proved your skill in "+rCraft_Cooking.getName()+", and "+rLorwyck_FeastMaker.getName()+
             " has helped you improve your skill further."
         )).mAction_OnChecked = cAction.crItemTake(
-            rLichSkull, (int)qty_25, cAction.crItemGive(
+            rCooking_FishSalad, 1, cAction.crItemTake(rCooking_BoringFish, 1, cAction.crItemTake(rCooking_FishZesty, 1,
+            cAction.crItemTake(rCooking_PoachedFish, 1, cAction.crItemTake(rCooking_FriedShellfish, 1, cAction.crItemGive(
                 DBItemTQ.rMountainWhisphered_Ring, 1, cAction.crItemGive(
                     DBItemTQ.rScroll_Luck, 1, cAction.crItemGive(
                         DBItemTQ.rRichBaste, 20, cAction.crItemGive(
                             DBItemTQ.rSpecialSauce, 20, cAction.crSkillExp(rCraft_Cooking,20000,true,
-        cAction.crCharacterRelationshipMod(rLorwyck_FeastMaker,1f)))))));
+        cAction.crCharacterRelationshipMod(rLorwyck_FeastMaker,1f)))))))))));
 
         /*
         * Lorwyck
