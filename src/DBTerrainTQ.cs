@@ -598,7 +598,7 @@ public class DBTerrainTQ : DBTerrain
         renderOrder_AddGroup(ref baseIndexInitialized, rWallBrick1, rWallDesertStone2);
         renderOrder_AddGroup(ref baseIndexInitialized, rMountainLarge, rMountainLarge);
         renderOrder_AddGroup(ref baseIndexInitialized, rMountainLargeSnow, rMountainLargeSnow);
-        renderOrder_AddGroup(ref baseIndexInitialized, rMountainLargeDesert, rMountainLargeDesert);
+        renderOrder_AddGroup(ref baseIndexInitialized, rMountainLargeDesert, rMountainLargeLava);
     }
 
 
