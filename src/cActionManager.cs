@@ -323,9 +323,7 @@ public class cActionManager
 			else if (actionIn.mActionIndex == ACTION_SYSTEMBUTTON_FORCEKILLALLPLAYERS)
 			{
 				// This scans every player slot in the save. Every active party member that passes
-				// the check applies full-THP damage to playerIn's controlled entity, or to
-				// entityIn when there is no player. The target does not change from one loop pass
-				// to the next.
+				// the check takes full-THP damage itself, so each pass targets that slot's entity.
 				for (int i = 0; i < cGameSaveManager.mPlayerEntitiesInGameSave.Length; i++)
 				{
 					if (cGameSaveManager.mPlayerEntitiesInGameSave[i] != null
@@ -339,14 +337,14 @@ public class cActionManager
 							{
 								// The damage equals the negative of total HP, which brings current
 								// HP down to zero or below whatever its current value is.
-								cGameChanger.modifyHP(playerIn.mCurrentlyControllingEntity, -playerIn.mCurrentlyControllingEntity.mStatTHP);
+								cGameChanger.modifyHP(cGameSaveManager.mPlayerEntitiesInGameSave[i], -cGameSaveManager.mPlayerEntitiesInGameSave[i].mStatTHP);
 							}
 						}
 						else
 						{
 							if (entityIn != null)
 							{
-								cGameChanger.modifyHP(entityIn, -entityIn.mStatTHP);
+								cGameChanger.modifyHP(cGameSaveManager.mPlayerEntitiesInGameSave[i], -cGameSaveManager.mPlayerEntitiesInGameSave[i].mStatTHP);
 							}
 						}
 					}
