@@ -393,6 +393,8 @@ public class cCamera : MonoBehaviour
 			return;
 		}
 
+		mCameraComponent.orthographicSize = mBaseOrthographicSize;
+
 		if (mPixelPerfectCamera != null)
 		{
 			// The three zoom offsets add together and are negated, so a positive throb, slow-mo or
