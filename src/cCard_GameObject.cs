@@ -176,7 +176,7 @@ public class cCard_GameObject : MonoBehaviour
         // The automove lerps in local space, so a world target is converted first.
         if (!isLocalPosition)
         {
-            posIn = transform.InverseTransformPoint(posIn);
+            posIn = (transform.parent != null) ? transform.parent.InverseTransformPoint(posIn) : posIn;
         }
         mAutomove_IsActive = true;
         mPercChanger_AutomoveX.setTarget_AndResetDampeningTime(transform.localPosition.x, posIn.x);
