@@ -176,7 +176,7 @@ public class cDia_Ashwick_MediumJohn : cDia{
 				add(item_FriedMeat.getName() + "!");
 				add("Go bring me " + item_FriedMeat.getName_WithQuantity(_meatRequirementCount) + " and ya can consider me Tavern well and truly, stocked massive!!!");
 				add("If ya not sure 'ow to make a " + item_FriedMeat.getName() + ", well, I guess just experiment, kid!");
-				add("Surely it's got somethin' to do with a " + DBItemTQ.rRatTail + "... ya can get 'em easy from " + poi_Dungeon.getNameForDialogue() + " downstairs!");
+				add("Surely it's got somethin' to do with a " + DBItemTQ.rRatTail.getName() + "... ya can get 'em easy from " + poi_Dungeon.getNameForDialogue() + " downstairs!");
 				add("Come back when ya cook up " + item_FriedMeat.getName_WithQuantity(_meatRequirementCount) + "! Or maybe even somethin' more special...?").action_Set(cAction.crQuest_Set(mQuestRelated, 1));
 			}
 			addChoice(firstNodeChoices, "I don't have them yet.");
