@@ -101,6 +101,7 @@ public class cDia_Holdune_Blossun : cDia
 			// in the alchemist's dialogue.
 			@add("If you purchase an " + itemData_AlchemistsGiftBox.getName() + ", please let me know, it'd be really kind of you and I'll give you a reward for your gesture!")
 			.action_Set(cAction.crQuest_Start(mQuestRelated));
+			return;
 		}
 
 		else if (questCheck(mQuestRelated, 0) ||
