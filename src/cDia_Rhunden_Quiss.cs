@@ -33,7 +33,7 @@ public class cDia_Rhunden_Quiss : cDia
 
 		if (questNotStarted(mQuestRelated))
 		{
-			add("Hello there! Myself and " + foodItem.getName() + " have dedicated ourselves to helping needy adventurers.");
+			add("Hello there! Myself and " + rhugden_Cadty.getName() + " have dedicated ourselves to helping needy adventurers.");
 			add("We realise we are all in a dire situation, and we have to rely on those stronger than ourselves to save our lands.");
 			add("That being said, you will need to prove your might.");
 			// The quest starts only when this closing line is reached.
