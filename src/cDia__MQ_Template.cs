@@ -285,9 +285,8 @@ public class cDia__MQ_Template : cDia
         add("XXXXXXXXXX"); // 81
         add("XXXXXXXXXX"); // 82
         add("XXXXXXXXXX"); // 83
-        // Sets mQuestRelated to stage 1, the same value the Firlun sub-branch sets, rather than
-        // counting up from the current stage.
-        add("XXXXXXXXXX").action_Set(cAction.crQuest_Set(mQuestRelated, 1)); // 84
+        // Sets mQuestRelated to stage 2, the stage after the Elmson stage.
+        add("XXXXXXXXXX").action_Set(cAction.crQuest_Set(mQuestRelated, 2)); // 84
     }
 
     #endregion HeadingToElmson
@@ -338,7 +337,7 @@ public class cDia__MQ_Template : cDia
         {
             addChoice(choiceHub1, "XXXXXX");
             // This stage reuses the Elmson sub-builder, so choosing this option plays the Elmson
-            // sub-branch and sets the quest to stage 1.
+            // sub-branch and sets the quest to stage 2.
             addDiaConstructFunction(diaConstruct_Sub_HeadingToElmson);
         }
 
