@@ -415,7 +415,7 @@ public class cDragAndDropManager
         cGUIButton buttonHovering = null;
 
         //return early if it's an item that has been destroyed (might have happened if you double clicked something)
-        cWindow_Inventory sourceWindowInventory = this.mSource_ItemButton.mParentWindow as cWindow_Inventory;
+        cWindow_Inventory sourceWindowInventory = (this.mSource_ItemButton != null) ? this.mSource_ItemButton.mParentWindow as cWindow_Inventory : null;
         // A double click can leave the dragged item used up or returned to its pool before the
         // drop arrives. In that case the drop does nothing, rather than moving or merging an item
         // that no longer exists.
@@ -479,7 +479,7 @@ public class cDragAndDropManager
                         // Quest items may not leave the player's own inventory window. The message
                         // window is only shown when an instance exists; either way the drop stops
                         // here.
-                        if (sourceWindowInventory.isPlayerWindow() && mSource_Item.mItemData.isQuestItem()) //can't transfer quest items for some reason...
+                        if (sourceWindowInventory != null && sourceWindowInventory.isPlayerWindow() && mSource_Item.mItemData.isQuestItem()) //can't transfer quest items for some reason...
                         {
                             if (cWindow_Message.mSpecificClassInstance != null)
                             {
@@ -513,8 +513,10 @@ public class cDragAndDropManager
                         }
 
                         //update
-                        sourceWindowInventory.syncToInventory();
-                        sourceWindowInventory.mCurrentSyncedInventory.guiSyncWithAll();
+                        if (sourceWindowInventory != null) {
+                            sourceWindowInventory.syncToInventory();
+                            sourceWindowInventory.mCurrentSyncedInventory.guiSyncWithAll();
+                        }
                         windowInventory.syncToInventory();
                         if (windowInventory.isPlayerWindow()) {
                             windowInventory.mCurrentSyncedInventory.guiSyncWithAll();
@@ -543,7 +545,8 @@ public class cDragAndDropManager
                 }
             }
             else if (windowHovering is cWindow_Shop || (buttonHovering != null && buttonHovering.mParentWindow is cWindow_Shop)) {
-                cGameChanger.shop_Request_Preconfirm_Sell(this.mLinkedPlayer.mCurrentlyControllingEntity, this.mSource_Item, (windowHovering as cWindow_Shop).mSourcedFromCharacter);
+                cWindow_Shop windowShop = (windowHovering as cWindow_Shop) ?? (buttonHovering.mParentWindow as cWindow_Shop);
+                cGameChanger.shop_Request_Preconfirm_Sell(this.mLinkedPlayer.mCurrentlyControllingEntity, this.mSource_Item, windowShop.mSourcedFromCharacter);
             }
             else if (windowHovering is cWindow_Hotbar) {
                 cGameChanger.hotbar_RequestSet(windowHovering as cWindow_Hotbar, buttonHovering, mSource_Item, null);
