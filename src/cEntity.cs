@@ -2126,7 +2126,7 @@ public class cEntity : MonoBehaviour
             if (playerIn.mCurrentlyControllingEntity != null)
             {
                 //redirect current away from player
-                player_RemoveControllingPlayer(playerIn);
+                playerIn.mCurrentlyControllingEntity.player_RemoveControllingPlayer(playerIn);
             }
         }
 
