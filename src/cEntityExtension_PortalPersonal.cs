@@ -39,7 +39,14 @@ public class cEntityExtension_PortalPersonal
     public void create(cMapPosition source, cMapPosition target, float sourceOffsetXIn=0f, float sourceOffsetYIn=0f, float targetOffsetXIn = 0f, float targetOffsetYIn = 0f, bool mapSyncNow = true)
     {
         // Removes any earlier pair first, so one instance shows at most one source and one target.
+        cEntity linkedEntity = mLinkedEntity;
+        bool wasLinked = linkedEntity != null && linkedEntity.mExtension_PortalPersonal == this;
         delete(true);
+        mLinkedEntity = linkedEntity;
+        if (wasLinked)
+        {
+            linkedEntity.mExtension_PortalPersonal = this;
+        }
 
         setActive(true);
         mMarkedForDeletion = false;
