@@ -37,7 +37,7 @@ public class cEntityExtension_SubmergeMask : MonoBehaviour
     /// </summary>
     public void setActive(bool valIn, bool immediately) 
     {
-        if (mIsActive == valIn) { return; }
+        if (mIsActive == valIn && mCurrentValue.mTarget == (valIn ? 1.0f : 0.0f)) { return; }
 
         if (immediately)
         {
