@@ -101,6 +101,10 @@ public class cGUIPageSystem
         {
             mPage_Current = mPage_Max - 1;
         }
+        if (mPage_Current < 0)
+        {
+            mPage_Current = 0;
+        }
         return mPage_Current;
     }
 
