@@ -61,9 +61,9 @@ public class cGUIProgressBar : MonoBehaviour
 
     public void set(float val, float max = 1f)
     {
-        // Unlike setImmediate this has no guard for max of 0. The bar moves toward the new target
+        // Like setImmediate, a max of 0 or less sets the target to 0. The bar moves toward the new target
         // over the following frames.
-        mPercChanger.mTarget= Mathf.Clamp((float)val / max, 0, 1);
+        mPercChanger.mTarget= (max > 0) ? Mathf.Clamp((float)val / max, 0, 1) : 0;
     }
 
     public void setImmediate(float val, float max = 1f)
