@@ -36,13 +36,13 @@ public partial class cGameChanger
 			}
 			else
 			{
-				// The message text shows crafts times the multiplier, but the loop below adds only
-				// mQuantityCurrent single items and does not apply the multiplier.
+				// The message text shows crafts times the multiplier, and the loop below adds that
+				// many single items.
 				message = cWindow_Message.mSpecificClassInstance.reqNew_OK_NotYet(w.mLinkedPlayer, cLanguage.GUI_MESSAGE_TITLE_SUCCESS, "You created " + mRecipeActivity.mRecipeItem_Result.mItemData.getName() + " x" + cUtil.longToFormattedString(mRecipeActivity.mRecipeItem_Result.mQuantityCurrent * mRecipeActivity.mRecipe.mQuantityProducedMult), null);
 				// Grows the inventory to fit one slot per crafted item before adding them one by
 				// one. The quantity is cast to int here.
-				mInventory.array_EnsureHasSize((int)mRecipeActivity.mRecipeItem_Result.mQuantityCurrent);
-				for (long index = 0L; index < mRecipeActivity.mRecipeItem_Result.mQuantityCurrent; index += 1L)
+				mInventory.array_EnsureHasSize((int)(mRecipeActivity.mRecipeItem_Result.mQuantityCurrent * mRecipeActivity.mRecipe.mQuantityProducedMult));
+				for (long index = 0L; index < mRecipeActivity.mRecipeItem_Result.mQuantityCurrent * mRecipeActivity.mRecipe.mQuantityProducedMult; index += 1L)
 				{
 					cItem createdItem = mInventory.addItem(mRecipeActivity.mRecipeItem_Result.mItemData, 1L, false, false);
 					if (w.mRecipeActivity.mBuff_UniqueItemBuffsToGiveItem_Total > 0)
@@ -418,8 +418,11 @@ public partial class cGameChanger
 					deadEntityIn.mControlledByPlayer.mPlayerWindow.mWindow_PlayerStats.syncHP(deadEntityIn);
 				}
 				cWindow_Corners_Blood.STATICrequest(2f);
-				// This line dereferences mPlayerWindow without the null check used just above.
-				deadEntityIn.mControlledByPlayer.mPlayerWindow.closeAll_FromPlayerHit();
+				// The same null check as above applies before closing the player's windows.
+				if (deadEntityIn.mControlledByPlayer.mPlayerWindow != null)
+				{
+					deadEntityIn.mControlledByPlayer.mPlayerWindow.closeAll_FromPlayerHit();
+				}
 				cCamera.shake_Request(2f);
 				if (cUtil.randomChance(0.3f))
 				{
@@ -648,10 +651,9 @@ public partial class cGameChanger
 		// further down.
 		int previousMapIndex = cMapManager.mCurrentMapIndex;
 		cCamera.followTargetEntity_ResyncAllActiveEntities(true);
-		// This log calls a method on spawnPosition, which is null when nothing respawned and no
-		// override was given.
-		cUtil.log("sendEntitiesToSpawnPoint=" + sendEntitiesToSpawnPoint.ToString() + ", resolvedspawnpos=" + spawnPosition.toString_IncMap());
-		if (sendEntitiesToSpawnPoint)
+		// spawnPosition is null when nothing respawned and no override was given.
+		cUtil.log("sendEntitiesToSpawnPoint=" + sendEntitiesToSpawnPoint.ToString() + ", resolvedspawnpos=" + (spawnPosition != null ? spawnPosition.toString_IncMap() : "null"));
+		if (sendEntitiesToSpawnPoint && spawnPosition != null)
 		{
 			if (teleportEntities1by1 && respawnedEntities != null)
 			{
