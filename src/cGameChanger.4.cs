@@ -229,9 +229,9 @@ public partial class cGameChanger
 		
 		if (eIn.mPlayerData != null && eIn.mPlayerData.mElementStats_Defence != null)
 		{
-			// The two defence models differ. Player defence is added flat to the damage, while
+			// The two defence models differ. Player defence is subtracted flat from the damage, while
 			// entity defence is a fraction that scales it down, where 1 means full immunity.
-			finalAmount += eIn.mPlayerData.mElementStats_Defence.mStat[elementIn.mIndexInDatabase];
+			finalAmount -= eIn.mPlayerData.mElementStats_Defence.mStat[elementIn.mIndexInDatabase];
 		}
 		else if (eIn.mEntityData.mElementStats_DefenceMult_CanBeNull != null)
 		{
@@ -582,7 +582,7 @@ public partial class cGameChanger
 		
 		// The non-null item moves to the other slot, and the other item, if any, takes the old
 		// index. The slot array is rewritten after both indices are known.
-		definitelyNonNullItemIn.mEquippedToSlot = otherSlotIfTargetItemIsNull;
+		definitelyNonNullItemIn.mEquippedToSlot = otherItemIn != null ? otherItemIn.mEquippedToSlot : otherSlotIfTargetItemIsNull;
 		
 		if (otherItemIn != null)
 		otherItemIn.mEquippedToSlot = indexDefinitelyNonNull;
