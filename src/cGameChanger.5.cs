@@ -307,7 +307,7 @@ public partial class cGameChanger {
 		//
 		if (JUST_CHECKING) { return true; }
 		//
-		return lock_DONTCALLMANUALLY_RequestUnlock_Attempt_ReturnTrueForUnlock(lockIn, e, e.mPlayerData, false, ref errorStringIn);
+		return lock_DONTCALLMANUALLY_RequestUnlock_Attempt_ReturnTrueForUnlock(lockIn, e, (e==null) ? null : e.mPlayerData, false, ref errorStringIn);
 	}
 	/// <summary>
 	/// Shared by the check pass and the commit pass. With JUST_CHECKING true nothing is changed;
