@@ -427,6 +427,11 @@ public partial class cGameChanger
 			e.mExtension_Mount.mMinecart_Direction = cUtil.VECTOR2_S_NONUNITY;
 		}
 
+		if (e.mExtension_Mount.mMinecart_Direction == Vector2.zero)
+		{
+			return false;
+		}
+
 		// Flip only when heading west; vertical directions have x == 0 and face unflipped.
 		e.flip_Set(e.mExtension_Mount.mMinecart_Direction.x < 0);
 
