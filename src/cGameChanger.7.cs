@@ -36,7 +36,7 @@ public partial class cGameChanger
         // The controlling entity is read here and used below for placement and nameplate sync, so
         // it must not be null when the main player is valid.
         cEntity controlling = mainPlayer.mCurrentlyControllingEntity;
-        if ( mainPlayer == null ) return;
+        if ( controlling == null ) return;
 
         //Do all steps needed to create the new player entity
         cPlayer.m2PlayerModeActive = true;
