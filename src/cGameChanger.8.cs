@@ -51,9 +51,9 @@ public partial class cGameChanger
 			
 			if(playerDataIn != null)
 			{
-				// On the sell side bartering raises the multiplier by 0.27 per unit of skill
-				// multiplier, and the inversion below then turns that into a lower sell price.
-				priceMult *= (1f + cFormulaManagerTQ.calcSkillMult_Generic(playerDataIn.mSkill[DBSkillTQ.rBartering.mIndexInDatabase], 0f)*0.27f);
+				// On the sell side bartering divides the multiplier by 1 plus 0.27 per unit of skill
+				// multiplier, and the inversion below then turns that into a higher sell price.
+				priceMult /= (1f + cFormulaManagerTQ.calcSkillMult_Generic(playerDataIn.mSkill[DBSkillTQ.rBartering.mIndexInDatabase], 0f)*0.27f);
 			}
 		}
 		
@@ -149,7 +149,7 @@ public partial class cGameChanger
 		if(skillDataIn == null)
 			return 0f;
 		
-		if(eIn.mPlayerData == null)
+		if(eIn.mPlayerData == null && eIn.mCreaturePartyData == null)
 			return 0f;
 
 		// Creatures in a party give their experience to the party leader instead of keeping it.
