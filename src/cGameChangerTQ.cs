@@ -917,7 +917,7 @@ public partial class cGameChanger
 		if (abilityIn.mLinkedStatusData != null)
 		{
 			bool hadValidIsPlayerTarget = false;
-			for (int iiiii = 0; iiiii < entityArray.Length; iiiii++)
+			for (int iiiii = 0; entityArray != null && iiiii < entityArray.Length; iiiii++)
 			{
 				if (entityArray[iiiii] != null)
 				{
@@ -1098,7 +1098,7 @@ public partial class cGameChanger
 		{
 
 			bool hadValidIsPlayerTarget = false;
-			for (int iiiii = 0; iiiii < entityArray.Length; iiiii++)
+			for (int iiiii = 0; entityArray != null && iiiii < entityArray.Length; iiiii++)
 			{
 				if (entityArray[iiiii] != null)
 				{
@@ -1214,7 +1214,7 @@ public partial class cGameChanger
 						sourceEntityIn,
 						abilityIn.mSkillData,
 						cFormulaManagerTQ.skillExp_CalcFromSuccessfulAbility(
-							abilityIn, entityArray.Length, true),
+							abilityIn, entityArray == null ? 0 : entityArray.Length, true),
 						1f, // attacking bypasses, so no need for mult in skillexp calc
 						false);
 				}
@@ -1225,7 +1225,7 @@ public partial class cGameChanger
 						sourceEntityIn,
 						abilityIn.mSkillData_Extra,
 						cFormulaManagerTQ.skillExp_CalcFromSuccessfulAbility(
-							abilityIn, entityArray.Length, false),
+							abilityIn, entityArray == null ? 0 : entityArray.Length, false),
 						1f, // attacking bypasses, so no need for mult in skillexp calc
 						false);
 				}
