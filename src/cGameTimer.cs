@@ -123,10 +123,9 @@ public class cGameTimer
 			}
 			else
 			{
-				// The player spine multiplier takes the generic slow-mo value and the generic one
-				// takes the player value.
-				mTimerMult_Player_SpineAnim = mSlowMo_MultGeneric;
-				mTimerMult_Generic_SpineAnim = mSlowMo_MultPlayer;
+				// Each spine multiplier keeps its own slow-mo value.
+				mTimerMult_Player_SpineAnim = mSlowMo_MultPlayer;
+				mTimerMult_Generic_SpineAnim = mSlowMo_MultGeneric;
 			}
 		}
 		else
@@ -134,8 +133,8 @@ public class cGameTimer
 			mTimerMult_Generic = mSlowMo_MultGeneric;
 			mTimerMult_Player = mSlowMo_MultPlayer;
 
-			mTimerMult_Player_SpineAnim = mSlowMo_MultGeneric;
-			mTimerMult_Generic_SpineAnim = mSlowMo_MultPlayer;
+			mTimerMult_Player_SpineAnim = mSlowMo_MultPlayer;
+			mTimerMult_Generic_SpineAnim = mSlowMo_MultGeneric;
 		}
 	}
 
