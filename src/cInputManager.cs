@@ -225,6 +225,7 @@ public class cInputManager
 		
 		mMovementVector.x = 0f; mMovementVector.y = 0f;
 		
+		mCombatPressed = false;
 		mCombatVector.x = 0f; mCombatVector.y = 0f;
 		
 		mButton_MouseButtonLeft.resetButton();
@@ -1362,7 +1363,7 @@ public class cInputManager
 			// the world never starts an attack.
 			if (!mCombatPressed_WasActivatedFromALegitimateClick)
 			{
-				if (mButton_MouseButtonLeft.mIsFreshPress) { mCombatPressed_WasActivatedFromALegitimateClick = true; }
+				if (!mGUIClickedThisFrame && mButton_MouseButtonLeft.mIsFreshPress) { mCombatPressed_WasActivatedFromALegitimateClick = true; }
 			}
 			else
 			{
