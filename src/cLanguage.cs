@@ -1748,7 +1748,7 @@ public class cLanguage
             return "Equip a bow to use this ability!";
         else if (!rule_AllowMelee && rule_AllowBows && rule_AllowWands)
             return "Equip a bow or wand to use this ability!";
-        else if (!rule_AllowMelee && !rule_AllowBows && !rule_AllowWands)
+        else if (!rule_AllowMelee && !rule_AllowBows && rule_AllowWands)
             return "Equip a wand to use this ability!";
 
         return "Invalid weapon!";
