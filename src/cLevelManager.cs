@@ -249,8 +249,8 @@ public class cLevelManager : MonoBehaviour {
 
         mCurrentLevelIndex = levelIndexIn;
         mPreviousLevelData = mCurrentLevelData;
-        // Null when the index is out of range, and postLoadProcess then dereferences it without a
-        // check.
+        // Null when the index is out of range, and postLoadProcess then treats the level as not
+        // top-down.
         mCurrentLevelData = DBLevel.getSafe(levelIndexIn);
 
         //Exit the carry overs from mounts
@@ -294,7 +294,7 @@ public class cLevelManager : MonoBehaviour {
                 }
 
                 // Top-down levels sort objects by y position so that lower objects draw in front.
-                if (mCurrentLevelData.isTopdown()) {
+                if ((mCurrentLevelData != null) && mCurrentLevelData.isTopdown()) {
                     sortingGroupTemp = mapObjectList[i].GetComponent<UnityEngine.Rendering.SortingGroup>();
                     if (sortingGroupTemp != null) {
                         sortingGroupTemp.sortingOrder = cUtil.calcSortingOrderFromUnityPosition(sortingGroupTemp.transform.position.y);
@@ -302,7 +302,7 @@ public class cLevelManager : MonoBehaviour {
                 }
             }
         }
-        cGameSettings.RULE_ENTITY_ROTATE_BASED_ON_YDIR = mCurrentLevelData.isTopdown();
+        cGameSettings.RULE_ENTITY_ROTATE_BASED_ON_YDIR = (mCurrentLevelData != null) && mCurrentLevelData.isTopdown();
 
         //We have to handle the entities after we refilled the map data (primarily in the all map objects set cMapManager.overwrite_MapObject_SetAt(*))
         cEntity temp = null;
@@ -311,7 +311,7 @@ public class cLevelManager : MonoBehaviour {
             temp.transform.position = mCurrentPlayerSpawnPosition;
             temp.automove_Delete();
 
-            if (mCurrentLevelData.isTopdown()) {
+            if ((mCurrentLevelData != null) && mCurrentLevelData.isTopdown()) {
                 temp.mSortingGroup.sortingLayerID = cGameSettings.SORTINGORDER_ID_ENTITY;
                 temp.shadow_SetActive(true);
 
@@ -339,7 +339,7 @@ public class cLevelManager : MonoBehaviour {
             }
         }
 
-        if (mCurrentLevelData.isTopdown()) {
+        if ((mCurrentLevelData != null) && mCurrentLevelData.isTopdown()) {
             mapObjectList = GameObject.FindGameObjectsWithTag("MapObjectStatic");
             SpriteRenderer spriteRendererTemp = null;
             for (int i = 0; i < mapObjectList.Length; i++) {
