@@ -63,8 +63,8 @@ public class cLight_Behaviour_FlickerMagical : MonoBehaviour
 	public void Update()
 	{
         //RGB update.
-        if ( (!mR.updateLinear( Time.deltaTime )) &&
-             (!mG.updateLinear( Time.deltaTime)) &&
+        if ( (!mR.updateLinear( Time.deltaTime )) &
+             (!mG.updateLinear( Time.deltaTime)) &
              (!mB.updateLinear( Time.deltaTime)) )
         {
             setRandomTarget();
