@@ -101,13 +101,15 @@ public class cMapManager : MonoBehaviour
         //
         if (cLOSManager.mLOSEnabledFinal && (x >= 0 && x < cMapManager.mTilesInMapCopy && y >= 0 && y < cMapManager.mTilesInMapCopy ? cMapManager.mTileData[x, y].mIsLOSBlack : false)) return true;
         //
-        return (cMapManager.mTileData[x, y].mTerrainData.mBaseType == cTerrain.TERRAIN_UNMOVABLE);
+        return (cMapManager.mTileData[x, y].mTerrainData != null && cMapManager.mTileData[x, y].mTerrainData.mBaseType == cTerrain.TERRAIN_UNMOVABLE);
     }
     public static bool getTileSafe_IsLOSBlack_OR_Wall_OR_Water(int x, int y)
     {
         if (x < 0 || x >= cMapManager.mTilesInMapCopy || y < 0 || y >= cMapManager.mTilesInMapCopy) return true;
         //
         if (cLOSManager.mLOSEnabledFinal && cMapManager.mTileData[x, y].mIsLOSBlack) return true;
+        //
+        if (cMapManager.mTileData[x, y].mTerrainData == null) return false;
         //
         if (cMapManager.mTileData[x, y].mTerrainData.mBaseType == cTerrain.TERRAIN_UNMOVABLE) return true;
         //
@@ -345,8 +347,8 @@ public class cMapManager : MonoBehaviour
                 //>>>
                 mapObjectPlaceholder_Temp.mMapPosition.mMapIndex = cMapManager.mCurrentMapIndex;
                 // When the object id is not found in the database, its two position floats are
-                // still read so that the stream stays aligned. Its data stays null, though, and
-                // the flip switch below dereferences it.
+                // still read so that the stream stays aligned. Its data stays null, so the flip
+                // and collision steps below are skipped.
                 if (mapObjectPlaceholder_Temp.mMapObjectData != null)
                 {
                     mapObjectPlaceholder_Temp.mMapPosition.mX = reader.ReadSingle() + mapObjectPlaceholder_Temp.mMapObjectData.m2DRPG_PlacementWhenLoadOffsetX;
@@ -369,7 +371,7 @@ public class cMapManager : MonoBehaviour
                     mapObjectPlaceholder_Temp.mMapPosition.mY = reader.ReadSingle();
                 }
                 //
-                switch (mapObjectPlaceholder_Temp.mMapObjectData.mFlipType)
+                if (mapObjectPlaceholder_Temp.mMapObjectData != null) switch (mapObjectPlaceholder_Temp.mMapObjectData.mFlipType)
                 {
                     case cFlipType.NONE: mapObjectPlaceholder_Temp.mFlipScale.x = cMapManager.mFlipScale_NotFlipped.x; break;
                     case cFlipType.FLIP: mapObjectPlaceholder_Temp.mFlipScale.x = cMapManager.mFlipScale_Flipped.x; break;
@@ -394,7 +396,7 @@ public class cMapManager : MonoBehaviour
                     mapObjectPlaceholder_Temp.mFlag.mInt1 = reader.ReadInt32();
                 }
                 //>>>TRACK COLLISIONS
-                if (mapObjectPlaceholder_Temp.mMapObjectData.mCollision_NumberOfTilesToSetAsPathFindingCollision_X > 0)
+                if (mapObjectPlaceholder_Temp.mMapObjectData != null && mapObjectPlaceholder_Temp.mMapObjectData.mCollision_NumberOfTilesToSetAsPathFindingCollision_X > 0)
                 {
                     // The single-tile case marks the object's own tile solid. It skips tiles whose
                     // base collision counts as movable, and objects whose type counts as movable.
