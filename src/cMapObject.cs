@@ -552,7 +552,7 @@ public class cMapObject : MonoBehaviour {
 		}
 		else if (mMapObjectData.mSubType == cMapObjectTrapSubType.MAPOBJECT_TYPE_TRAP_GUIDEDSHOOTER && pIn.mProjectileData.mProcess_CanProcessImportantMapObjects) {
 			cAudioSFX.playFromDistance(mMapObjectData.mAudioCollection.mHit, mMapPosition);
-			if (!pIn.mProjectileData.mProcess_CanProcessImportantMapObjects && pIn.mSourceEntity_PlayerOnly != null) {
+			if (pIn.mProjectileData.mProcess_CanProcessImportantMapObjects && pIn.mSourceEntity_PlayerOnly != null) {
 				cGameChanger.switch_Process_AsToggle(mLinkedPlaceholder.mFlag != null ? mLinkedPlaceholder.mFlag.mInt1 : -1, pIn.mSourceEntity_PlayerOnly);
 				return pIn.mProjectileData.mDestroy_OnMapObjectHit;
 			}
