@@ -101,10 +101,13 @@ public class cNewGameManagerTQ : cNewGameManager
 
 
 		//MODE SETTINGS
-		cGameSettings.MODE_HARDMODE = cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.mModeButton_HardMode.mModeEnabled;
-		cGameSettings.MODE_PERMADEATH = cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.mModeButton_PermaDeath.mModeEnabled;
-		cGameSettings.MODE_SPEEDRUN = cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.mModeButton_SpeedRun.mModeEnabled;
-		cGameSettings.MODE_ROGUELIKE = cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.mModeButton_RogueLike.mModeEnabled;
+		if (cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance != null && cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule != null)
+		{
+			cGameSettings.MODE_HARDMODE = cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.mModeButton_HardMode.mModeEnabled;
+			cGameSettings.MODE_PERMADEATH = cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.mModeButton_PermaDeath.mModeEnabled;
+			cGameSettings.MODE_SPEEDRUN = cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.mModeButton_SpeedRun.mModeEnabled;
+			cGameSettings.MODE_ROGUELIKE = cWindow_MainMenu_GameSaveSlots.mSpecificClassInstance.mPlayerCreationModule.mModeButton_RogueLike.mModeEnabled;
+		}
 
 		// Copies of the modes kept in the save data for the slot preview; the cGameSettings values
 		// set above are the ones gameplay reads.
