@@ -284,8 +284,8 @@ public class cPlayer{
             return 0f;
         }
 
-        // Y grows by 1 per second times the player timer multiplier.
-        e.mPhysics_2DSideScroller.y += 1f * Time.deltaTime * cGameTimer.mTimerMult_Player;
+        // Y drops by 1 per second times the player timer multiplier.
+        e.mPhysics_2DSideScroller.y -= 1f * Time.deltaTime * cGameTimer.mTimerMult_Player;
         Vector3 grav = e.mPhysics_2DSideScroller;
         // Ground is probed only while falling: a thin box, half the collider width, cast down by
         // half the collider height plus 0.02.
