@@ -544,7 +544,7 @@ public class cProjectile : MonoBehaviour
             mAngle_Radians                      += mBehaviour_ResolvedRotationSpeedMult * 0.35f * (mIsWaitingForParticleToEnd ? (0.5f) : (1.0f)) * cGameTimer.mTimerMult_Generic;
             transform.rotation			        = Quaternion.AngleAxis(-45f + mAngle_Radians * Mathf.Rad2Deg, Vector3.forward);
         }
-        else if (mProjectileData.mBehaviour_Scaling_OverTime_0IfNone != 0.0f && !mIsWaitingForParticleToEnd)    { transform.localScale = transform.localScale * (1.0f + (timeDeductAfterTimeScale * mProjectileData.mBehaviour_Scaling_OverTime_0IfNone)) * cGameTimer.mTimerMult_Generic; }
+        else if (mProjectileData.mBehaviour_Scaling_OverTime_0IfNone != 0.0f && !mIsWaitingForParticleToEnd)    { transform.localScale = transform.localScale * (1.0f + (timeDeductAfterTimeScale * mProjectileData.mBehaviour_Scaling_OverTime_0IfNone)); }
         // fade out
         if (mIsWaitingForParticleToEnd)
         {
