@@ -121,7 +121,7 @@ public class cRecipeHelper
 			}
 			int nextSlot = craftingWindowIn.mItemDataSlots.getNextEmptySlotIndex();
 			// Appends owned items of the priority craft type until no empty slot is left. An item
-			// already placed is placed again, because the loop does not check for it.
+			// already placed is skipped.
 			for (int n = 0; n < playerInv.mTotalInArray; n++)
 			{
 				if (nextSlot < 0)
@@ -129,7 +129,7 @@ public class cRecipeHelper
 					break;
 				}
 				cItem item = playerInv.mItem[n];
-				if (item != null && item.mPooled_IsActive && item.mItemData != null && item.mItemData.mCraftData_CanBeNull != null && item.mItemData.mCraftData_CanBeNull.mCraftTypeIndex == recipeIn.mIngredients_PointsBased_ItemCraftType_Priority)
+				if (item != null && item.mPooled_IsActive && item.mItemData != null && item.mItemData.mCraftData_CanBeNull != null && item.mItemData.mCraftData_CanBeNull.mCraftTypeIndex == recipeIn.mIngredients_PointsBased_ItemCraftType_Priority && craftingWindowIn.mItemDataSlots.getSlotIndexFromItemData(item.mItemData) < 0)
 				{
 					craftingWindowIn.setItemSlot_Final(nextSlot, item.mItemData, false, true);
 					nextSlot = craftingWindowIn.mItemDataSlots.getNextEmptySlotIndex();
@@ -366,10 +366,10 @@ public class cRecipeHelper
 									long availableQuantity = w.mItemDataSlots.mCalculatedQuantitiesTemp_UseForCalculatingMaxQuantityOnly[k];
 									if ((float)availableQuantity * pointsPerItem > pointsRemaining)
 									{
-										// Uses just enough items to reach the budget, adding one
-										// so that truncation never falls short. With 25 points
+										// Uses just enough items to reach the budget, rounding up
+										// so that it never falls short. With 25 points
 										// left at 10 each this uses 3, which overshoots to 30.
-										long quantityToUse = 1L + (long)(pointsRemaining / pointsPerItem);
+										long quantityToUse = (long)Mathf.Ceil(pointsRemaining / pointsPerItem);
 										if (quantityToUse > availableQuantity)
 										{
 											quantityToUse = availableQuantity;
