@@ -1661,14 +1661,14 @@ public class cRogueManager {
 		}
 
 		if (cUtil.randomChance (mTreasure_Chance_Arrows)) {
-			int offset = (int)(Mathf.Clamp (mCurrentFloor / MAX_FLOORS * cUtil.randomFloat(0.8f, 1.2f), 0, mTreasure_Items_Arrows.Length));
+			int offset = (int)(Mathf.Clamp ((float)mCurrentFloor / MAX_FLOORS * mTreasure_Items_Arrows.Length * cUtil.randomFloat(0.8f, 1.2f), 0, mTreasure_Items_Arrows.Length - 1));
 			cItemData p = mTreasure_Items_Arrows [offset];
 			t.mReward_Inventory_CurrentGame.addItem_AtSpecificSlot (p, cUtil.randomInt (10, 40), itemTotal, false);
 			itemTotal ++;
 		}
 
 		if (cUtil.randomChance (mTreasure_Chance_Bolts)) {
-			int offset = (int)(Mathf.Clamp (mCurrentFloor / MAX_FLOORS * cUtil.randomFloat(0.8f, 1.2f), 0, mTreasure_Items_Bolts.Length));
+			int offset = (int)(Mathf.Clamp ((float)mCurrentFloor / MAX_FLOORS * mTreasure_Items_Bolts.Length * cUtil.randomFloat(0.8f, 1.2f), 0, mTreasure_Items_Bolts.Length - 1));
 			cItemData p = mTreasure_Items_Bolts [offset];
 			t.mReward_Inventory_CurrentGame.addItem_AtSpecificSlot (p, cUtil.randomInt (10, 40), itemTotal, false);
 			itemTotal ++;
