@@ -541,9 +541,9 @@ public class cRoguePath
             }
             else
             {
-                // A tile with an open side or on the edge becomes Floor_Edge. A tile one in from
-                // the edge becomes Floor, and any other tile becomes roomGen_Wall.
-                t.mRogueType = oneSideNotWall ? cRogueManager.rogueType.roomGen_Floor_Edge : isOneInFromEdge ? cRogueManager.rogueType.roomGen_Floor : cRogueManager.rogueType.roomGen_Wall;
+                // A tile with an open side or on the edge becomes roomGen_Wall. A tile one in from
+                // the edge becomes Floor_Edge, and any other tile becomes Floor.
+                t.mRogueType = oneSideNotWall ? cRogueManager.rogueType.roomGen_Wall : isOneInFromEdge ? cRogueManager.rogueType.roomGen_Floor_Edge : cRogueManager.rogueType.roomGen_Floor;
 
                 if (cRogueManager.mMapObjects_Breakables_Room != null)
                 {
