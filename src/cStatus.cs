@@ -105,7 +105,7 @@ public class cStatus
 
             if (mStatusData.mBaseType == 0)
             {
-                if (mStatusData.mEmissionType != 0)
+                if (mStatusData.mEmissionType != 0 && mStatusGameObject != null)
                 {
                     mStatusGameObject.playParticle();
                 }
@@ -140,7 +140,7 @@ public class cStatus
                 return false;
             }
 
-            if (mStatusData.mEmissionType != 0)
+            if (mStatusData.mEmissionType != 0 && mStatusGameObject != null)
             {
                 mStatusGameObject.playParticle();
             }
