@@ -209,7 +209,7 @@ public class cWindow_CreatureManage : cWindow
     {
         joypad_CreateExtension(0);
 
-        mButton_EditName.joypad_CreateExtension(0.8f, 0.6f).
+        mButton_EditName?.joypad_CreateExtension(0.8f, 0.6f).
                 setU(mButton_Close).
                 setD(mButton_RemoveFromParty, mButton_AddToParty).
                 setR(mLinkedPlayer.mPlayerWindow.mWindowArray_PossibleGUINavToRight);
