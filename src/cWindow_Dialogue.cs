@@ -1000,7 +1000,7 @@ public class cWindow_Dialogue : cWindow
         fullyInit();
         setActive(true, true);
         currentText_Set(ref textIn);
-        if (mCurrentState == STATE_HIDDEN || mCurrentState == STATE_DOINGHIDEANIMATION)
+        if (mCurrentState == STATE_HIDDEN || mCurrentState == STATE_DOINGHIDEANIMATION || mCurrentState == STATE_INACTIVE)
         {
             animation_Show();
             setState(STATE_DOINGSHOWANIMATION);
