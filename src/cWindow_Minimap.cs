@@ -437,7 +437,7 @@ public class cWindow_Minimap : cWindow
                 {
                     cGameChanger.mount_RequestExit(clickInfoIn.mSourcePlayer.mCurrentlyControllingEntity);
                 }
-                else if (clickInfoIn.mSourcePlayer.mInputManager_Mem.mMovementVector.magnitude > 0)
+                else if (clickInfoIn.mSourcePlayer.mCurrentlyControllingEntity != null && clickInfoIn.mSourcePlayer.mInputManager_Mem.mMovementVector.magnitude > 0)
                 {
                     clickInfoIn.mSourcePlayer.mCurrentlyControllingEntity.roll_Player_RequestRoll(clickInfoIn.mSourcePlayer.mCurrentlyControllingEntity.mControlledByPlayer.mInputManager_Mem.mMovementVector);
                 }
