@@ -43,6 +43,21 @@ public class StoryTests
 		Choose("Here he is!");
 		TalkOn();
 		Assert.True(quest.isComplete_CallOnMainNodeOnly());
+
+		// Blonir's snake-skin quest (Escape closes the reward message first), handed in with the ten skins he asks
+		// for: the skins go, other snake gear stays.
+		Play.Do("press Escape", "wait 10");
+		cItemData skin = DBItemTQ.rSnakeSkin_Green, leggings = DBItemTQ.rSnakeskin_Leggings;
+		hero.mInventory.addItem(skin, 10);
+		hero.mInventory.addItem(leggings, 1);
+		WalkUpTo(DBCharacterTQ.rAshwick_Blonir);
+		TalkOn();
+		WalkUpTo(DBCharacterTQ.rAshwick_Blonir);
+		TalkOn();
+		Assert.True(DBQuestTQ.rAshwick_Blonir_SnakeSkin.isComplete_CallOnMainNodeOnly());
+		Assert.Equal(0, hero.mInventory.getQuantity(skin));
+		Assert.Equal(1, hero.mInventory.getQuantity(leggings));
+		Assert.Equal(1, hero.mInventory.getQuantity(DBItemTQ.rSnakeSkin_LightShield));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
