@@ -135,6 +135,11 @@ public class RuleTests
 		Assert.InRange(Hit(hero, 100f), 45f, 55f);
 		def.mStat[phys] = 1e5f;
 		Assert.InRange(Hit(hero, 1000f), 180f, 220f);
+		// An elemental hit (a trap's or spell's action) takes the flat defence off: 100 against 30 costs 70 HP.
+		def.mStat[phys] = 30f;
+		hero.mStatHP_ = 5000f;
+		cActionManager.processAction(cAction.cr_Elemental_Hit(DBElementTQ.rPhysical, 100), hero);
+		Assert.Equal(4930f, hero.mStatHP_, 1);
 
 		// A kill's experience: 11 + 7.5 per enemy level, times 0.9..1.2.
 		cEntityPlaceholder ratAt = System.Array.Find(cEntityPlaceholder.mStaticArray, e => e != null && e.mEntityData.mName == "Rat");
