@@ -132,6 +132,13 @@ public class ItemTests
 		foddy.mRelationship_WithPlayer_Current = 1f;
 		Assert.True(cGameChanger.shop_GetBuyPrice(hero.mPlayerData, water, 2, foddy) < price2);
 		foddy.mRelationship_WithPlayer_Current = relationship;
+		// Bartering makes the trader pay more for what the hero sells.
+		cSkill bartering = hero.mPlayerData.mSkill[DBSkillTQ.rBartering.mIndexInDatabase];
+		long stone = cGameChanger.shop_GetSellPrice(hero.mPlayerData, DBItemTQ.rSpawnPortalStone, 1, foddy);
+		int level = bartering.mLevel;
+		bartering.mLevel = 100;
+		Assert.True(cGameChanger.shop_GetSellPrice(hero.mPlayerData, DBItemTQ.rSpawnPortalStone, 1, foddy) > stone);
+		bartering.mLevel = level;
 
 		// A banker's dialogue opens the bank beside the inventory: right click puts the bread in and takes it out.
 		Play.Do("press Escape", "wait 5");
