@@ -66,6 +66,11 @@ public class CombatTests
 		Play.Do(AimAt(next), "press Alpha1");
 		Assert.Equal(mp - fireBall.mCost_Mana, pd.mStatMP, 1);
 		Assert.True(Play.Until(() => next.mStatHP_ < ratHP, 120));
+
+		// A left click on the HUD (a hotbar slot) is the window's: the hero doesn't swing at the cursor.
+		Assert.True(Play.Until(() => !hero.mAI_IsAttacking, 120));
+		Play.Click(hotbar.mButton_Slot[4]);
+		Assert.False(hero.mAI_IsAttacking);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
