@@ -101,19 +101,23 @@ public class CraftAndFishTests
 		Assert.True(hero.mPlayerData.mSkill[DBSkillTQ.rCraft_Cooking.mIndexInDatabase].mEXP > 0f);
 
 		// Gemmy Le-Gem's reward for the 25 Goblin Blood her quest asks (and leaves): the Magical attack gem's recipe and
-		// eight crystal shards. At the jeweller's table Recipe opens the journal, whose entry sets the recipe; the slots fill
-		// with blood and a shard.
+		// eight crystal shards. At the jeweller's table the blood, right-clicked first, takes a slot; Recipe opens the journal,
+		// whose entry sets the recipe; the slots fill with a shard and keep the blood in its one slot: its 25 make 3 gems.
 		cRecipeData gem = DBRecipeTQ.rJewelery_Weapon_ElementAttack_Magical;
 		cActionManager.processAction(DBQuestTQ.rElmson_GemmyLeGem.mChildQuestData[0].mAction_OnChecked, hero, hero.mControlledByPlayer);
 		hero.mInventory.addItem(DBItemTQ.rGoblinBlood, 25);
 		hero.mInventory.addItem(DBItemTQ.rWood_Axe, 1, true);
 		cGameChanger.teleport_SendEntityTo(hero, 356.5f, 685f);
-		Play.Do("wait 5", "press E", "wait 10", C_RECIPE, "wait 10");
+		Play.Do("wait 5", "press E", "wait 10");
+		RightClick(Slot(hero, DBItemTQ.rGoblinBlood));
+		Play.Do(C_RECIPE, "wait 10");
 		Assert.True(pw.mWindow_Journal.mIsActive);
 		for (int i = 0; i < 10 && entry(gem) == null; i++) { Play.Click(journal.mPageSystem.mButton_PageNext); }
 		Play.Click(entry(gem));
 		Assert.True(w.mIsActive);
 		Assert.Equal(gem, w.mRecipeResolvedCurrent);
+		Assert.Single(w.mItemDataSlots.mItemDataSlot, d => d == DBItemTQ.rGoblinBlood);
+		Assert.Equal(3, w.mMaxQuantityCraftable);
 		CraftAndCollect(w);
 		cItem made = Slot(hero, gem.mResult).mLinkedItem;
 		Assert.Equal(gem.mUniqueItemBuffToGiveItems, Assert.Single(made.mUnique_Buffs).mType);
