@@ -89,7 +89,7 @@ public class cDia_Elmson_Pleon : cDia
                 add("Ah great! GREAT! What amazing looking " + itemNeeded.getName() + "!");
                 add("You really seem to be stepping up to your role on this land~ to become the master fisher!");
                 add("I applaud your fishing talents and efforts...");
-                add("Here, take this " + DBItemTQ.rFishingRod_Lucky + ", I think you deserve it!").action_Set(cAction.crQuest_Set(mQuestRelated, 1));
+                add("Here, take this " + DBItemTQ.rFishingRod_Lucky.getName() + ", I think you deserve it!").action_Set(cAction.crQuest_Set(mQuestRelated, 1));
             }
 
             addChoice(check, "Not yet");
