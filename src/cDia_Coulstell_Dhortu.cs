@@ -112,7 +112,7 @@ public class cDia_Coulstell_Dhortu : cDia
                 .action_Set(cAction.crQuest_Set(this.mQuestRelated, 1));
             }
             this.addChoice(node_choices, "Not yet...");
-            add("Haha, well what you waitin' for? Get out there and do some " + DBSkillTQ.rCraft_Mining + "!");
+            add("Haha, well what you waitin' for? Get out there and do some " + DBSkillTQ.rCraft_Mining.getName() + "!");
             add("Remember, I'm after " + item_oreFrost.getName(item_oreFrost_total) + ", the LARGE ones!");
             add("You might have to get a bit more experienced before you can pull them big ones from the rocks!");
             add("Good luck!");
