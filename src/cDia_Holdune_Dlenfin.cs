@@ -34,7 +34,7 @@ public class cDia_Holdune_Dlenfin : cDia {
         }
 
         if (character_IsAtLeisure()) {
-            @add("Taking a day to rest. " + DBSkillTQ.rCraft_Smelting + " takes a huge amount of effort..");
+            @add("Taking a day to rest. " + DBSkillTQ.rCraft_Smelting.getName() + " takes a huge amount of effort..");
             @add("My shoulders and back constantly hurt!");
             @add("But, that's the price I'm prepared to pay to stare at glorious ingots all day.");
             return;
