@@ -32,9 +32,7 @@ public class cDia_Lorwyck_Flelsin : cDia
                 if (character_IsAtHome())
                 {
                     add("Home? Oh come on! I want to work!");
-                    // This puts the skill object straight into the string, so the result depends
-                    // on how it turns into text, not on getName().
-                    add("Every moment spent here is 1 moment less spent " + DBSkillTQ.rCraft_Smelting + " some ingots!");
+                    add("Every moment spent here is 1 moment less spent " + DBSkillTQ.rCraft_Smelting.getName() + " some ingots!");
                     add("I'm losing gold oh COME ON!");
                 }
                 else
