@@ -348,6 +348,9 @@ public class CardsMountsRogueTests
 		Play.Do("click 640 360", "wait 10", "pad 2 Circle", "wait 30");
 		Assert.True(p2.mPlayerWindow.mWindow_PlayerMenu.mIsActive);
 		Assert.NotSame(cPlayer.getMainPlayer().mPlayerWindow, p2.mPlayerWindow);
+		// The force-kill action (options, "ashwyckspawn") takes both players' whole HP.
+		cActionManager.processAction(new cAction(cActionManager.ACTION_SYSTEMBUTTON_FORCEKILLALLPLAYERS), hero, cPlayer.getMainPlayer());
+		Assert.True(hero.mStatHP_ <= 0f && p2.mCurrentlyControllingEntity.mStatHP_ <= 0f);
 		Play.Do("unplug 2", "wait 60");
 		Assert.False(cPlayer.m2PlayerModeActive);
 		Assert.False(p2.mIsActive_);
