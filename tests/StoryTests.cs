@@ -30,6 +30,15 @@ public class StoryTests
 	public void Job17_MaxTheLostCatFollowsTheHeroHomeAndIsHandedInToSteeph() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
+		// Blossun, at work in the morning, offers her quest beside her shop; choosing it plays her request, which starts it.
+		cCharacterData blossun = DBCharacterTQ.rHoldune_Blossun;
+		cQuestData gift = DBQuestTQ.rHoldune_Blossun_And_Cradley;
+		Play.TravelTo(blossun.mMapPosition_Current_.mX, blossun.mMapPosition_Current_.mY + 4f, 0);
+		WalkUpTo(blossun);
+		Choose(gift.mTitle);
+		TalkOn();
+		Assert.True(gift.hasStarted());
+
 		cCharacterData steeph = DBCharacterTQ.rLorwyck_Steeph, max = DBCharacterTQ.rPet_Cat_Max;
 		cQuestData quest = DBQuestTQ.rLorwyck_Steeph;
 		WalkUpTo(steeph);
