@@ -30,6 +30,15 @@ public class StoryTests
 	public void Job17_MaxTheLostCatFollowsTheHeroHomeAndIsHandedInToSteeph() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
+		// Blossun, at work in the morning, offers her quest beside her shop; choosing it plays her request, which starts it.
+		cCharacterData blossun = DBCharacterTQ.rHoldune_Blossun;
+		cQuestData gift = DBQuestTQ.rHoldune_Blossun_And_Cradley;
+		Play.TravelTo(blossun.mMapPosition_Current_.mX, blossun.mMapPosition_Current_.mY + 4f, 0);
+		WalkUpTo(blossun);
+		Choose(gift.mTitle);
+		TalkOn();
+		Assert.True(gift.hasStarted());
+
 		cCharacterData steeph = DBCharacterTQ.rLorwyck_Steeph, max = DBCharacterTQ.rPet_Cat_Max;
 		cQuestData quest = DBQuestTQ.rLorwyck_Steeph;
 		WalkUpTo(steeph);
@@ -43,6 +52,21 @@ public class StoryTests
 		Choose("Here he is!");
 		TalkOn();
 		Assert.True(quest.isComplete_CallOnMainNodeOnly());
+
+		// Blonir's snake-skin quest (Escape closes the reward message first), handed in with the ten skins he asks
+		// for: the skins go, other snake gear stays.
+		Play.Do("press Escape", "wait 10");
+		cItemData skin = DBItemTQ.rSnakeSkin_Green, leggings = DBItemTQ.rSnakeskin_Leggings;
+		hero.mInventory.addItem(skin, 10);
+		hero.mInventory.addItem(leggings, 1);
+		WalkUpTo(DBCharacterTQ.rAshwick_Blonir);
+		TalkOn();
+		WalkUpTo(DBCharacterTQ.rAshwick_Blonir);
+		TalkOn();
+		Assert.True(DBQuestTQ.rAshwick_Blonir_SnakeSkin.isComplete_CallOnMainNodeOnly());
+		Assert.Equal(0, hero.mInventory.getQuantity(skin));
+		Assert.Equal(1, hero.mInventory.getQuantity(leggings));
+		Assert.Equal(1, hero.mInventory.getQuantity(DBItemTQ.rSnakeSkin_LightShield));
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
