@@ -917,13 +917,13 @@ public partial class cGameChanger
 		if (abilityIn.mLinkedStatusData != null)
 		{
 			bool hadValidIsPlayerTarget = false;
-			for (int iiiii = 0; entityArray != null && iiiii < entityArray.Length; iiiii++)
+			for (int targetIdx = 0; entityArray != null && targetIdx < entityArray.Length; targetIdx++)
 			{
-				if (entityArray[iiiii] != null)
+				if (entityArray[targetIdx] != null)
 				{
 					bool addedOut = false;
 					status_Add(
-						entityArray[iiiii],
+						entityArray[targetIdx],
 						abilityIn.mLinkedStatusData,
 						ref addedOut,
 						abilityIn.mPotency * (abilityIn.mLinkedStatusData.mUseSpellMultFromBuild ? damageMultiplier : 1f),
@@ -933,7 +933,7 @@ public partial class cGameChanger
 						false);
 
 					// success
-					if (addedOut || (entityArray[iiiii].mPlayerData == null && entityArray[iiiii].mCreaturePartyData == null))
+					if (addedOut || (entityArray[targetIdx].mPlayerData == null && entityArray[targetIdx].mCreaturePartyData == null))
 					{
 						hadValidIsPlayerTarget = true;
 					}
@@ -1098,13 +1098,13 @@ public partial class cGameChanger
 		{
 
 			bool hadValidIsPlayerTarget = false;
-			for (int iiiii = 0; entityArray != null && iiiii < entityArray.Length; iiiii++)
+			for (int targetIdx = 0; entityArray != null && targetIdx < entityArray.Length; targetIdx++)
 			{
-				if (entityArray[iiiii] != null)
+				if (entityArray[targetIdx] != null)
 				{
 					if (cActionManager.processAction(
 						abilityIn.mActionOnProcess,
-						entityArray[iiiii],
+						entityArray[targetIdx],
 						null, // item overkill
 						null, // POI
 						damageMultiplier,
