@@ -1037,7 +1037,7 @@ public partial class cGameChanger
 					for (int iii = 0; iii < entityArray.Length; iii++)
 					{
 						// and we might want to shoot at the same target more than once
-						for (int iiii = 0; iiii < abilityIn.mTargetingData.mNumberToShootAtFoundTarget; iiii++)
+						for (int shot = 0; shot < abilityIn.mTargetingData.mNumberToShootAtFoundTarget; shot++)
 						{
 							cProjectile.container_SpawnNew(
 								abilityIn.mLinkedProjectileData).initFromNewData_(
@@ -1052,7 +1052,7 @@ public partial class cGameChanger
 									1f,
 									null,
 									null,
-									iiii * abilityIn.mTargetingData.mDelayBetweenEachShotAtSameTarget,
+									shot * abilityIn.mTargetingData.mDelayBetweenEachShotAtSameTarget,
 									entityArray[iii],
 									true,
 									damageMultiplier,
@@ -1066,7 +1066,7 @@ public partial class cGameChanger
 			{
 				// nonhoming
 
-				for (int iiii = 0; iiii < abilityIn.mTargetingData.mNumberToShootAtFoundTarget; iiii++)
+				for (int shot = 0; shot < abilityIn.mTargetingData.mNumberToShootAtFoundTarget; shot++)
 				{
 					cProjectile.container_SpawnNew(
 						abilityIn.mLinkedProjectileData).initFromNewData_(
@@ -1081,7 +1081,7 @@ public partial class cGameChanger
 							1f,
 							null,
 							null,
-							abilityIn.mTargetingData.mDelayBetweenEachShotAtSameTarget * iiii,
+							abilityIn.mTargetingData.mDelayBetweenEachShotAtSameTarget * shot,
 							null,
 							true,
 							damageMultiplier,
