@@ -519,10 +519,10 @@ public partial class cGameChanger
 			return;
 		}
 
-		for (int iii = 0; iii < cGameSaveManager.mPlayerEntitiesInGameSave.Length; iii++)
+		for (int playerIdx = 0; playerIdx < cGameSaveManager.mPlayerEntitiesInGameSave.Length; playerIdx++)
 		{
 			// sync gui only for me
-			ability_GiveCoin_SpecificPlayer(amount, cGameSaveManager.mPlayerEntitiesInGameSave[iii], true);
+			ability_GiveCoin_SpecificPlayer(amount, cGameSaveManager.mPlayerEntitiesInGameSave[playerIdx], true);
 		}
 	}
 	public static void ability_GiveCoin_SpecificPlayer(int amount, cEntity e, bool syncGUINow)
@@ -1034,7 +1034,7 @@ public partial class cGameChanger
 					// yes, target is needed
 
 					// there might be different targets
-					for (int iii = 0; iii < entityArray.Length; iii++)
+					for (int targetIdx = 0; targetIdx < entityArray.Length; targetIdx++)
 					{
 						// and we might want to shoot at the same target more than once
 						for (int shot = 0; shot < abilityIn.mTargetingData.mNumberToShootAtFoundTarget; shot++)
@@ -1053,7 +1053,7 @@ public partial class cGameChanger
 									null,
 									null,
 									shot * abilityIn.mTargetingData.mDelayBetweenEachShotAtSameTarget,
-									entityArray[iii],
+									entityArray[targetIdx],
 									true,
 									damageMultiplier,
 									attackEleStats,
@@ -1377,10 +1377,10 @@ public partial class cGameChanger
 		// Only the first player whose grant succeeds shows the message, so several entities
 		// produce one notification.
 		bool displayedNonification = false;
-		for (int iii = 0; iii < cGameSaveManager.mPlayerEntitiesInGameSave.Length; iii++)
+		for (int playerIdx = 0; playerIdx < cGameSaveManager.mPlayerEntitiesInGameSave.Length; playerIdx++)
 		{
 			if (attributes_Give(
-				cGameSaveManager.mPlayerEntitiesInGameSave[iii],
+				cGameSaveManager.mPlayerEntitiesInGameSave[playerIdx],
 				attributeType,
 				amount,
 				showMessage && !displayedNonification,
