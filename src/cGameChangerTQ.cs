@@ -139,22 +139,22 @@ public partial class cGameChanger
 							if (cUtil.randomChance(0.2f))
 							{
 								// let other players help
-								for (int iii1 = 0; iii1 < cGameSaveManager.mPlayerEntitiesInGameSave.Length; iii1++)
+								for (int otherIdx = 0; otherIdx < cGameSaveManager.mPlayerEntitiesInGameSave.Length; otherIdx++)
 								{
-									if (cGameSaveManager.mPlayerEntitiesInGameSave[iii1] != null &&
-										cGameSaveManager.mPlayerEntitiesInGameSave[iii1].mIsActive &&
-										!cGameSaveManager.mPlayerEntitiesInGameSave[iii1].mIsDead && // alive
+									if (cGameSaveManager.mPlayerEntitiesInGameSave[otherIdx] != null &&
+										cGameSaveManager.mPlayerEntitiesInGameSave[otherIdx].mIsActive &&
+										!cGameSaveManager.mPlayerEntitiesInGameSave[otherIdx].mIsDead && // alive
 
 										// not a user controlled one
-										cGameSaveManager.mPlayerEntitiesInGameSave[iii1].mControlledByPlayer == null &&
+										cGameSaveManager.mPlayerEntitiesInGameSave[otherIdx].mControlledByPlayer == null &&
 										// friendly
-										cGameSaveManager.mPlayerEntitiesInGameSave[iii1].mPlayerData.mPlayerState == 1 &&
+										cGameSaveManager.mPlayerEntitiesInGameSave[otherIdx].mPlayerData.mPlayerState == 1 &&
 										// no target yet
-										cGameSaveManager.mPlayerEntitiesInGameSave[iii1].mAI_CombatTarget == null &&
+										cGameSaveManager.mPlayerEntitiesInGameSave[otherIdx].mAI_CombatTarget == null &&
 										// is this idea valid?
-										cAIManagerTQ.isCombatTargetValid(cGameSaveManager.mPlayerEntitiesInGameSave[iii1], sourceEntityIn, true))
+										cAIManagerTQ.isCombatTargetValid(cGameSaveManager.mPlayerEntitiesInGameSave[otherIdx], sourceEntityIn, true))
 									{
-										cAIManagerTQ.setCombatTarget(cGameSaveManager.mPlayerEntitiesInGameSave[iii1], sourceEntityIn);
+										cAIManagerTQ.setCombatTarget(cGameSaveManager.mPlayerEntitiesInGameSave[otherIdx], sourceEntityIn);
 									}
 								}
 							}
