@@ -252,9 +252,9 @@ public partial class cGameChanger
             for (int ii = 0; ii < 77; ii++)
             {
                 cChunk c = cChunkManager.mChunkData[i, ii];
-                for (int iii = 0; iii < c.mMapObjectPlaceholderTotal; iii++)
+                for (int placeholderIdx = 0; placeholderIdx < c.mMapObjectPlaceholderTotal; placeholderIdx++)
                 {
-                    mObj = c.mMapObjectPlaceholderData[iii];
+                    mObj = c.mMapObjectPlaceholderData[placeholderIdx];
                     // Base type 10 marks the map objects this looks for as gates. Only
                     // placeholders with a linked live object count.
                     if (mObj.mLinkedMapObject != null && mObj.mLinkedMapObject.mMapObjectData.mBaseType == 10)
