@@ -247,9 +247,9 @@ public partial class cGameChanger
         cMapObjectPlaceholder mObj = null;
         cMapObject nearestGate = null;
         // Scans a fixed 77 by 77 chunk grid, so it assumes the chunk array is at least that size.
-        for (int i = 0; i < 77; i++)
+        for (int i = 0; i < cGameSettings.MAPPING_CHUNKSINMAP; i++)
         {
-            for (int ii = 0; ii < 77; ii++)
+            for (int ii = 0; ii < cGameSettings.MAPPING_CHUNKSINMAP; ii++)
             {
                 cChunk c = cChunkManager.mChunkData[i, ii];
                 for (int placeholderIdx = 0; placeholderIdx < c.mMapObjectPlaceholderTotal; placeholderIdx++)
