@@ -255,9 +255,8 @@ public partial class cGameChanger
                 for (int placeholderIdx = 0; placeholderIdx < c.mMapObjectPlaceholderTotal; placeholderIdx++)
                 {
                     mObj = c.mMapObjectPlaceholderData[placeholderIdx];
-                    // Base type 10 marks the map objects this looks for as gates. Only
-                    // placeholders with a linked live object count.
-                    if (mObj.mLinkedMapObject != null && mObj.mLinkedMapObject.mMapObjectData.mBaseType == 10)
+                    // Only placeholders with a linked live object count.
+                    if (mObj.mLinkedMapObject != null && mObj.mLinkedMapObject.mMapObjectData.mBaseType == DBMapObject.BASETYPE_GATE)
                     {
                         if (nearestGate == null)
                         {
