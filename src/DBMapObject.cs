@@ -212,11 +212,10 @@ public class DBMapObject : MonoBehaviour
         int i = 0;
         while (true)
         {
-            // BASETYPE_GATE equals 10 here, so this pads the index to three digits: _007, _012,
-            // _123. Frame names must be contiguous from _000, because the first missing frame ends
-            // the search.
+            // Pads the index to three digits: _007, _012, _123. Frame names must be contiguous from
+            // _000, because the first missing frame ends the search.
             if (i >= mSpritesForLoading.Length) { System.Array.Resize(ref mSpritesForLoading, mSpritesForLoading.Length * 2); }
-            if (i < BASETYPE_GATE) { mSpritesForLoading[i] = spriteAtlasIn.GetSprite(filenameIn + "_00" + i); }
+            if (i < 10) { mSpritesForLoading[i] = spriteAtlasIn.GetSprite(filenameIn + "_00" + i); }
             else if (i < 100) { mSpritesForLoading[i] = spriteAtlasIn.GetSprite(filenameIn + "_0" + i); }
             else { mSpritesForLoading[i] = spriteAtlasIn.GetSprite(filenameIn + "_" + i); }
             // The staging buffer grows when a sprite has more frames than it can hold.
@@ -333,7 +332,7 @@ public class DBMapObject : MonoBehaviour
                 // The frame naming and the staging buffer growth are the same as in
                 // resolveSprites_External.
                 if (mSpriteVariations >= mSpritesForLoading.Length) { System.Array.Resize(ref mSpritesForLoading, mSpritesForLoading.Length * 2); }
-                if (mSpriteVariations < BASETYPE_GATE) { mSpritesForLoading[mSpriteVariations] = spriteAtlas_Local.GetSprite(spriteNameIn + "_00" + mSpriteVariations); }
+                if (mSpriteVariations < 10) { mSpritesForLoading[mSpriteVariations] = spriteAtlas_Local.GetSprite(spriteNameIn + "_00" + mSpriteVariations); }
                 else if (mSpriteVariations < 100) { mSpritesForLoading[mSpriteVariations] = spriteAtlas_Local.GetSprite(spriteNameIn + "_0" + mSpriteVariations); }
                 else { mSpritesForLoading[mSpriteVariations] = spriteAtlas_Local.GetSprite(spriteNameIn + "_" + mSpriteVariations); }
 
