@@ -214,15 +214,15 @@ public partial class DBProjectileTQ : DBProjectile
         {
             cr9D3n(darkVoid,4,true,1f,false,false,false,6f,0.26f,0.3f,0f,0.2f,false,1f,false,false,false,false,null,darkVoidSpine,
                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToEnemy, 0.2f, 0.1f,true, (cAction)null),false
-            ).crHitData(dar,28f).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpawningOffset(0.2f, 0.6f, 0.14f, 0.5f,isupyimplicit: true).setSpineSkinName("0"),
+            ).crHitData(dar,28f).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpawningOffset(0.2f, 0.6f, 0.14f, 0.5f,dontDoIfOnMapBlackOrWall: true).setSpineSkinName("0"),
 
             cr9D3n(darkVoid,4,true,1f,false,false,false,8.8f,0.43f,0.46f,0f,0.3f,false,1f,false,false,false,false,null,darkVoidSpine,
                  cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToEnemy, 0.3f, 0.25f,true, (cAction)null),false
-            ).crHitData(dar,50f).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpawningOffset(0.2f, 0.85f, 0.14f, 0.7f,isupyimplicit: true).setSpineSkinName("0"),
+            ).crHitData(dar,50f).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpawningOffset(0.2f, 0.85f, 0.14f, 0.7f,dontDoIfOnMapBlackOrWall: true).setSpineSkinName("0"),
 
             cr9D3n(darkVoid,4,true,1f,false,false,false,12.5f,0.7f,0.6f,0f,0.4f,false,1f,false,false,false,false,null,darkVoidSpine,
                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToEnemy, 0.6f, 0.3f,true, (cAction)null),false
-            ).crHitData(dar,90f).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpawningOffset(0.2f, 1f, 0.14f, 0.9f,isupyimplicit: true).setSpineSkinName("0")
+            ).crHitData(dar,90f).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpawningOffset(0.2f, 1f, 0.14f, 0.9f,dontDoIfOnMapBlackOrWall: true).setSpineSkinName("0")
         });
 
 
@@ -254,11 +254,11 @@ public partial class DBProjectileTQ : DBProjectile
 
             cr9D3n(lightPillar,4,true,1f,false,false,false,9.5f,0.43f,0.7f,0f,0f,false,0f,false,false,false,false,null,lightPillarSpine,
                  cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToEnemy, 0.3f, 0.25f,true, (cAction)null),false
-            ).crHitData(lig,45f).setAutoSetColliderEnabledOnActive_FALSE().setSpawningOffset(0.2f, 0.85f, 0.14f, 0.7f,isupyimplicit: true).setSpineSkinName("0"),
+            ).crHitData(lig,45f).setAutoSetColliderEnabledOnActive_FALSE().setSpawningOffset(0.2f, 0.85f, 0.14f, 0.7f,dontDoIfOnMapBlackOrWall: true).setSpineSkinName("0"),
 
             cr9D3n(lightPillar,4,true,1f,false,false,false,14.5f,0.7f,0.8f,0f,0f,false,0f,false,false,false,false,null,lightPillarSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToEnemy, 0.6f, 0.3f,true, (cAction)null),false
-            ).crHitData(lig,90f).setAutoSetColliderEnabledOnActive_FALSE().setSpawningOffset(0.2f, 1f, 0.14f, 0.9f,isupyimplicit: true).setSpineSkinName("0")
+            ).crHitData(lig,90f).setAutoSetColliderEnabledOnActive_FALSE().setSpawningOffset(0.2f, 1f, 0.14f, 0.9f,dontDoIfOnMapBlackOrWall: true).setSpineSkinName("0")
         });
 
         cProjectile_GamePrefab poisonShard = new cProjectile_GamePrefab(pre("projectilePoison_Shard"), cAudioSFXTQ.sProj_Spell_PoisonBall);

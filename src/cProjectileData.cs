@@ -133,9 +133,9 @@ public class cProjectileData{
 	/// <summary>
 	/// Offsets are in Unity units. Calling this also turns on random spawn offsetting.
 	/// </summary>
-	public cProjectileData setSpawningOffset(float minX,float maxX,float minY,float maxY,bool isupyimplicit=true){
+	public cProjectileData setSpawningOffset(float minX,float maxX,float minY,float maxY,bool dontDoIfOnMapBlackOrWall=true){
 		mSpawning_RandomOffset_Enabled=true;
-		mSpawning_RandomOffset_2DRPG_DontDoIfOnMapBlackOrWall=isupyimplicit;
+		mSpawning_RandomOffset_2DRPG_DontDoIfOnMapBlackOrWall=dontDoIfOnMapBlackOrWall;
 		mSpawning_RandomOffset_PlusMinus_UnityUnits_MinX=minX;
 		mSpawning_RandomOffset_PlusMinus_UnityUnits_MinY=minY;
 		mSpawning_RandomOffset_PlusMinus_UnityUnits_MaxX=maxX;
