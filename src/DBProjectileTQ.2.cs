@@ -1333,7 +1333,7 @@ public partial class DBProjectileTQ : DBProjectile
             cr9D3n(earthRock, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0.8f,false,0f,true,true,true,false,null,null,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(earthQuake, 4, true,0.3f,false,false,false,0.9f,1.5f,0.35f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(SPELLS_BLOOD,3,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, sps_sef_sna: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(SPELLS_BLOOD,3,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Earth[1] = proj;
@@ -1344,9 +1344,9 @@ public partial class DBProjectileTQ : DBProjectile
             cr9D3n(earthRock, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0.8f,false,0f,true,true,true,false,null,null,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
             cr9D3n(earthQuake, 4, true,1f,false,false,true,1.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(48,3,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, sps_sef_sna: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(48,3,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
             cr9D3n(earthQuake, 4, true,1f,false,false,false,1.2f,1f,0.55f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(60,4,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, sps_sef_sna: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(60,4,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Earth[2] = proj;
@@ -1363,11 +1363,11 @@ public partial class DBProjectileTQ : DBProjectile
             cr9D3n(earthRock, 4, true,1f,false,true,true,1.5f,0.8f,0.18f,0f,0.8f,false,0f,false,false,false,false,null,null,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(130,1,3).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
             cr9D3n(earthQuake, 4, true,1f,false,false,true,3.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(0,3,2, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, sps_sef_sna: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(0,3,2, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
             cr9D3n(earthQuake, 4, true,1f,false,false,false,1.5f,1.5f,0.65f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(99,4,2, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, sps_sef_sna: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(99,4,2, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
             cr9D3n(earthQuake, 4, true,1f,false,false,false,2.5f,1.5f,0.75f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(120,4,3, 0.3f, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, sps_sef_sna: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(120,4,3, 0.3f, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
         });
         #endregion
 
@@ -1493,7 +1493,7 @@ public partial class DBProjectileTQ : DBProjectile
             cr9D3n(bloodBall, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0f,false,0f,true,true,true,true,null,null,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setSpriteColor(cNPCIceMage),
             cr9D3n(bloodSpike, 4, true,0.3f,false,false,false,0.9f,1.5f,0.35f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(SPELLS_BLOOD,3,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, sps_sef_sna: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(SPELLS_BLOOD,3,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Blood[1] = proj;
@@ -1504,9 +1504,9 @@ public partial class DBProjectileTQ : DBProjectile
             cr9D3n(bloodBall, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0f,false,0f,true,true,true,true,null,null,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setSpriteColor(cNPCWizard),
             cr9D3n(bloodSpike, 4, true,1f,false,false,true,1.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(48,3,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, sps_sef_sna: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(48,3,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
             cr9D3n(bloodSpike, 4, true,1f,false,false,false,1.2f,1f,0.55f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(60,4,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, sps_sef_sna: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(60,4,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Blood[2] = proj;
@@ -1523,11 +1523,11 @@ public partial class DBProjectileTQ : DBProjectile
             cr9D3n(bloodBall, 4, true,1f,false,true,true,1.5f,0.8f,0.38f,0f,0.8f,false,0f,false,false,true,true,null,null,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(130,1,3).setSpriteColor(cNPC_Gold),
             cr9D3n(bloodSpike, 4, true,1f,false,false,true,3.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(0,3,2, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, sps_sef_sna: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(0,3,2, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
             cr9D3n(bloodSpike, 4, true,1f,false,false,false,1.5f,1.5f,0.65f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(99,4,2, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, sps_sef_sna: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(99,4,2, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
             cr9D3n(bloodSpike, 4, true,1f,false,false,false,2.5f,1.5f,0.75f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(120,4,3, 0.3f, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, sps_sef_sna:mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(120,4,3, 0.3f, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames:mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
         });
         #endregion
 
