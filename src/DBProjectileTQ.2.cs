@@ -1787,11 +1787,11 @@ public partial class DBProjectileTQ : DBProjectile
         _i = 0;
         de_NPCSpells_Summoner[_i] = hit;
         // The entry with a null prefab and null sound uses setNPCSpellData(0,6,...). Its
-        // a_npcspell_scale rises across the tiers: 0.76 here, then 0.9 to 1.3, then 1.0 to 2.0.
+        // summonDurationMult rises across the tiers: 0.76 here, then 0.9 to 1.3, then 1.0 to 2.0.
         hit.setData(new cProjectileData[]
         {
            de_NPCSpells_Earth[_i].mData[0], de_NPCSpells_Healing[_i].mData[0] ,
-           cr9D3(null, null, 4, true, 1f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 0.76f)
+           cr9D3(null, null, 4, true, 1f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 0.76f)
         }
         );
         hit = new cProjectileData_Container();
@@ -1800,9 +1800,9 @@ public partial class DBProjectileTQ : DBProjectile
         hit.setData(new cProjectileData[]
         {
            de_NPCSpells_Fire[_i].mData[0], de_NPCSpells_Earth[_i].mData[0], de_NPCSpells_Healing[_i].mData[0],de_NPCSpells_Healing[_i].mData[2] ,
-            cr9D3(null, null, 4, true, 1f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 0.9f),
-            cr9D3(null, null, 4, true, 0.7f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 1.0f),
-            cr9D3(null, null, 4, true, 0.5f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 1.3f)
+            cr9D3(null, null, 4, true, 1f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 0.9f),
+            cr9D3(null, null, 4, true, 0.7f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 1.0f),
+            cr9D3(null, null, 4, true, 0.5f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 1.3f)
         }
         );
         hit = new cProjectileData_Container();
@@ -1811,11 +1811,11 @@ public partial class DBProjectileTQ : DBProjectile
         hit.setData(new cProjectileData[]
         {
            de_NPCSpells_Fire[_i].mData[0], de_NPCSpells_Earth[_i].mData[0], de_NPCSpells_Healing[_i].mData[0],de_NPCSpells_Healing[_i].mData[5],
-            cr9D3(null, null, 4, true, 1f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 1.0f),
-            cr9D3(null, null, 4, true, 1f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 1.2f),
-            cr9D3(null, null, 4, true, 0.85f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 1.4f),
-            cr9D3(null, null, 4, true, 0.7f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 1.8f),
-            cr9D3(null, null, 4, true, 0.2f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,a_npcspell_scale: 2f)
+            cr9D3(null, null, 4, true, 1f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 1.0f),
+            cr9D3(null, null, 4, true, 1f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 1.2f),
+            cr9D3(null, null, 4, true, 0.85f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 1.4f),
+            cr9D3(null, null, 4, true, 0.7f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 1.8f),
+            cr9D3(null, null, 4, true, 0.2f, true, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, false, null, null, null, false).setNPCSpellData(0,6,1,summonDurationMult: 2f)
         }
         );
         #endregion

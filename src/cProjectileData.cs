@@ -154,14 +154,14 @@ public class cProjectileData{
 	/// A level requirement of -1 is the field default, meaning no spell data has been set.
 	/// </summary>
 	public cProjectileData setNPCSpellData(int levelRequirementIn,int scriptedAttackConclusion=0,int numberOfProjectiles=1,float delayPerPRojectileIteration=0,
-		cSpineHelper_ManualSkin_EfficientSlot specialEfficientSlot=null,string[] specialAttachmentNames=null,float a_npcspell_scale=1){
+		cSpineHelper_ManualSkin_EfficientSlot specialEfficientSlot=null,string[] specialAttachmentNames=null,float summonDurationMult=1){
 		mNPCSpell_LevelRequirement=levelRequirementIn;
 		mNPCSpell_ScriptedAttack_Conclusion=scriptedAttackConclusion;
 		mNPCSpell_NumberOfProjectiles=numberOfProjectiles;
 		mNPCSpell_DelayPerProjectileIteration=delayPerPRojectileIteration;
 		mNPCSpell_SpineAttachmentNames_Special_EfficientSlot=specialEfficientSlot;
 		mNPCSpell_SpineAttachmentNames_Special=specialAttachmentNames;
-		mNPCSpell_Summon_DurationMult=a_npcspell_scale;
+		mNPCSpell_Summon_DurationMult=summonDurationMult;
 		return this;
 	}
 }
