@@ -170,7 +170,7 @@ public class cProjectileData{
 /// probable ranged entry to fall back on.
 /// </summary>
 public class cProjectileData_Container{
-	public cProjectileData mDefaut_Melee;
+	public cProjectileData mDefault_Melee;
 	public cProjectileData mDefault_Ranged;
 	public cProjectileData[] mData;
 	public bool mContainsRanged;
@@ -198,10 +198,10 @@ public class cProjectileData_Container{
 					mDefault_Ranged=mData[i];
 				}
 			}else{
-				if(mDefaut_Melee==null){
-					 mDefaut_Melee=mData[i];
-				}else if(mDefaut_Melee.mBase_Probability<dataIn[i].mBase_Probability){
-					mDefaut_Melee=mData[i];
+				if(mDefault_Melee==null){
+					 mDefault_Melee=mData[i];
+				}else if(mDefault_Melee.mBase_Probability<dataIn[i].mBase_Probability){
+					mDefault_Melee=mData[i];
 				}
 			}
 		}
@@ -231,7 +231,7 @@ public class cProjectileData_Container{
 			rng++;
 			if(rng>=mData.Length)rng=0;
 		}
-		refIn=isRanged?mDefault_Ranged:mDefaut_Melee;//if failed to find anything, use a backup
+		refIn=isRanged?mDefault_Ranged:mDefault_Melee;//if failed to find anything, use a backup
 		return refIn!=null;
 	}
 	/// <summary>
