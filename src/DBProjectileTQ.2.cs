@@ -1203,7 +1203,7 @@ public partial class DBProjectileTQ : DBProjectile
         // mixed sets near the end pick entries from them by position, so every element block has
         // to be filled before those sets are built.
         cProjectileData_Container proj = null;
-        float _npcspread = 50f;
+        float npcSpellAttack = 50f;
         cElementData npcelement;
         float _ediv4 = 0.1f;
         float _ediv3 = 0.2f;
@@ -1228,45 +1228,45 @@ public partial class DBProjectileTQ : DBProjectile
         proj.setData(new cProjectileData[]
         {
             cr9D3n(fireball, 4, true,1f,false,true,true,1.5f,0.8f,0.2f,0f,0f,false,0f,false,false,false,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1),
             cr9D3n(fireball, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0f,false,0f,true,true,true,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2),
             cr9D3n(fireCircleGamePrefab, 4, true,0.3f,false,false,false,0.9f,1.5f,0.35f,0f,0f,true,0f,false,false,false,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,0,1)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,0,1)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Fire[1] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(fireball, 4, true,1f,false,true,true,1.5f,1f,0.25f,0f,0f,false,0f,false,false,false,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1),
             cr9D3n(fireball, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0f,false,0f,true,true,true,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2),
             cr9D3n(fireCircleGamePrefab, 4, true,1f,false,false,true,1.5f,1f,0.45f,0f,0f,false,0f,true,true,true,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("0").setNPCSpellData(48,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("0").setNPCSpellData(48,0,1),
             cr9D3n(fireCircleGamePrefab, 4, true,1f,false,false,false,1.2f,1f,0.55f,0f,0f,true,0f,false,false,false,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(60,0,1)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(60,0,1)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Fire[2] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(fireball, 4, true,1f,false,true,true,1.5f,1f,0.33f,0f,0f,false,0f,false,false,false,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1),
             cr9D3n(fireball, 4, true,0.7f,false,true,true,2.5f,0.8f,0.46f,0f,0f,false,0f,true,true,true,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(83,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(83,0,1),
             cr9D3n(fireball, 4, true,0.5f,false,false,true,1.5f,1.1f,0.55f,0f,0f,false,0f,false,false,false,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,_npcspread).setNPCSpellData(90,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,0,1),
             cr9D3n(fireball, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0f,false,0f,false,false,false,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,_npcspread).setNPCSpellData(100,1,3),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,3),
             cr9D3n(fireball, 4, true,1f,false,true,true,1.5f,0.8f,0.18f,0f,0f,false,0f,false,false,false,true,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(130,1,5),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(130,1,5),
             cr9D3n(fireCircleGamePrefab, 4, true,1f,false,false,true,3.5f,1f,0.45f,0f,0f,false,0f,true,true,true,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("0").setNPCSpellData(0,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("0").setNPCSpellData(0,0,1),
             cr9D3n(fireCircleGamePrefab, 4, true,1f,false,false,false,1.5f,1.5f,0.65f,0f,0f,true,0f,false,false,false,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(99,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(99,0,1),
             cr9D3n(fireCircleGamePrefab, 4, true,1f,false,false,false,2.5f,1.5f,0.75f,0f,0f,true,0f,false,false,false,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("2").setNPCSpellData(120,0,1)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("2").setNPCSpellData(120,0,1)
         });
         #endregion
         #endregion
@@ -1280,45 +1280,45 @@ public partial class DBProjectileTQ : DBProjectile
         proj.setData(new cProjectileData[]
         {
             cr9D3n(iceBall, 4, true,1f,false,true,true,1.5f,0.8f,0.2f,0f,0.8f,false,0f,false,false,false,false,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(iceBall, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0.8f,false,0f,true,true,true,false,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(iceStorm, 4, true,0.3f,false,false,false,0.9f,1.5f,0.35f,0f,0f,false,0f,false,false,false,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,3,1)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,3,1)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Ice[1] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(iceBall, 4, true,1f,false,true,true,1.5f,1f,0.25f,0f,0.8f,false,0f,false,false,false,false,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(iceBall, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0.8f,false,0f,true,true,true,false,null,fireBallSpine,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
             cr9D3n(iceStorm, 4, true,1f,false,false,true,1.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("0").setNPCSpellData(48,3,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("0").setNPCSpellData(48,3,1),
             cr9D3n(iceStorm, 4, true,1f,false,false,false,1.2f,1f,0.55f,0f,0f,false,0f,false,false,false,false,null,fireCircleGamePrefabAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(60,4,1)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(60,4,1)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Ice[2] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(iceBall, 4, true,1f,false,true,true,1.5f,1f,0.33f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(iceBall, 4, true,0.7f,false,true,true,2.5f,0.8f,0.46f,0f,0.8f,false,0f,true,true,true,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(83,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(83,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(iceBall, 4, true,0.5f,false,false,true,1.5f,1.1f,0.55f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,_npcspread).setNPCSpellData(90,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCLich),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCLich),
             cr9D3n(iceBall, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,_npcspread).setNPCSpellData(100,1,3).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,3).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCPriestess),
             cr9D3n(iceBall, 4, true,1f,false,true,true,1.5f,0.8f,0.18f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(130,1,5).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(130,1,5).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
             cr9D3n(iceStorm, 4, true,1f,false,false,true,3.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,iceStormAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("0").setNPCSpellData(0,3,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("0").setNPCSpellData(0,3,1),
             cr9D3n(iceStorm, 4, true,1f,false,false,false,1.5f,1.5f,0.65f,0f,0f,false,0f,false,false,false,false,null,iceStormAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(99,4,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(99,4,1),
             cr9D3n(iceStorm, 4, true,1f,false,false,false,2.5f,1.5f,0.75f,0f,0f,false,0f,false,false,false,false,null,iceStormAnimContainer,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("2").setNPCSpellData(120,4,2)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("2").setNPCSpellData(120,4,2)
         });
         #endregion
 
@@ -1329,45 +1329,45 @@ public partial class DBProjectileTQ : DBProjectile
         proj.setData(new cProjectileData[]
         {
             cr9D3n(earthRock, 4, true,1f,false,true,true,1.5f,0.8f,0.2f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(earthRock, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0.8f,false,0f,true,true,true,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(earthQuake, 4, true,0.3f,false,false,false,0.9f,1.5f,0.35f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(SPELLS_BLOOD,3,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(SPELLS_BLOOD,3,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Earth[1] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(earthRock, 4, true,1f,false,true,true,1.5f,1f,0.25f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(earthRock, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0.8f,false,0f,true,true,true,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
             cr9D3n(earthQuake, 4, true,1f,false,false,true,1.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(48,3,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(48,3,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
             cr9D3n(earthQuake, 4, true,1f,false,false,false,1.2f,1f,0.55f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(60,4,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(60,4,1, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Earth[2] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(earthRock, 4, true,1f,false,true,true,1.5f,1f,0.33f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(earthRock, 4, true,0.7f,false,true,true,2.5f,0.8f,0.46f,0f,0.8f,false,0f,true,true,true,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(83,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(83,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(earthRock, 4, true,0.5f,false,false,true,1.5f,1.1f,0.55f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,_npcspread).setNPCSpellData(90,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCLich),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCLich),
             cr9D3n(earthRock, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,_npcspread).setNPCSpellData(100,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCPriestess),
             cr9D3n(earthRock, 4, true,1f,false,true,true,1.5f,0.8f,0.18f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(130,1,3).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(130,1,3).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
             cr9D3n(earthQuake, 4, true,1f,false,false,true,3.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(0,3,2, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,3,2, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
             cr9D3n(earthQuake, 4, true,1f,false,false,false,1.5f,1.5f,0.65f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(99,4,2, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(99,4,2, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
             cr9D3n(earthQuake, 4, true,1f,false,false,false,2.5f,1.5f,0.75f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(120,4,3, 0.3f, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(120,4,3, 0.3f, specialEfficientSlot: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone, specialAttachmentNames: mAbility_EarthQuake_SpineSkinEfficientSlot_Stone_Names_NPCEnemy),
         });
         #endregion
 
@@ -1382,43 +1382,43 @@ public partial class DBProjectileTQ : DBProjectile
         proj.setData(new cProjectileData[]
         {
             cr9D3n(darkSpite, 4, true,1f,false,true,true,1.5f,0.8f,0.2f,0f,0f,false,0f,false,false,false,false,null,darkSpiteSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1),
             cr9D3n(darkSpite, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0f,false,0f,true,true,true,false,null,darkSpiteSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(darkVoid, 4, true,0.3f,false,false,false,1.5f,1.5f,0.35f * adarkdmg,0f,0.24f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Dark[1] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(darkSpite, 4, true,1f,false,true,true,1.5f,1f,0.25f,0f,0f,false,0f,false,false,false,false,null,darkSpiteSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1),
             cr9D3n(darkSpite, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0f,false,0f,true,true,true,false,null,darkSpiteSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
             cr9D3n(darkVoid, 4, true,1f,false,false,true,1.8f,1f,0.45f * adarkdmg,0f,0.36f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(48,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(48,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f),
             cr9D3n(darkVoid, 4, true,1f,false,false,false,2f,1f,0.55f * adarkdmg,0f,0.6f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("2").setNPCSpellData(60,4,1).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("2").setNPCSpellData(60,4,1).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Dark[2] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(darkSpite, 4, true,1f,false,true,true,1.5f,1f,0.33f,0f,0f,false,0f,false,false,false,false,null,darkSpiteSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1),
             cr9D3n(darkSpite, 4, true,0.7f,false,true,true,2.5f,0.8f,0.46f,0f,0f,false,0f,true,true,true,false,null,darkSpiteSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(83,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(83,0,1),
             cr9D3n(darkSpite, 4, true,0.5f,false,false,true,1.5f,1.1f,0.55f,0f,0f,false,0f,false,false,false,false,null,darkSpiteSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,_npcspread).setNPCSpellData(90,0,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,0,1),
             cr9D3n(darkSpite, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0f,false,0f,false,false,false,false,null,darkSpiteSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,_npcspread).setNPCSpellData(100,1,2),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,2),
             cr9D3n(darkVoid, 4, true,1f,false,false,true,2.5f,1f,0.45f * adarkdmg,0f,0.32f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(0,4,3).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(0,4,3).setRotationRandomiseOnInit(true,0.7f, 1.3f),
             cr9D3n(darkVoid, 4, true,1f,false,false,false,1.5f,1.5f,0.65f * adarkdmg,0f,0.6f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("2").setNPCSpellData(99,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("2").setNPCSpellData(99,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f),
             cr9D3n(darkVoid, 4, true,1f,false,false,false,2.5f,1.5f,0.75f * adarkdmg,0f,0.8f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("3").setNPCSpellData(120,4,2,0.3f).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("3").setNPCSpellData(120,4,2,0.3f).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         #endregion
@@ -1433,43 +1433,43 @@ public partial class DBProjectileTQ : DBProjectile
         proj.setData(new cProjectileData[]
         {
             cr9D3n(lightBanish, 4, true,1f,false,true,true,1.5f,0.8f,0.2f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setSpriteColor(cNPCIceMage),
             cr9D3n(lightBanish, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2).setSpriteColor(cNPC_Gold),
             cr9D3n(lightPillar, 4, true,0.3f,false,false,false,1.5f,1.5f,0.35f * _npcspelllighteffectmult,0f,0f,false,0f,false,false,false,false,null,lightPillarSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,3,1)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,3,1)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Light[1] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(lightBanish, 4, true,1f,false,true,true,1.5f,1f,0.25f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,1,2).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,1,2).setSpriteColor(cNPCIceMage),
             cr9D3n(lightBanish, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2).setSpriteColor(cNPCWizard),
             cr9D3n(lightPillar, 4, true,1f,false,false,true,1.8f,1f,0.45f * _npcspelllighteffectmult,0f,0f,false,0f,false,false,false,false,null,lightPillarSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(48,3,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(48,3,1),
             cr9D3n(lightPillar, 4, true,1f,false,false,false,2f,1f,0.55f * _npcspelllighteffectmult,0f,0f,false,0f,false,false,false,false,null,lightPillarSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("2").setNPCSpellData(60,4,1)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("2").setNPCSpellData(60,4,1)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Light[2] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(lightBanish, 4, true,1f,false,true,true,1.5f,1f,0.33f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,1,2).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,1,2).setSpriteColor(cNPCIceMage),
             cr9D3n(lightBanish, 4, true,0.7f,false,true,true,2.5f,0.8f,0.46f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(83,1,2).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(83,1,2).setSpriteColor(cNPC_Gold),
             cr9D3n(lightBanish, 4, true,0.5f,false,false,true,1.5f,1.1f,0.55f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,_npcspread).setNPCSpellData(90,1,2).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,1,2).setSpriteColor(cNPCWizard),
             cr9D3n(lightBanish, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,_npcspread).setNPCSpellData(100,1,3).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,3).setSpriteColor(cNPCPriestess),
             cr9D3n(lightPillar, 4, true,1f,false,false,true,2.5f,1f,0.45f * _npcspelllighteffectmult,0f,0f,false,0f,false,false,false,false,null,lightPillarSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("1").setNPCSpellData(0,4,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(0,4,1),
             cr9D3n(lightPillar, 4, true,1f,false,false,false,1.5f,1.5f,0.65f * _npcspelllighteffectmult,0f,0f,false,0f,false,false,false,false,null,lightPillarSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("2").setNPCSpellData(99,3,1),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("2").setNPCSpellData(99,3,1),
             cr9D3n(lightPillar, 4, true,1f,false,false,false,2.5f,1.5f,0.75f * _npcspelllighteffectmult,0f,0f,false,0f,false,false,false,false,null,lightPillarSpine,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setSpineSkinName("3").setNPCSpellData(120,4,2,0.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("3").setNPCSpellData(120,4,2,0.3f)
         });
 
         #endregion
@@ -1489,45 +1489,45 @@ public partial class DBProjectileTQ : DBProjectile
         proj.setData(new cProjectileData[]
         {
             cr9D3n(bloodBall, 4, true,1f,false,true,true,1.5f,0.8f,0.2f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(bloodBall, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2).setSpriteColor(cNPCIceMage),
             cr9D3n(bloodSpike, 4, true,0.3f,false,false,false,0.9f,1.5f,0.35f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(SPELLS_BLOOD,3,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(SPELLS_BLOOD,3,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Blood[1] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(bloodBall, 4, true,1f,false,true,true,1.5f,1f,0.25f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(bloodBall, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2).setSpriteColor(cNPCWizard),
             cr9D3n(bloodSpike, 4, true,1f,false,false,true,1.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(48,3,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(48,3,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
             cr9D3n(bloodSpike, 4, true,1f,false,false,false,1.2f,1f,0.55f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(60,4,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(60,4,1, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Blood[2] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(bloodBall, 4, true,1f,false,true,true,1.5f,1f,0.33f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(bloodBall, 4, true,0.7f,false,true,true,2.5f,0.8f,0.46f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(83,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(83,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(bloodBall, 4, true,0.5f,false,false,true,1.5f,1.1f,0.55f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,_npcspread).setNPCSpellData(90,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCLich),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCLich),
             cr9D3n(bloodBall, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,_npcspread).setNPCSpellData(100,1,2).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,2).setSpriteColor(cNPCPriestess),
             cr9D3n(bloodBall, 4, true,1f,false,true,true,1.5f,0.8f,0.38f,0f,0.8f,false,0f,false,false,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(130,1,3).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(130,1,3).setSpriteColor(cNPC_Gold),
             cr9D3n(bloodSpike, 4, true,1f,false,false,true,3.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(0,3,2, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,3,2, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
             cr9D3n(bloodSpike, 4, true,1f,false,false,false,1.5f,1.5f,0.65f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(99,4,2, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(99,4,2, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names),
             cr9D3n(bloodSpike, 4, true,1f,false,false,false,2.5f,1.5f,0.75f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(120,4,3, 0.3f, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames:mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(120,4,3, 0.3f, specialEfficientSlot: mSpell_NPC_BloodAOE_SpineSkinEfficientSlot, specialAttachmentNames:mSpell_NPC_BloodAOE_SpineSkinEfficientSlot_Names)
         });
         #endregion
 
@@ -1538,45 +1538,45 @@ public partial class DBProjectileTQ : DBProjectile
         proj.setData(new cProjectileData[]
         {
             cr9D3n(poisonShard, 4, true,1f,false,true,true,1.5f,0.8f,0.2f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setSpriteColor(c_White),
             cr9D3n(poisonShard, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2).setSpriteColor(cNPCIceMage),
             cr9D3n(diseaseBurst, 4, true,0.3f,false,false,false,0.9f,1.5f,0.35f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(SPELLS_BLOOD,3,1).setSpineSkinName("5")
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(SPELLS_BLOOD,3,1).setSpineSkinName("5")
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Poison[1] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(poisonShard, 4, true,1f,false,true,true,1.5f,1f,0.25f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setSpriteColor(c_White),
             cr9D3n(poisonShard, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2).setSpriteColor(cNPCWizard),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,true,1.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(48,3,1).setSpineSkinName("5"),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(48,3,1).setSpineSkinName("5"),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,false,1.2f,1f,0.55f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(60,4,1).setSpineSkinName("4")
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(60,4,1).setSpineSkinName("4")
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Poison[2] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(poisonShard, 4, true,1f,false,true,true,1.5f,1f,0.33f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setSpriteColor(c_White),
             cr9D3n(poisonShard, 4, true,0.7f,false,true,true,2.5f,0.8f,0.46f,0f,0f,false,0f,true,true,true,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(83,0,1).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(83,0,1).setSpriteColor(cNPCIceMage),
             cr9D3n(poisonShard, 4, true,0.5f,false,false,true,1.5f,1.1f,0.55f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,_npcspread).setNPCSpellData(90,0,1).setSpriteColor(cNPCLich),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,0,1).setSpriteColor(cNPCLich),
             cr9D3n(poisonShard, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,_npcspread).setNPCSpellData(100,1,2).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,2).setSpriteColor(cNPCPriestess),
             cr9D3n(poisonShard, 4, true,1f,false,true,true,1.5f,0.8f,0.18f,0f,0f,false,0f,false,false,false,true,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(130,1,3).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(130,1,3).setSpriteColor(cNPC_Gold),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,true,3.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(0,3,2).setSpineSkinName("5"),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,3,2).setSpineSkinName("5"),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,false,1.5f,1.5f,0.65f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(99,4,2).setSpineSkinName("5"),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(99,4,2).setSpineSkinName("5"),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,false,2.5f,1.5f,0.75f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(120,4,3,0.3f).setSpineSkinName("4")
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(120,4,3,0.3f).setSpineSkinName("4")
         });
 
         #endregion
@@ -1593,45 +1593,45 @@ public partial class DBProjectileTQ : DBProjectile
         proj.setData(new cProjectileData[]
         {
             cr9D3n(plagueBall, 4, true,1f,false,true,true,1.5f,0.8f,0.2f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(plagueBall, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0.8f,false,0f,true,true,true,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(diseaseBurst, 4, true,0.3f,false,false,false,0.9f,1.5f,0.35f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(SPELLS_BLOOD,3,1).setSpineSkinName("1")
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(SPELLS_BLOOD,3,1).setSpineSkinName("1")
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Plague[1] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(plagueBall, 4, true,1f,false,true,true,1.5f,1f,0.25f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(plagueBall, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0.8f,false,0f,true,true,true,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,true,1.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(48,3,1).setSpineSkinName("1"),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(48,3,1).setSpineSkinName("1"),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,false,1.2f,1f,0.55f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(60,4,1).setSpineSkinName("2")
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(60,4,1).setSpineSkinName("2")
         });
         proj = new cProjectileData_Container();
         de_NPCSpells_Plague[2] = proj;
         proj.setData(new cProjectileData[]
         {
             cr9D3n(plagueBall, 4, true,1f,false,true,true,1.5f,1f,0.33f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
             cr9D3n(plagueBall, 4, true,0.7f,false,true,true,2.5f,0.8f,0.46f,0f,0.8f,false,0f,true,true,true,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,_npcspread).setNPCSpellData(83,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(83,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3n(plagueBall, 4, true,0.5f,false,false,true,1.5f,1.1f,0.55f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,_npcspread).setNPCSpellData(90,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCLich),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,0,1).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCLich),
             cr9D3n(plagueBall, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,_npcspread).setNPCSpellData(100,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCPriestess),
             cr9D3n(plagueBall, 4, true,1f,false,true,true,1.5f,0.8f,0.18f,0f,0.8f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,_npcspread).setNPCSpellData(130,1,3).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(130,1,3).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,true,3.5f,1f,0.45f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(0,3,2).setSpineSkinName("1"),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,3,2).setSpineSkinName("1"),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,false,1.5f,1.5f,0.65f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(99,4,2).setSpineSkinName("2"),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(99,4,2).setSpineSkinName("2"),
             cr9D3n(diseaseBurst, 4, true,1f,false,false,false,2.5f,1.5f,0.75f,0f,0f,false,0f,false,false,false,false,null,null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,_npcspread).setNPCSpellData(120,4,3,0.3f).setSpineSkinName("3")
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToEnemy, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setNPCSpellData(120,4,3,0.3f).setSpineSkinName("3")
         });
         #endregion
 
