@@ -1375,7 +1375,7 @@ public partial class DBProjectileTQ : DBProjectile
         npcelement = dar;
         // The dark void area entries multiply two of their arguments by these factors. For
         // example, tier 0 gives 0.35 * 0.7 = 0.245 and 0.24 * 0.15 = 0.036.
-        float adarkmult = 0.15f;
+        float darkVoidRotationMult = 0.15f;
         float darkVoidScaleMult = 0.7f;
         proj = new cProjectileData_Container();
         de_NPCSpells_Dark[0] = proj;
@@ -1385,7 +1385,7 @@ public partial class DBProjectileTQ : DBProjectile
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1),
             cr9D3n(darkSpite, 4, true,0.3f,false,true,true,2.5f,0.8f,0.22f,0f,0f,false,0f,true,true,true,false,null,darkSpiteSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv3, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(9,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
-            cr9D3n(darkVoid, 4, true,0.3f,false,false,false,1.5f,1.5f,0.35f * darkVoidScaleMult,0f,0.24f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
+            cr9D3n(darkVoid, 4, true,0.3f,false,false,false,1.5f,1.5f,0.35f * darkVoidScaleMult,0f,0.24f * darkVoidRotationMult,false,0f,false,false,false,false,null,darkVoidSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv4, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(SPELLS_BLOOD,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         proj = new cProjectileData_Container();
@@ -1396,9 +1396,9 @@ public partial class DBProjectileTQ : DBProjectile
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).setSpineSkinName("0").crHitData(npcelement,npcSpellAttack).setNPCSpellData(0,0,1),
             cr9D3n(darkSpite, 4, true,0.6f,false,true,true,2.5f,0.8f,0.4f,0f,0f,false,0f,true,true,true,false,null,darkSpiteSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).setSpineSkinName("1").crHitData(npcelement,npcSpellAttack).setNPCSpellData(38,1,2).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
-            cr9D3n(darkVoid, 4, true,1f,false,false,true,1.8f,1f,0.45f * darkVoidScaleMult,0f,0.36f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
+            cr9D3n(darkVoid, 4, true,1f,false,false,true,1.8f,1f,0.45f * darkVoidScaleMult,0f,0.36f * darkVoidRotationMult,false,0f,false,false,false,false,null,darkVoidSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv2, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(48,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f),
-            cr9D3n(darkVoid, 4, true,1f,false,false,false,2f,1f,0.55f * darkVoidScaleMult,0f,0.6f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
+            cr9D3n(darkVoid, 4, true,1f,false,false,false,2f,1f,0.55f * darkVoidScaleMult,0f,0.6f * darkVoidRotationMult,false,0f,false,false,false,false,null,darkVoidSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv1, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("2").setNPCSpellData(60,4,1).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         proj = new cProjectileData_Container();
@@ -1413,11 +1413,11 @@ public partial class DBProjectileTQ : DBProjectile
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).setSpineSkinName("2").crHitData(npcelement,npcSpellAttack).setNPCSpellData(90,0,1),
             cr9D3n(darkSpite, 4, true,0.5f,false,false,true,1.5f,1f,0.4f,0f,0f,false,0f,false,false,false,false,null,darkSpiteSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).setSpineSkinName("3").crHitData(npcelement,npcSpellAttack).setNPCSpellData(100,1,2),
-            cr9D3n(darkVoid, 4, true,1f,false,false,true,2.5f,1f,0.45f * darkVoidScaleMult,0f,0.32f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
+            cr9D3n(darkVoid, 4, true,1f,false,false,true,2.5f,1f,0.45f * darkVoidScaleMult,0f,0.32f * darkVoidRotationMult,false,0f,false,false,false,false,null,darkVoidSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("1").setNPCSpellData(0,4,3).setRotationRandomiseOnInit(true,0.7f, 1.3f),
-            cr9D3n(darkVoid, 4, true,1f,false,false,false,1.5f,1.5f,0.65f * darkVoidScaleMult,0f,0.6f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
+            cr9D3n(darkVoid, 4, true,1f,false,false,false,1.5f,1.5f,0.65f * darkVoidScaleMult,0f,0.6f * darkVoidRotationMult,false,0f,false,false,false,false,null,darkVoidSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv8, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("2").setNPCSpellData(99,3,1).setRotationRandomiseOnInit(true,0.7f, 1.3f),
-            cr9D3n(darkVoid, 4, true,1f,false,false,false,2.5f,1.5f,0.75f * darkVoidScaleMult,0f,0.8f * adarkmult,false,0f,false,false,false,false,null,darkVoidSpine,
+            cr9D3n(darkVoid, 4, true,1f,false,false,false,2.5f,1.5f,0.75f * darkVoidScaleMult,0f,0.8f * darkVoidRotationMult,false,0f,false,false,false,false,null,darkVoidSpine,
                 cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, _ediv9, _ediv7, true, (cAction)null),false).crHitData(npcelement,npcSpellAttack).setSpineSkinName("3").setNPCSpellData(120,4,2,0.3f).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
