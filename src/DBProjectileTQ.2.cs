@@ -453,7 +453,7 @@ public partial class DBProjectileTQ : DBProjectile
         });
         // This multiplier is applied to nearly every monster ranged attack below. Changing it
         // rescales them all at once.
-        float eenmult = 0.7f;
+        float enemyRangedDamageMult = 0.7f;
         cProjectile_GamePrefab kobold_Arrow = new cProjectile_GamePrefab(pre("projectileKoboldArrow"), cAudioSFXTQ.sProj_Bow);
 
         mCombatData_Guard_Melee.setData(new cProjectileData[]
@@ -464,7 +464,7 @@ public partial class DBProjectileTQ : DBProjectile
 
         mCombatData_Guard_Archer.setData(new cProjectileData[]
         {
-            cr9D3n(kobold_Arrow, 4, true, 1f, false, true, true, 1.5f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult)
+            cr9D3n(kobold_Arrow, 4, true, 1f, false, true, true, 1.5f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult)
         });
 
         mCombatData_Default.setData(new cProjectileData[]
@@ -480,7 +480,7 @@ public partial class DBProjectileTQ : DBProjectile
         mCombatData_Default_SpiderL.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(pre("projectileSpider"), cAudioSFXTQ.sProjectileSpider, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.4f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult)
+            cr9D3(pre("projectileSpider"), cAudioSFXTQ.sProjectileSpider, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.4f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult)
         });
 
         GameObject projectileSlime = pre("projectileSlime");
@@ -488,27 +488,27 @@ public partial class DBProjectileTQ : DBProjectile
         mCombatData_Slime_G.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1, mEnemy_Generic_Hit2,
-            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,110,235,117)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,110,235,117)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Slime_B.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1, mEnemy_Generic_Hit2,
-            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,157,152,255)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,157,152,255)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Slime_Y.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1, mEnemy_Generic_Hit2,
-            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,255,242,102)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,255,242,102)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Slime_R.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1, mEnemy_Generic_Hit2,
-            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,255,70,70)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,255,70,70)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Slime_T.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1, mEnemy_Generic_Hit2,
-            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,70,235,255)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSlime, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 1f, 1f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,70,235,255)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         // This is an alias, not a new container. The default slime attack set is the same object
         // as the green slime set.
@@ -519,29 +519,29 @@ public partial class DBProjectileTQ : DBProjectile
 
         mCombatData_WaterGern.setData(new cProjectileData[]
         {
-            cr9D3(projectileWaterGern, cAudioSFXTQ.sProjectileWaterGern, 4, true, 0.5f, false, true, true, 1f,1f,1f,0f,0f,false,0f,false,false,false,true, "hit1", null, null, false).crDamageMult(eenmult),
+            cr9D3(projectileWaterGern, cAudioSFXTQ.sProjectileWaterGern, 4, true, 0.5f, false, true, true, 1f,1f,1f,0f,0f,false,0f,false,false,false,true, "hit1", null, null, false).crDamageMult(enemyRangedDamageMult),
             cr9D3(projectileWaterGern_Blob, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 5f,0.85f,1f,0f,0.5f,false,0f,true,true,true,false, "hit2", null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(new cColor(true,220,255,170)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,220,255,170)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_WaterGern_Fierce.setData(new cProjectileData[]
         {
-            cr9D3(projectileWaterGern, cAudioSFXTQ.sProjectileWaterGern, 4, true, 0.5f, false, true, true, 1f,1f,1f,0f,0f,false,0f,false,false,false,true, "hit1", null, null, false).crDamageMult(eenmult),
+            cr9D3(projectileWaterGern, cAudioSFXTQ.sProjectileWaterGern, 4, true, 0.5f, false, true, true, 1f,1f,1f,0f,0f,false,0f,false,false,false,true, "hit1", null, null, false).crDamageMult(enemyRangedDamageMult),
             cr9D3(projectileWaterGern_Blob, cAudioSFXTQ.sProjectileSlime, 4, true, 0.5f, false, true, true, 5f,0.85f,1f,0f,0.5f,false,0f,true,true,true,false, "hit2", null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(new cColor(true,229,60,60)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,229,60,60)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Kobold_Archer.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3n(kobold_Arrow, 4, true, 0.3f, false, true, true, 1.6f, 0.9f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitArcher", null,
                     cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.2f, 0.3f,false, (cAction)null), false
-                ).crDamageMult(eenmult)
+                ).crDamageMult(enemyRangedDamageMult)
         });
         mCombatData_Curfian_Archer.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1, mEnemy_Generic_Hit2,
-            cr9D3n(new cProjectile_GamePrefab(pre("projectileCurfianArrow"), cAudioSFXTQ.sProj_Bow), 4, true, 0.4f, false, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitArcher", null, null, false).crDamageMult(eenmult),
+            cr9D3n(new cProjectile_GamePrefab(pre("projectileCurfianArrow"), cAudioSFXTQ.sProj_Bow), 4, true, 0.4f, false, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitArcher", null, null, false).crDamageMult(enemyRangedDamageMult),
             cr9D3n(new cProjectile_GamePrefab(pre("projectileCurfianSpecialArrow"), cAudioSFXTQ.sProj_CrossBow), 4, true, 0.3f, false, false, false, 3f, 1.4f, 1f, 0f, 0f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult)
         });
         GameObject projectileNaiad = pre("projectileNaiad");
         GameObject projectileNaiadSpecial = pre("projectileNaiadSpecial");
@@ -550,43 +550,43 @@ public partial class DBProjectileTQ : DBProjectile
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileNaiad, cAudioSFXTQ.sProjectileNaiad, 4, true, 0.4f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
-            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,255,134,81)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
+            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,255,134,81)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Naiad_Ice.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileNaiad, cAudioSFXTQ.sProjectileNaiad, 4, true, 0.4f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage),
-            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,81,241,255)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage),
+            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,81,241,255)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Naiad_Earth.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileNaiad, cAudioSFXTQ.sProjectileNaiad, 4, true, 0.4f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCWizard),
-            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,106,255,81)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCWizard),
+            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,106,255,81)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Naiad_Light.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileNaiad, cAudioSFXTQ.sProjectileNaiad, 4, true, 0.4f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess),
-            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,255,242,170)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCPriestess),
+            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 0.75f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,255,242,170)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Naiad_Queen.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileNaiad, cAudioSFXTQ.sProjectileNaiad, 4, true, 0.4f, false, true, true, 1f, 1f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(new cColor(true,255,95,238)),
-            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 1f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(new cColor(true,255,95,238)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,255,95,238)),
+            cr9D3(projectileNaiadSpecial, cAudioSFXTQ.sProjectileNaiadSpecial, 4, true, 0.5f, false, true, true, 1f, 1f, 1f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,255,95,238)).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         mCombatData_Grintel.setData(new cProjectileData[]
         {
-            cr9D3(pre("projectileGrintel"), cAudioSFXTQ.sProjectileGrintel, 4, true, 0.7f, false, true, true, 1f, 1f, 1f, 0f, 0.6f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(pre("projectileGrintel"), cAudioSFXTQ.sProjectileGrintel, 4, true, 0.7f, false, true, true, 1f, 1f, 1f, 0f, 0.6f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
             cr9D3(pre("projectileGrintel2"), cAudioSFXTQ.sProjectileGrintel2, 4, true, 0.5f, false, true, true, 1f, 1f, 1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_MP_ManaBurn_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_MP_ManaBurn_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         GameObject projectileSkeletonBone = pre("projectileSkeletonBone");
@@ -595,45 +595,45 @@ public partial class DBProjectileTQ : DBProjectile
         mCombatData_SkeleBone_Small.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSkeletonBone, 4, true, 0.5f, false, true, true, 1f, 0.75f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSkeletonBone, 4, true, 0.5f, false, true, true, 1f, 0.75f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_SkeleBone_Small_Plagued.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSkeletonBone, 4, true, 0.5f, false, true, true, 1f, 0.8f, 0.5f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null,
                     cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false
-                ).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                ).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_SkeleBone.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSkeletonBone, 4, true, 0.5f, false, true, true, 1f, 1f, 0.9f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSkeletonBone, 4, true, 0.5f, false, true, true, 1f, 1f, 0.9f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_SkeleBone_Enchanted.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
                 cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileSkeletonBone_Enchanted, 4, true, 0.5f, false, false, false, 4f, 0.6f, 0.9f, 0f, 1f, false, 0f, true, true, true, true, "hitRanged", null,
-                    cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cColor.mColor_White).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                    cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cColor.mColor_White).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_SkeleBone_Enchanted_Other.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
                 cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileSkeletonBone_Enchanted, 4, true, 0.5f, false, false, false, 4f, 0.8f, 0.9f, 0f, 1f, false, 0f, true, true, true, true, "hitRanged", null,
-                    cAction.crStatusGive(DBStatusTQ.rDeplete_MP_ManaBurn_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cColor.mColor_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                    cAction.crStatusGive(DBStatusTQ.rDeplete_MP_ManaBurn_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cColor.mColor_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         mCombatData_SkeleBone_Arrow.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
-            cr9D3(pre("projectileSkeletonArrow"), cAudioSFXTQ.sProj_Bow, 4, true, 0.4f, false, true, true, 1f, 0.9f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitArcher", null, null, false).crDamageMult(eenmult),
+            cr9D3(pre("projectileSkeletonArrow"), cAudioSFXTQ.sProj_Bow, 4, true, 0.4f, false, true, true, 1f, 0.9f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitArcher", null, null, false).crDamageMult(enemyRangedDamageMult),
             cr9D3(pre("projectileSkeletonSpecialArrow"), cAudioSFXTQ.sProjectileSkeletonBone_Enchanted, 4, true, 0.3f, false, false, false, 3f, 1f, 1.2f, 0f, 0f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult),
 
         });
         mCombatData_SkeleBone_Large.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
-            cr9D3(pre("projectileSkeletonBoneLarge"), cAudioSFXTQ.sProjectileSpirit, 4, true, 0.5f, false, false, false, 1f, 1f, 1.2f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(pre("projectileSkeletonBoneLarge"), cAudioSFXTQ.sProjectileSpirit, 4, true, 0.5f, false, false, false, 1f, 1f, 1.2f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         // The bone variables are reused from here on for other creatures' prefabs. Each block uses
@@ -645,49 +645,49 @@ public partial class DBProjectileTQ : DBProjectile
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSpirit, 4, true, 0.7f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
             cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileSpirit_Special, 4, true, 0.3f, false, false, true, 2f, 0.9f, 1.2f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Spirit_Ice.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSpirit, 4, true, 0.7f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
             cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileSpirit_Special, 4, true, 0.3f, false, false, true, 2f, 0.9f, 1.2f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Spirit_Earth.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSpirit, 4, true, 0.7f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
             cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileSpirit_Special, 4, true, 0.3f, false, false, true, 2f, 0.9f, 1.2f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Spirit_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSpirit, 4, true, 0.7f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
             cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileSpirit_Special, 4, true, 0.3f, false, false, true, 2f, 0.9f, 1.2f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Spirit_Light.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSpirit, 4, true, 0.7f, false, true, true, 1f, 1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
             cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileSpirit_Special, 4, true, 0.3f, false, false, true, 2f, 0.9f, 1.2f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Spirit_Lord.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSpirit, 4, true, 0.7f, false, true, true, 1f, 1.4f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.3f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(c_White),
             cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileSpirit_Special, 4, true, 0.3f, false, false, false, 1f, 1.1f, 1.2f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(c_White).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.5f, 0.5f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(c_White).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         projectileSkeletonBone = pre("projectileDemonSpawn");
@@ -695,14 +695,14 @@ public partial class DBProjectileTQ : DBProjectile
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDemonSpawn, 4, true, 0.7f, false, true, true, 1f, 0.7f, 0.6f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rCombat_Physical_Attack_Weakness, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
+                cAction.crStatusGive(DBStatusTQ.rCombat_Physical_Attack_Weakness, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
         });
 
         mCombatData_DemonSpawn_Emperor.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDemonSpawn, 4, true, 0.7f, false, false, false, 1f, 0.8f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rCombat_Physical_Defence_Weakness, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCLich),
+                cAction.crStatusGive(DBStatusTQ.rCombat_Physical_Defence_Weakness, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich),
         });
 
         projectileSkeletonBone = pre("projectileWraith");
@@ -710,35 +710,35 @@ public partial class DBProjectileTQ : DBProjectile
         mCombatData_Wraith.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWraith, 4, true, 0.7f, false, true, true, 1f, 1.1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage),
-            cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileWraith_Special, 4, true, 0.2f, false, true, true, 4f, 0.45f, 1f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWraith, 4, true, 0.7f, false, true, true, 1f, 1.1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage),
+            cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileWraith_Special, 4, true, 0.2f, false, true, true, 4f, 0.45f, 1f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Wraith_Shadowed.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWraith, 4, true, 0.7f, false, true, true, 1f, 1.1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.7f, 0.43f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCLich),
-            cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileWraith_Special, 4, true, 0.2f, false, true, true, 4f, 0.45f, 1f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.7f, 0.43f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich),
+            cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileWraith_Special, 4, true, 0.2f, false, true, true, 4f, 0.45f, 1f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         mCombatData_Wraith_King.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWraith, 4, true, 0.7f, false, true, true, 1f, 1.1f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.7f, 0.43f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold),
-            cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileWraith_Special, 4, true, 0.2f, false, true, true, 4f, 0.45f, 1f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.7f, 0.43f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold),
+            cr9D3(projectileSkeletonBone_Enchanted, cAudioSFXTQ.sProjectileWraith_Special, 4, true, 0.2f, false, true, true, 4f, 0.45f, 1f, 0f, 0.75f, false, 0f, true, true, true, false, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
         projectileSkeletonBone = pre("projectileSpiritWalker");
         mCombatData_SpiritWalker.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSpiritWalker, 4, true, 0.5f, false, true, true, 1f, 1f, 0.7f, 0f, 1f, false, 0f, false, false, false, false, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_MP_ManaBurn_ToPlayer, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(new cColor(true, 110, 235, 117)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_MP_ManaBurn_ToPlayer, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true, 110, 235, 117)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_SpiritWalker_Holy.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSpiritWalker, 4, true, 0.34f, false, false, false, 1f, 1f, 1.1f, 0f, 1f, false, 0f, true, true, true, false, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.7f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.7f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCPriestess).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileDeadknight");
@@ -746,169 +746,169 @@ public partial class DBProjectileTQ : DBProjectile
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDeadknight, 4, true, 0.5f, false, true, true, 1f, 1.5f, 1f, 0f, 1.0f, false, 2f, false, false, false, false, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.58f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.58f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileFelworm");
         mCombatData_Felworm.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFelworm, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.75f, 0f, 0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(c_CullGrey),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFelworm, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.75f, 0f, 0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(c_CullGrey),
         });
         mCombatData_Felworm_Crypt.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFelworm, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
         });
         projectileSkeletonBone = pre("projectileHorscremmer");
         mCombatData_Horscremmer.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHorscremmer, 4, true, 0.5f, false, true, true, 1.5f, 1.3f, 0.85f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                    cAction.crStatusGive(DBStatusTQ.rDeplete_SP_Drain_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCLich),
+                    cAction.crStatusGive(DBStatusTQ.rDeplete_SP_Drain_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich),
         });
         mCombatData_Horscremmer_Foul.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHorscremmer, 4, true, 0.5f, false, false, false, 4.5f, 0.4f, 1.2f, 0f, 0f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold),
         });
         projectileSkeletonBone = pre("projectileLich");
         mCombatData_Lich.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileLich, 4, true, 0.3f, false, false, false, 1.5f, 1.7f, 1f, 0f, 0f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToPlayer, 0.8f, 0.39f,false, (cAction)null), false).crDamageMult(eenmult)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToPlayer, 0.8f, 0.39f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult)
         });
         mCombatData_Vampire.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(pre("projectileVampire"), cAudioSFXTQ.sProjectileVampire, 4, true, 0.2f, false, true, true, 1f, 1f, 0.85f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.8f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(new cColor(true, 110, 235, 117)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.8f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true, 110, 235, 117)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         projectileSkeletonBone = pre("projectileBane");
         mCombatData_Bane_Fire.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBane, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.86f, 0f, 0f, false, 1f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Bane_Ice.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBane, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.86f, 0f, 0f, false, 1f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Bane_Earth.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBane, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.86f, 0f, 0f, false, 1f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCWizard).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCWizard).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Bane_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBane, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.86f, 0f, 0f, false, 1f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Bane_Light.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBane, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.86f, 0f, 0f, false, 1f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCPriestess).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Bane_Mega.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBane, 4, true, 0.5f, false, false, false, 1.5f, 1f, 1.1f, 0f, 0f, false, 1f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBane, 4, true, 0.5f, false, false, false, 1.5f, 1f, 1.1f, 0f, 0f, false, 1f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         projectileSkeletonBone = pre("projectilePincake");
         mCombatData_Pincake.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectilePincake, 4, true, 0.5f, false, true, true, 1f, 1.4f, 1.0f, 0f, 0.7f, false, 0f, false, false, false, false, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectilePincake, 4, true, 0.5f, false, true, true, 1f, 1.4f, 1.0f, 0f, 0.7f, false, 0f, false, false, false, false, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileLync");
         mCombatData_Lync.setData(new cProjectileData[]
         {
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileLync, 4, true, 0.7f, false, true, true, 3f, 0.45f, 0.84f, 0f, 0.6f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileLync, 4, true, 0.5f, false, true, true, 1f, 1.1f, 1.1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCNecromancer)
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileLync, 4, true, 0.7f, false, true, true, 3f, 0.45f, 0.84f, 0f, 0.6f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPC_Gold),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileLync, 4, true, 0.5f, false, true, true, 1f, 1.1f, 1.1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCNecromancer)
         });
 
         projectileSkeletonBone = pre("projectileEyeOfApion");
         mCombatData_EyeOfApion.setData(new cProjectileData[]
         {
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileEyeOfApion, 4, true, 0.7f, false, false, false, 0.59f, 1f, 1f, 0f, 0.6f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.8f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.8f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileEyeOfApion, 4, true, 0.5f, false, false, false, 0.78f, 1f, 1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.95f, 0.5f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.95f, 0.5f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCPriestess),
         });
 
         projectileSkeletonBone = pre("projectileSerphini");
         mCombatData_Serphini.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSerphini, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.84f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(c_CullGrey),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSerphini, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.84f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(c_CullGrey),
         });
         mCombatData_Serphini_Fire.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSerphini, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.84f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.56f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.56f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer),
         });
         mCombatData_Serphini_Ice.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSerphini, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.84f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.56f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.56f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage),
         });
         mCombatData_Serphini_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSerphini, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.84f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.56f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCLich),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.56f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich),
         });
         mCombatData_Serphini_Light.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSerphini, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.84f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.56f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 0.56f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCPriestess),
         });
 
         projectileSkeletonBone = pre("projectileThalope");
         mCombatData_Thalope.setData(new cProjectileData[]
         {
              mEnemy_Generic_Hit1,
-             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileThalope, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.8f, 0f, 1f, false, 0f, false, false, false, false, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileThalope, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.8f, 0f, 1f, false, 0f, false, false, false, false, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Thalope_Earth.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
                 cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileThalope, 4, true, 0.5f, false, true, true, 4.5f, 0.8f, 1.05f, 0f, 1f, false, 0f, true, true, true, false, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.7f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.7f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         mCombatData_Toisen.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(pre("projectileToisen"), cAudioSFXTQ.sProjectileToisen, 4, true, 0.5f, false, false, false, 5f, 0.4f, 1f, 0f, 0.7f, false, 0f, true, true, true, false, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Slowed, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileHirn");
         mCombatData_Hirn.setData(new cProjectileData[]
         {
              mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHirn, 4, true, 0.5f, false, true, true, 1.5f, 1.0f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHirn, 4, true, 0.5f, false, true, true, 1.5f, 1.0f, 0.75f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold),
         });
         mCombatData_Hirn_Earth.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHirn, 4, true, 0.5f, false, true, true, 1.0f, 1.35f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.8f, 0.35f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCWizard),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.8f, 0.35f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCWizard),
         });
 
         projectileSkeletonBone = pre("projectileOrijaw");
@@ -916,13 +916,13 @@ public partial class DBProjectileTQ : DBProjectile
         {
               mEnemy_Generic_Hit1, mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHonoriut, 4, true, 0.5f, false, true, true, 1.0f, 1f, 0.75f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.65f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(new cColor(true,110,235,117)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Bleeding_ToPlayer, 0.65f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(new cColor(true,110,235,117)).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Orijaw_Dark.setData(new cProjectileData[]
         {
               mEnemy_Generic_Hit1, mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHonoriut, 4, true, 0.5f, false, true, true, 1.0f, 1f, 1f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.7f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.7f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileBalhound");
@@ -930,126 +930,126 @@ public partial class DBProjectileTQ : DBProjectile
         {
              mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBalhound, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.7f, 0f, 1.5f, false, 0f, false, false, false, false, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage),
         });
         mCombatData_Balhound_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileBalhound, 4, true, 0.5f, false, false, false, 4.5f, 0.5f, 1f, 0f, 1.5f, false, 0f, true, true, true, false, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage),
         });
         projectileSkeletonBone = pre("projectileUnigriff");
         mCombatData_Unigriff_Light.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileUnigriff, 4, true, 0.5f, false, false, true, 1.5f, 1.4f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileUnigriff, 4, true, 0.5f, false, false, true, 1.5f, 1.4f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCPriestess),
         });
         mCombatData_Manticore_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileUnigriff, 4, true, 0.5f, false, false, true, 1.5f, 1.4f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCLich),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileUnigriff, 4, true, 0.5f, false, false, true, 1.5f, 1.4f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich),
         });
         mCombatData_Honoriut.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
-            cr9D3(pre("projectileHonoriut"), cAudioSFXTQ.sProjectileHonoriut, 4, true, 0.5f, false, true, true, 1f, 1f, 1f, 0f, 0.5f, false, 0f, false, false, false, false, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(pre("projectileHonoriut"), cAudioSFXTQ.sProjectileHonoriut, 4, true, 0.5f, false, true, true, 1f, 1f, 1f, 0f, 0.5f, false, 0f, false, false, false, false, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_KlhonBard.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(pre("projectileKlhonBard"), cAudioSFXTQ.sProjectileKlhonBard, 4, true, 0.5f, false, false, false, 1.5f, 1f, 1f, 0f, 1f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(pre("projectileKlhonBard"), cAudioSFXTQ.sProjectileKlhonBard, 4, true, 0.5f, false, false, false, 1.5f, 1f, 1f, 0f, 1f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Sattaricus.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-                cr9D3(pre("projectileSattaricus"), cAudioSFXTQ.sProjectileSattaricus, 4, true, 0.5f, false, true, true, 1.5f, 1.5f, 0.4f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cr9D3(pre("projectileSattaricus"), cAudioSFXTQ.sProjectileSattaricus, 4, true, 0.5f, false, true, true, 1.5f, 1.5f, 0.4f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectilePulpyt");
         mCombatData_Pulpyt.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectilePulpyt, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.8f, 0f, 0.4f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectilePulpyt, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.8f, 0f, 0.4f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_Pulpyt_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectilePulpyt, 4, true, 0.5f, false, true, true, 1.5f, 1f, 1f, 0f, 0.7f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectilePulpyt, 4, true, 0.5f, false, true, true, 1.5f, 1f, 1f, 0f, 0.7f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileFlorun");
         GameObject proj2 = pre("projectileFlorun2");
         mCombatData_Florun_Fire.setData(new cProjectileData[]
         {
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFlorun, 4, true, 0.7f, false, false, false, 1f, 0.6f, 1f, 0f, 1.0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCNecromancer),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFlorun, 4, true, 0.7f, false, false, false, 1f, 0.6f, 1f, 0f, 1.0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCNecromancer),
             cr9D3(proj2, cAudioSFXTQ.sProjectileFlorun2, 4, true, 0.4f, false, true, true, 1f, 0.87f, 1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.65f, 0.6f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCNecromancer)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 0.65f, 0.6f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCNecromancer)
         });
         mCombatData_Florun_Ice.setData(new cProjectileData[]
         {
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFlorun, 4, true, 0.7f, false, false, false, 1f, 0.6f, 1f, 0f, 1.0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFlorun, 4, true, 0.7f, false, false, false, 1f, 0.6f, 1f, 0f, 1.0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage),
             cr9D3(proj2, cAudioSFXTQ.sProjectileFlorun2, 4, true, 0.4f, false, true, true, 1f, 0.87f, 1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.65f, 0.6f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.65f, 0.6f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCIceMage)
         });
         mCombatData_Florun_Earth.setData(new cProjectileData[]
         {
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFlorun, 4, true, 0.7f, false, false, false, 1f, 0.6f, 1f, 0f, 1.0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileFlorun, 4, true, 0.7f, false, false, false, 1f, 0.6f, 1f, 0f, 1.0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard),
             cr9D3(proj2, cAudioSFXTQ.sProjectileFlorun2, 4, true, 0.4f, false, true, true, 1f, 0.87f, 1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.65f, 0.6f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard)
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 0.65f, 0.6f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(cNPCWizard)
         });
 
         mCombatData_TreeFox.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
-            cr9D3(pre("projectileTreefox"), cAudioSFXTQ.sProjectileTreefox, 4, true, 0.5f, false, true, true, 1f, 1f, 1f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(pre("projectileTreefox"), cAudioSFXTQ.sProjectileTreefox, 4, true, 0.5f, false, true, true, 1f, 1f, 1f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         projectileSkeletonBone = pre("projectileMutant");
         mCombatData_Mutant.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileMutant, 4, true, 0.5f, false, true, true, 1f, 1f, 0.8f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToPlayer, 0.57f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_And_MP_Disease_ToPlayer, 0.57f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold),
         });
         mCombatData_Mutant_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileMutant, 4, true, 0.5f, false, true, true, 1f, 1f, 0.8f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.65f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCLich),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.65f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich),
         });
 
         mCombatData_Winewolf.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(pre("projectileWinewolf"), cAudioSFXTQ.sProjectileWinewolf, 4, true, 0.5f, false, true, true, 1f, 1.25f, 0.75f, 0f, 0.4f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, 0.8f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Poison_ToPlayer, 0.8f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_SandCrawler.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(pre("projectileSandCrawler"), cAudioSFXTQ.sProjectileSandCrawler, 4, true, 0.5f, false, true, true, 1.5f, 0.9f, 1f, 0f, 0.75f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(pre("projectileSandCrawler"), cAudioSFXTQ.sProjectileSandCrawler, 4, true, 0.5f, false, true, true, 1.5f, 0.9f, 1f, 0f, 0.75f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_DesertWorm.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(pre("projectileDesertWorm"), cAudioSFXTQ.sProjectileDesertWorm, 4, true, 0.5f, false, true, true, 2.0f, 1.25f, 1f, 0f, 0.4f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_SP_Drain_ToPlayer, 0.9f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_SP_Drain_ToPlayer, 0.9f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileSandCreeper");
         mCombatData_SandCreeper.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSandCreeper, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.7f, 0f, 0.7f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSandCreeper, 4, true, 0.5f, false, true, true, 1.5f, 1f, 0.7f, 0f, 0.7f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_SandCreeper_Fire.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSandCreeper, 4, true, 0.5f, false, true, true, 3.5f, 0.75f, 0.9f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSandCreeper, 4, true, 0.5f, false, true, true, 3.5f, 0.75f, 0.9f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_SandCreeper_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSandCreeper, 4, true, 0.5f, false, true, true, 3.5f, 0.9f, 1.1f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSandCreeper, 4, true, 0.5f, false, true, true, 3.5f, 0.9f, 1.1f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileCamel");
@@ -1057,90 +1057,90 @@ public partial class DBProjectileTQ : DBProjectile
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileCamel, 4, true, 0.5f, false, true, true, 4f, 0.7f, 1f, 0f, 0.15f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rConfusion, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
+                cAction.crStatusGive(DBStatusTQ.rConfusion, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_White),
         });
         mCombatData_Camel_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileCamel, 4, true, 0.5f, false, true, true, 4f, 1.1f, 1f, 0f, 0.15f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.5f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_CullGrey),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 0.5f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f).setSpriteColor(c_CullGrey),
         });
 
         mCombatData_Cactus.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(pre("projectileCactus"), cAudioSFXTQ.sProjectileCactus, 4, true, 0.5f, false, true, true, 1.5f, 1f, 1f, 0f, 0.4f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(pre("projectileCactus"), cAudioSFXTQ.sProjectileCactus, 4, true, 0.5f, false, true, true, 1.5f, 1f, 1f, 0f, 0.4f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_SandHopper.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(pre("projectileSandHopper"), cAudioSFXTQ.sProjectileSandHopper, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.8f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult),
+            cr9D3(pre("projectileSandHopper"), cAudioSFXTQ.sProjectileSandHopper, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.8f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult),
         });
         mCombatData_Snowman.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(pre("projectileSnowman"), cAudioSFXTQ.sProjectileSnowman, 4, true, 1f, false, true, true, 1.5f, 1f, 0.8f, 0f, 1f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 0.4f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         mCombatData_IceShard.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(pre("projectileIceShard"), cAudioSFXTQ.sProjectileIceShard, 4, true, 0.5f, false, true, true, 1.5f, 1.6f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, 0.6f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult),
         });
 
         projectileSkeletonBone = pre("projectileSnowTrawler");
         mCombatData_SnowTrawler.setData(new cProjectileData[]
         {
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSnowTrawler, 4, true, 0.7f, false, true, true, 1f, 1f, 0.8f, 0f, 0.6f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSnowTrawler, 4, true, 0.5f, false, false, true, 1f, 1.4f, 1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null, null, false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSnowTrawler, 4, true, 0.7f, false, true, true, 1f, 1f, 0.8f, 0f, 0.6f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSnowTrawler, 4, true, 0.5f, false, false, true, 1f, 1.4f, 1f, 0f, 0.3f, false, 0f, false, false, false, true, "hitRanged2", null, null, false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f)
         });
 
         mCombatData_FrostSpawn.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(pre("projectileFrostSpawn"), cAudioSFXTQ.sProjectileFrostSpawn, 4, true, 0.5f, false, false, false, 1.5f, 1.7f, 1f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, 0.7f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult),
+                cAction.crStatusGive(DBStatusTQ.rMovementSpeed_Frozen, 0.7f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult),
         });
         mCombatData_IceDemon.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,mEnemy_Generic_Hit2,
             cr9D3(pre("projectileIceDemon"), cAudioSFXTQ.sProjectileIceDemon, 4, true, 0.5f, false, true, true, 1f, 1.4f, 1f, 0f, 1.0f, false, 0f, false, false, false, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileWyvern");
         de_Wyvern1.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWyvern, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.75f, 0f, 0.5f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWyvern, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.75f, 0f, 0.5f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         de_Wyvern2.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWyvern, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.81f, 0f, 0.5f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWyvern, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.81f, 0f, 0.5f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCPriestess).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         de_Wyvern3.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWyvern, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.95f, 0f, 0.5f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(c_CullGrey).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWyvern, 4, true, 0.5f, false, true, true, 1.5f, 1.4f, 0.95f, 0f, 0.5f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(c_CullGrey).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         de_Wyvern4.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWyvern, 4, true, 0.5f, false, false, false, 1.5f, 1.4f, 1.1f, 0f, 0.5f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileWyvern, 4, true, 0.5f, false, false, false, 1.5f, 1.4f, 1.1f, 0f, 0.5f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileHypocron");
         de_Hypocron.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHypocron, 4, true, 0.5f, false, true, true, 1.5f, 0.8f, 0.7f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHypocron, 4, true, 0.5f, false, true, true, 1.5f, 0.8f, 0.7f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold),
         });
         de_Hypocron_Dark.setData(new cProjectileData[]
         {
              mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHypocron, 4, true, 0.5f, false, true, true, 1.5f, 1.5f, 0.7f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPCLich),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileHypocron, 4, true, 0.5f, false, true, true, 1.5f, 1.5f, 0.7f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich),
         });
 
         projectileSkeletonBone = pre("projectileDragon");
@@ -1148,55 +1148,55 @@ public partial class DBProjectileTQ : DBProjectile
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDragon, 4, true, 0.5f, false, false, true, 3.5f, 1.1f, 0.8f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Fire_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCNecromancer).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         de_Dragon_Ice.setData(new cProjectileData[]
         {
              mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDragon, 4, true, 0.5f, false, false, true, 3.5f, 1.1f, 0.8f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCIceMage).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Ice_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCIceMage).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         de_Dragon_Earth.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDragon, 4, true, 0.5f, false, false, true, 3.5f, 1.1f, 0.8f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCWizard).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Earth_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCWizard).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         de_Dragon_Dark.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDragon, 4, true, 0.5f, false, false, true, 3.5f, 1.1f, 0.8f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Dark_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCLich).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         de_Dragon_Light.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
             cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDragon, 4, true, 0.5f, false, false, true, 3.5f, 1.1f, 0.8f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null,
-                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(eenmult).setSpriteColor(cNPCPriestess).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+                cAction.crStatusGive(DBStatusTQ.rDeplete_HP_Element_Light_ToPlayer, 1f, 0.3f,false, (cAction)null), false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPCPriestess).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
         de_Dragon_Golden.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDragon, 4, true, 0.5f, false, false, false, 3.5f, 1.4f, 1.1f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult).setSpriteColor(cNPC_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileDragon, 4, true, 0.5f, false, false, false, 3.5f, 1.4f, 1.1f, 0f, 0.7f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult).setSpriteColor(cNPC_Gold).setRotationRandomiseOnInit(true,0.7f, 1.3f),
         });
 
         projectileSkeletonBone = pre("projectileValchist");
         de_Dragon_Valchist.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-                cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileValchist, 4, true, 0.8f, false, true, true, 1.5f, 1.5f, 0.8f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(eenmult),
+                cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileValchist, 4, true, 0.8f, false, true, true, 1.5f, 1.5f, 0.8f, 0f, 0f, false, 0f, false, false, false, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult),
         });
         de_Dragon_Valchist_King.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileValchist, 4, true, 0.5f, false, false, true, 1.5f, 2f, 1f, 0f, 0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(eenmult),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileValchist, 4, true, 0.5f, false, false, true, 1.5f, 2f, 1f, 0f, 0f, false, 0f, true, true, true, true, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult),
         });
 
         projectileSkeletonBone = pre("projectileSireOfDeath");
         de_SireOfDeath.setData(new cProjectileData[]
         {
             mEnemy_Generic_Hit1,
-            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSireOfDeath, 4, true, 0.5f, false, false, true, 1.5f, 2f, 2f, 0f, 1f, false, 0f, false, false, false, false, "hitRanged", null, null, false).crDamageMult(eenmult),
+            cr9D3(projectileSkeletonBone, cAudioSFXTQ.sProjectileSireOfDeath, 4, true, 0.5f, false, false, true, 1.5f, 2f, 2f, 0f, 1f, false, 0f, false, false, false, false, "hitRanged", null, null, false).crDamageMult(enemyRangedDamageMult),
         });
 
         // The NPC spell tiers below are stored in de_NPCSpells_* arrays at indices 0 to 2. The
