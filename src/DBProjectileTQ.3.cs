@@ -568,12 +568,12 @@ public partial class DBProjectileTQ : DBProjectile
         {
             // sourceAbiltyIn must be non-null and its tier must be a valid index into mData.
             int tier = sourceAbiltyIn.mTier;
-            float cubebonus = cUtil.randomFloat(0.8F , 1.2F);
+            float bulletCountMult = cUtil.randomFloat(0.8F , 1.2F);
             projData = mAbility_EarthQuake.mData[tier];
 
             // Example: tier 1 with a roll of 1.0 gives (int)(3*1.1)=3 rocks per wave over 2 waves.
             // With tier 0 and a roll of 0.8 it gives (int)(1.76)=1.
-            bulletCount = (int)((tier + 2) * 1.1f * cubebonus);
+            bulletCount = (int)((tier + 2) * 1.1f * bulletCountMult);
             iterations = (tier + 1);
 
             //--drop some rocks
@@ -621,7 +621,7 @@ public partial class DBProjectileTQ : DBProjectile
         else if (attackIndexToUse == 21)
         {
             int tier = sourceAbiltyIn.mTier;
-            float cubebonus = cUtil.randomFloat(0.8F, 1.2F);
+            float bulletCountMult = cUtil.randomFloat(0.8F, 1.2F);
             projData = mAbility_LightBanish.mData[tier];
 
             // Tiers above 2 match no case and keep the defaults of 1 bullet and 1 wave.
