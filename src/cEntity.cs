@@ -2644,10 +2644,10 @@ public class cEntity : MonoBehaviour
             //handled by status icon on player HUD
             if (mPlayerData != null)
             {
-                bool visevial = false;
+                bool wasBrandNew = false;
                 // A local variable is passed by ref because status_Add writes a result back that
                 // this caller does not need.
-                cGameChanger.status_Add(this, DBStatusTQ.rDeplete_HP_Poison_ToPlayer, ref visevial, 2f, true, null, false, cUtil.randomChance(0.8f));
+                cGameChanger.status_Add(this, DBStatusTQ.rDeplete_HP_Poison_ToPlayer, ref wasBrandNew, 2f, true, null, false, cUtil.randomChance(0.8f));
             }
         }
         else
