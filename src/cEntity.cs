@@ -403,9 +403,9 @@ public class cEntity : MonoBehaviour
             // before the entity left scope apply again.
             recalc_Entity(false);
 
-            // AI type 400 entities are moved back onto the entity sorting layer on spawn.
+            // Wildlife birds are moved back onto the entity sorting layer on spawn.
             // isImmortal also treats this type as immortal.
-            if (mEntityData.mAIType == 400)
+            if (mEntityData.mAIType == cAIManager.AITYPE_WILDLIFE_BIRD)
             {
                 setSortingLayer(cGameSettings.SORTINGORDER_ID_ENTITY);
             }
@@ -792,8 +792,8 @@ public class cEntity : MonoBehaviour
         }
         else
         {
-            // For NPCs, AI types 700 and 400 and AI subroutine 500 are always immortal.
-            if (mEntityData.mAIType == 700 || mEntityData.mAIType == 400)
+            // For NPCs, AI type 700, wildlife birds and AI subroutine 500 are always immortal.
+            if (mEntityData.mAIType == 700 || mEntityData.mAIType == cAIManager.AITYPE_WILDLIFE_BIRD)
             {
                 return true;
             }
