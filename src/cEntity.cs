@@ -2605,9 +2605,9 @@ public class cEntity : MonoBehaviour
 
     public void terrain_UpdateCurrent(bool isEveryOther)
     {
-        // Entities with base type 1 are skipped entirely, so no falls, hazard damage, water or
+        // Flying entities are skipped entirely, so no falls, hazard damage, water or
         // safe-position updates apply to them.
-        if (mEntityData.mBaseType == 1)
+        if (mEntityData.mBaseType == DBEntity.BASETYPE_FLYING)
         {
             return;
         }
