@@ -2618,9 +2618,9 @@ public class cEntity : MonoBehaviour
             return;
         }
 
-        // Terrain base type 4 makes the entity fall. The safe-position update in the else branch
+        // Pit terrain makes the entity fall. The safe-position update in the else branch
         // does not run on this terrain.
-        if (t.mTerrainData.mBaseType == 4)
+        if (t.mTerrainData.mBaseType == DBTerrain.BASETYPE_PIT)
         {
             cGameChanger.fall_RequestFall(this);
         }
@@ -2656,9 +2656,9 @@ public class cEntity : MonoBehaviour
             setLastKnownSafePositionAsCurrent();
         }
 
-        // Water (base type 3) toggles submersion on every terrain tick. Ripples only occur on
+        // Water transition terrain toggles submersion on every terrain tick. Ripples only occur on
         // calls where the caller's toggle is true.
-        submerge_Request(t.mTerrainData.mBaseType == 3, false, isEveryOther); 
+        submerge_Request(t.mTerrainData.mBaseType == DBTerrain.BASETYPE_WATER_TRANSITION, false, isEveryOther); 
     }
 
     //waypoints
