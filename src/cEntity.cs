@@ -2624,12 +2624,12 @@ public class cEntity : MonoBehaviour
         {
             cGameChanger.fall_RequestFall(this);
         }
-        else if (t.mTerrainData.mSubType == 1)
+        else if (t.mTerrainData.mSubType == DBTerrain.SUBTYPE_LAVA)
         {
             //handled by status icon on player HUD
             if (isBoss() == false)
             {
-                // Hazard sub-type 1 takes 5% of HP per tick from players and 2.6% from other
+                // Lava takes 5% of HP per tick from players and 2.6% from other
                 // non-boss entities. At the 250 ms terrain tick, a player loses 20% per second.
                 if (mPlayerData != null)
                     cGameChanger.modifyHP_Percent(this, -0.05f, null, true, true);
@@ -2639,7 +2639,7 @@ public class cEntity : MonoBehaviour
                 }
             }
         }
-        else if (t.mTerrainData.mSubType == 2)
+        else if (t.mTerrainData.mSubType == DBTerrain.SUBTYPE_POISON)
         {
             //handled by status icon on player HUD
             if (mPlayerData != null)
