@@ -92,20 +92,20 @@ public class cEntityExtension_SubmergeMask : MonoBehaviour
             }
         }
 
-        // Despite the name this is a distance in world units: current fraction times tile height
-        // times the submerge depth in tiles.
-        float submergePercent = mCurrentValue.mCurrent * cGameSettings.UNITY_TILEH * cGameSettings.ENTITY_SUBMERGE_HEIGNTDIFF_ASTILE;
+        // A distance in world units: current fraction times tile height times the submerge depth
+        // in tiles.
+        float submergeDepth = mCurrentValue.mCurrent * cGameSettings.UNITY_TILEH * cGameSettings.ENTITY_SUBMERGE_HEIGNTDIFF_ASTILE;
 
         spineHelper.mGameObject.transform.localPosition = new Vector3(
             spineHelper.mGameObject.transform.localPosition.x,
-            spineHelper.mOriginalLocalPosition.y - submergePercent,
+            spineHelper.mOriginalLocalPosition.y - submergeDepth,
             spineHelper.mOriginalLocalPosition.z);
 
         if (mLinkedEntity.mCollider != null) 
         {
             mLinkedEntity.mCollider.offset = new Vector2(
             mLinkedEntity.mCollider_OriginalOffset.x,
-            mLinkedEntity.mCollider_OriginalOffset.y - submergePercent);
+            mLinkedEntity.mCollider_OriginalOffset.y - submergeDepth);
         }
     }
 
