@@ -46,7 +46,7 @@ public class cDia_Elmson_Pleon : cDia
     {
         //Required for dialogue.
         cItemData itemNeeded = DBItemTQ.rFish_Pike; int itemCount = 7;
-        cPOIData voron = DBPOITQ.rSettlement_Ashwick;
+        cPOIData ashwick = DBPOITQ.rSettlement_Ashwick;
         cCharacterData firlunHopp = DBCharacterTQ.rFirlun_Hoppson;
         cSkillData smith = DBSkillTQ.rCraft_ArmourSmith;
 
