@@ -94,7 +94,7 @@ public class cDia_Lorwyck_FeastMaker : cDia
 
         // The dish list is built once and used both when the quest is given and when it is
         // repeated after a failed hand-in.
-        string rereString = DBItemTQ.rCooking_FishSalad.getName() + ", " + DBItemTQ.rCooking_BoringFish.getName() + ", " + DBItemTQ.rCooking_FishZesty.getName() + ", " + DBItemTQ.rCooking_PoachedFish.getName() + ", and " + DBItemTQ.rCooking_FriedShellfish.getName() + "!";
+        string fishDishes = DBItemTQ.rCooking_FishSalad.getName() + ", " + DBItemTQ.rCooking_BoringFish.getName() + ", " + DBItemTQ.rCooking_FishZesty.getName() + ", " + DBItemTQ.rCooking_PoachedFish.getName() + ", and " + DBItemTQ.rCooking_FriedShellfish.getName() + "!";
         // All five dishes are needed, one of each by default; any missing dish fails the whole
         // check.
         bool gotItems = item_HasGot(DBItemTQ.rCooking_FishSalad) && item_HasGot(DBItemTQ.rCooking_BoringFish) && item_HasGot(DBItemTQ.rCooking_FishZesty) && item_HasGot(DBItemTQ.rCooking_PoachedFish) && item_HasGot(DBItemTQ.rCooking_FriedShellfish);
@@ -106,7 +106,7 @@ public class cDia_Lorwyck_FeastMaker : cDia
             add("Well, I am in the position to teach a little...");
             add("But I don't have time for just anyone. I will need to test your abilities.");
             add("I will teach you a bit more about cooking if you can show me the following dishes~");
-            add(rereString);
+            add(fishDishes);
             add("Basically, a whole lot of seafood dishes!");
             add("Of course, this not only means you have to be good at " + sk0.getName() + ", but you will also need to be adept at " + DBSkillTQ.rCraft_Fishing.getName() + " too!");
             // The quest starts only at the last line, so leaving the conversation early leaves it
@@ -135,7 +135,7 @@ public class cDia_Lorwyck_FeastMaker : cDia
                     add("Oh my! You're not quite ready, " + playerName() + "!");
                     addPlayer("What do I need to do again?");
                     add("Oh my! You've forgotten? I good cook never forgets an order! You need to bring me the following dishes~");
-                    add(rereString);
+                    add(fishDishes);
                     add("Come back when you think you've done it!");
                 }
             }
