@@ -102,7 +102,7 @@ public class cDia_Elmson_Vlendo : cDia
     {
         cItemData toy = DBItemTQ.rQuestItem_StuffedToy;
         cPOIData poi = DBPOITQ.rSettlement_Rhunden;
-        cCharacterData com_Shad = DBCharacterTQ.rShadowHeron;
+        cCharacterData shadowHeron = DBCharacterTQ.rShadowHeron;
         cQuestData quest_Toy = DBQuestTQ.rElmson_Deeslthin;
 
         if (!questCheck(quest_Toy, 0)) { firstNode = null; return; }
@@ -112,9 +112,9 @@ public class cDia_Elmson_Vlendo : cDia
             add("Well, since you recovered the stolen goods... It turns out the " + toy.getName() + " is still missing!");
             add("I've checked, and double checked... It's not here! But there was a note left behind...");
             addPlayer("A note? What does it say?");
-            add("The note reads \"I have taken the " + toy.getName() + " to " + poi.getNameForDialogue() + " to try to sell it.\", and it seems to be signed by someone called " + com_Shad.getName() + ".");
+            add("The note reads \"I have taken the " + toy.getName() + " to " + poi.getNameForDialogue() + " to try to sell it.\", and it seems to be signed by someone called " + shadowHeron.getName() + ".");
             add("I think I've heard that name before... If memory serves me correct, they are a bandit famed for their dastardly deeds...");
-            addPlayer(com_Shad.getName() + ".... Hmm...");
+            addPlayer(shadowHeron.getName() + ".... Hmm...");
             add("Perhaps you should follow the trail to " + poi.getNameForDialogue() + " and see what you can find.").action_Set(cAction.crQuest_Set(quest_Toy, 1));
         }
         else
