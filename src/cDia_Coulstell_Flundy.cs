@@ -44,7 +44,7 @@ public class cDia_Coulstell_Flundy : cDia
             return;
         }
         //items
-        cItemData item_fratts = DBItemTQ.rCooking_FriedRatTailSalad;
+        cItemData item_friedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
         //pois
         cPOIData poi_halstormCastle = DBPOITQ.rDungeon_HalstormCastle;
         //characters

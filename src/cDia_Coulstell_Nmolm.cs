@@ -87,7 +87,7 @@ public class cDia_Coulstell_Nmolm : cDia
     {
         //resources
         //items
-        cItemData item_fratts = DBItemTQ.rCooking_FriedRatTailSalad;
+        cItemData item_friedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
         //pois
         cPOIData poi_mine = DBPOITQ.rDungeon_YorgunMine;
         //characters

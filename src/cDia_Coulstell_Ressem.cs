@@ -57,7 +57,7 @@ public class cDia_Coulstell_Ressem : cDia
     {
         //resources
         //items
-        cItemData item_fratts = DBItemTQ.rCooking_FriedRatTailSalad;
+        cItemData item_friedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
         // The same amount is required of each feast type: 3 fish, 3 meat and 3 veg, 9 dishes in
         // all.
         int item_feast_total = 3;

@@ -12,7 +12,7 @@ public class cDia_Coulstell_Vennbel : cDia
             return;
         }
         //items
-        cItemData item_fratts = DBItemTQ.rCooking_FriedRatTailSalad;
+        cItemData item_friedRatTailSalad = DBItemTQ.rCooking_FriedRatTailSalad;
         //pois
         cPOIData poi_mine = DBPOITQ.rDungeon_YorgunMine;
         //characters
