@@ -95,13 +95,13 @@ public class cDia_Coulstell_Nmolm : cDia
         //skills
         cSkillData skill_armourSmith = DBSkillTQ.rCraft_ArmourSmith;
         //misc
-        string entityTempest_name = DBEntityTQ.de_IceDemon.mName;
+        string entityIceDemon_name = DBEntityTQ.de_IceDemon.mName;
 
         //status
         if (this.questNotStarted(this.mQuestRelated))
         {
             firstNode = this.add("You want to show me your creatures?");
-            add("Do you think I'll reward you if you show me an " + entityTempest_name + "?");
+            add("Do you think I'll reward you if you show me an " + entityIceDemon_name + "?");
             add("How would you even find one of those?");
             add("Will you remember to show me if you tame one?");
             add("Do you even know how to tame?");
@@ -110,7 +110,7 @@ public class cDia_Coulstell_Nmolm : cDia
         }
         else if (this.questCheck(this.mQuestRelated, 0))
         {
-            firstNode = this.add("Are you here about the " + entityTempest_name + "?");
+            firstNode = this.add("Are you here about the " + entityIceDemon_name + "?");
             add("Can I have a look?");
             // The creature is only looked at, never taken; having one in the party is enough to
             // finish the quest.
@@ -130,7 +130,7 @@ public class cDia_Coulstell_Nmolm : cDia
             else
             {
                 add("Why haven't you got one yet?");
-                add("Do you even know where to find an " + entityTempest_name + "?");
+                add("Do you even know where to find an " + entityIceDemon_name + "?");
                 add("Have you tried searching nearby caves?");
             }
         }
