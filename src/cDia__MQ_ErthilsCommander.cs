@@ -15,34 +15,34 @@ public class cDia__MQ_ErthilsCommander : cDia
 
         // Each questCheck is asked for every stage up front, so the branches below only choose
         // among results already computed.
-        var dia4 = questCheck(0);
-        var dia5 = questCheck(1);
-        var dia6 = questCheck(2);
-        var dia7 = questCheck(3);
-        var dia8 = questCheck(4);
-        var dia9 = questCheck(5);
-        var dia10 = questCheck(6);
-        var dia11 = questCheck(7); 
-        var dia12 = questCheck(8);
-        var dia13 = questCheck(9);
-        var dia14 = questCheck(10);
+        var stage0 = questCheck(0);
+        var stage1 = questCheck(1);
+        var stage2 = questCheck(2);
+        var stage3 = questCheck(3);
+        var stage4 = questCheck(4);
+        var stage5 = questCheck(5);
+        var stage6 = questCheck(6);
+        var stage7 = questCheck(7); 
+        var stage8 = questCheck(8);
+        var stage9 = questCheck(9);
+        var stage10 = questCheck(10);
 
         // Stages 0 through 6 all fall to the same opening speech, so meeting the commander early
         // in the quest still hands out the portal directions.
-        if (dia4 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
-        if (dia5 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
-        if (dia6 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
-        if (dia7 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
-        if (dia8 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
-        if (dia9 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
-        if (dia10 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
+        if (stage0 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
+        if (stage1 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
+        if (stage2 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
+        if (stage3 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
+        if (stage4 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
+        if (stage5 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
+        if (stage6 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
         // Once stage 7 is reached, the repeat version plays without the backstory and without
         // setting the stage again.
-        if (dia11 == true) { diaConstruct_HeadingToScornOfHell(); return; }
+        if (stage7 == true) { diaConstruct_HeadingToScornOfHell(); return; }
         // Stages 8 to 10 leave the commander silent, since nothing is added before returning.
-        if (dia12 == true) {  return; }
-        if (dia13 == true) { return; }
-        if (dia14 == true) { return; }
+        if (stage8 == true) {  return; }
+        if (stage9 == true) { return; }
+        if (stage10 == true) { return; }
 
         // With no stage matched, the first-meeting speech is the fallback.
         diaConstruct_HeadingToBohghulMountain();
