@@ -14,34 +14,34 @@ public class cDia__MQ_Ghenril : cDia
         if (character_HasJustBeenRevived()) { add("My back hurts... Can you come back another time?"); return; }
 
         //main dialogues
-        var dia1 = questNotStarted();
-        var dia2 = questCheck(0);
-        var dia4 = questCheck(1);
-        var dia5 = questCheck(2);
-        var dia6 = questCheck(3);
-        var dia7 = questCheck(4);
-        var dia8 = questCheck(5);
-        var dia9 = questCheck(6);
-        var dia10 = questCheck(7);
-        var dia11 = questCheck(8);
+        var notStarted = questNotStarted();
+        var stage0 = questCheck(0);
+        var stage1 = questCheck(1);
+        var stage2 = questCheck(2);
+        var stage3 = questCheck(3);
+        var stage4 = questCheck(4);
+        var stage5 = questCheck(5);
+        var stage6 = questCheck(6);
+        var stage7 = questCheck(7);
+        var stage8 = questCheck(8);
         // The result for stage 9 is dropped, so at that stage he adds no lines.
         questCheck(9);
-        var dia13 = questCheck(10);
+        var stage10 = questCheck(10);
 
         // The not-started branch is tested first, so the quest can only be started from here.
-        if (dia1 == true) { diaConstruct_NotStarted(); return; }
+        if (notStarted == true) { diaConstruct_NotStarted(); return; }
 
-        if (dia2 == true) { diaConstruct_HeadingToFirlun(); return; }
-        if (dia4 == true) { diaConstruct_HeadingToElmson(); return; }
-        if (dia5 == true) { diaConstruct_HeadingToRhunden(); return; }
-        if (dia6 == true) { diaConstruct_HeadingToLorwyckCastle(); return; }
-        if (dia7 == true) { diaConstruct_HeadingToCoulstell(); return; }
-        if (dia8 == true) { diaConstruct_HeadingToHalstormCastle(); return; }
-        if (dia9 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
-        if (dia10 == true) { diaConstruct_HeadingToScornOfHell(); return; }
-        if (dia11 == true) { diaConstruct_KilledErthil(); return; }
+        if (stage0 == true) { diaConstruct_HeadingToFirlun(); return; }
+        if (stage1 == true) { diaConstruct_HeadingToElmson(); return; }
+        if (stage2 == true) { diaConstruct_HeadingToRhunden(); return; }
+        if (stage3 == true) { diaConstruct_HeadingToLorwyckCastle(); return; }
+        if (stage4 == true) { diaConstruct_HeadingToCoulstell(); return; }
+        if (stage5 == true) { diaConstruct_HeadingToHalstormCastle(); return; }
+        if (stage6 == true) { diaConstruct_HeadingToBohghulMountain(); return; }
+        if (stage7 == true) { diaConstruct_HeadingToScornOfHell(); return; }
+        if (stage8 == true) { diaConstruct_KilledErthil(); return; }
 
-        if (dia13 == true) { diaConstruct_Complete(); return; }
+        if (stage10 == true) { diaConstruct_Complete(); return; }
     }
 
     /// <summary>
