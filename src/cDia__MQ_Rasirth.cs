@@ -192,7 +192,7 @@ public class cDia__MQ_Rasirth : cDia
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
 		add("I cannot accept that " + name + " has returned...");
 		add("Our lives are truly doomed...");
 		add("No... This simply cannot be...");
@@ -206,16 +206,16 @@ public class cDia__MQ_Rasirth : cDia
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
 		add("Is it true? " + name + " has been destroyed?");
-		add("You should tell " + name2 + " immediately!");
+		add("You should tell " + kingName + " immediately!");
 	}
 
 	private void diaConstruct_Complete()
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
 		add("You really pulled through for us, didn't you?");
 		add("Many moons pass our village, but a hero passing by is such a rare occurrence, nobody would have suspected that you would be our saviour.");
 		add("Thank you, ever so much, " + this.playerName() + "... Your achievements are truly remarkable...");

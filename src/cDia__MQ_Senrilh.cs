@@ -171,7 +171,7 @@ public class cDia__MQ_Senrilh : cDia
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
 		add("What!? " + name + " has awakened!?");
 		add("Oh my... this is tragic...");
 		add("Please, " + this.playerName() + ", you must save us!");
@@ -181,7 +181,7 @@ public class cDia__MQ_Senrilh : cDia
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
 		add("I can feel it..." + name + " has fallen...");
 		add("But something doesn't seem right...");
 	}
@@ -193,7 +193,7 @@ public class cDia__MQ_Senrilh : cDia
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
 		add("As the ender of " + DBPOITQ.rSettlement_Rhunden.getNameForDialogue() + ", on behalf of everyone, I thank you for saving us...");
 		add("Anyone else would have crumbled at the thought of following " + DBCharacterTQ.rSireOfDeath.getName() + " into the " + DBPOITQ.rDungeon_Gauntlet.getNameForDialogue() + "...");
 		add("I will never be able to understand how you found your courage...");

@@ -153,8 +153,8 @@ public class cDia__MQ_Sholwisk : cDia
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
-		add(name + " is on their way to kill the " + name2 + "!?");
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		add(name + " is on their way to kill the " + kingName + "!?");
 		add("This is dreadful news!");
 		add("Please, " + this.playerName() + ", you must act quickly!");
 		add("Make you way to " + nameForDialogue + " and stop " + name + "!");
@@ -164,16 +164,16 @@ public class cDia__MQ_Sholwisk : cDia
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
 		add("You have... killed " + name + "...Really...!?");
-		add("You must inform " + name2 + "!");
+		add("You must inform " + kingName + "!");
 	}
 
 	private void diaConstruct_Complete()
 	{
 		string name = DBCharacterTQ.rErthil.getName();
 		string nameForDialogue = DBPOITQ.rDungeon_ScornOfHell.getNameForDialogue();
-		string name2 = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
+		string kingName = DBCharacterTQ.rLorwyck_KingLorwyck.getName();
 		add("We don't hear much news out here but... You defeated the " + DBCharacterTQ.rSireOfDeath.getName() + ", didn't you?");
 		add("Words cannot describe how thankful we are...");
 		add("Without you our lands would have surely succumbed to ruin.");
