@@ -18,58 +18,58 @@ public class cDia__MQ_Rasirth : cDia
 		}
 		// Every stage is queried up front. The if/else chain below uses only the first true flag,
 		// so the earliest stage wins when more than one is set.
-		bool questCheck = this.questCheck(MainQuestController.STREAM_0_LAST_QUEST_HINT);
-		bool questCheck2 = this.questCheck(MainQuestController.STREAM_1_INVESTIGATE_GHOSTS);
-		bool questCheck3 = this.questCheck(MainQuestController.STREAM_1_GET_TO_RHUNDEN);
-		bool questCheck4 = this.questCheck(MainQuestController.STREAM_1_GET_TO_LORWYCK_CASTLE);
-		bool questCheck5 = this.questCheck(MainQuestController.STREAM_2_GET_TO_COULSTELL);
-		bool flag = this.questCheck(MainQuestController.STREAM_2_GET_TO_HALSTORM_CASTLE);
-		bool flag2 = this.questCheck(MainQuestController.STREAM_2_GET_TO_BOHGHUL_MOUNTAIN);
-		bool flag3 = this.questCheck(MainQuestController.STREAM_2_GET_TO_WARP_PORT);
-		bool flag4 = this.questCheck(MainQuestController.STREAM_2_KILLED_ERTHIL);
+		bool lastQuestHint = this.questCheck(MainQuestController.STREAM_0_LAST_QUEST_HINT);
+		bool investigateGhosts = this.questCheck(MainQuestController.STREAM_1_INVESTIGATE_GHOSTS);
+		bool getToRhunden = this.questCheck(MainQuestController.STREAM_1_GET_TO_RHUNDEN);
+		bool getToLorwyckCastle = this.questCheck(MainQuestController.STREAM_1_GET_TO_LORWYCK_CASTLE);
+		bool getToCoulstell = this.questCheck(MainQuestController.STREAM_2_GET_TO_COULSTELL);
+		bool getToHalstormCastle = this.questCheck(MainQuestController.STREAM_2_GET_TO_HALSTORM_CASTLE);
+		bool getToBohghulMountain = this.questCheck(MainQuestController.STREAM_2_GET_TO_BOHGHUL_MOUNTAIN);
+		bool getToWarpPort = this.questCheck(MainQuestController.STREAM_2_GET_TO_WARP_PORT);
+		bool killedErthil = this.questCheck(MainQuestController.STREAM_2_KILLED_ERTHIL);
 		// The STREAM_3_FIND_SIRE_OF_DEATH result is discarded, so that stage falls through to the
 		// STREAM_3_COMPLETE check and then to no dialogue at all.
 		this.questCheck(MainQuestController.STREAM_3_FIND_SIRE_OF_DEATH);
-		bool flag5 = this.questCheck(MainQuestController.STREAM_3_COMPLETE);
+		bool complete = this.questCheck(MainQuestController.STREAM_3_COMPLETE);
 		// Both the last-hint stage and the ghost-investigation stage lead to the same
 		// introduction, which is the conversation that moves the quest on to Rhunden.
-		if (questCheck)
+		if (lastQuestHint)
 		{
 			this.diaConstruct_HeadingToElmson();
 		}
-		else if (questCheck2)
+		else if (investigateGhosts)
 		{
 			this.diaConstruct_HeadingToElmson();
 		}
-		else if (questCheck3)
+		else if (getToRhunden)
 		{
 			this.diaConstruct_HeadingToRhunden();
 		}
-		else if (questCheck4)
+		else if (getToLorwyckCastle)
 		{
 			this.diaConstruct_HeadingToLorwyckCastle();
 		}
-		else if (questCheck5)
+		else if (getToCoulstell)
 		{
 			this.diaConstruct_HeadingToCoulstell();
 		}
-		else if (flag)
+		else if (getToHalstormCastle)
 		{
 			this.diaConstruct_HeadingToHalstormCastle();
 		}
-		else if (flag2)
+		else if (getToBohghulMountain)
 		{
 			this.diaConstruct_HeadingToBohghulMountain();
 		}
-		else if (flag3)
+		else if (getToWarpPort)
 		{
 			this.diaConstruct_HeadingToScornOfHell();
 		}
-		else if (flag4)
+		else if (killedErthil)
 		{
 			this.diaConstruct_KilledErthil();
 		}
-		else if (flag5)
+		else if (complete)
 		{
 			// If no stage flag is true, no lines are added and the conversation is empty.
 			this.diaConstruct_Complete();

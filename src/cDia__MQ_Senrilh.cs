@@ -13,56 +13,56 @@ public class cDia__MQ_Senrilh : cDia
 			add("Please come back another time...");
 			return;
 		}
-		bool questCheck = this.questCheck(MainQuestController.STREAM_0_LAST_QUEST_HINT);
-		bool questCheck2 = this.questCheck(MainQuestController.STREAM_1_INVESTIGATE_GHOSTS);
-		bool questCheck3 = this.questCheck(MainQuestController.STREAM_1_GET_TO_RHUNDEN);
-		bool questCheck4 = this.questCheck(MainQuestController.STREAM_1_GET_TO_LORWYCK_CASTLE);
-		bool questCheck5 = this.questCheck(MainQuestController.STREAM_2_GET_TO_COULSTELL);
-		bool flag = this.questCheck(MainQuestController.STREAM_2_GET_TO_HALSTORM_CASTLE);
-		bool flag2 = this.questCheck(MainQuestController.STREAM_2_GET_TO_BOHGHUL_MOUNTAIN);
-		bool flag3 = this.questCheck(MainQuestController.STREAM_2_GET_TO_WARP_PORT);
-		bool flag4 = this.questCheck(MainQuestController.STREAM_2_KILLED_ERTHIL);
+		bool lastQuestHint = this.questCheck(MainQuestController.STREAM_0_LAST_QUEST_HINT);
+		bool investigateGhosts = this.questCheck(MainQuestController.STREAM_1_INVESTIGATE_GHOSTS);
+		bool getToRhunden = this.questCheck(MainQuestController.STREAM_1_GET_TO_RHUNDEN);
+		bool getToLorwyckCastle = this.questCheck(MainQuestController.STREAM_1_GET_TO_LORWYCK_CASTLE);
+		bool getToCoulstell = this.questCheck(MainQuestController.STREAM_2_GET_TO_COULSTELL);
+		bool getToHalstormCastle = this.questCheck(MainQuestController.STREAM_2_GET_TO_HALSTORM_CASTLE);
+		bool getToBohghulMountain = this.questCheck(MainQuestController.STREAM_2_GET_TO_BOHGHUL_MOUNTAIN);
+		bool getToWarpPort = this.questCheck(MainQuestController.STREAM_2_GET_TO_WARP_PORT);
+		bool killedErthil = this.questCheck(MainQuestController.STREAM_2_KILLED_ERTHIL);
 		this.questCheck(MainQuestController.STREAM_3_FIND_SIRE_OF_DEATH);
-		bool flag5 = this.questCheck(MainQuestController.STREAM_3_COMPLETE);
+		bool complete = this.questCheck(MainQuestController.STREAM_3_COMPLETE);
 		// The first three stages all lead to the introduction. A player who skips Rasirth can
 		// therefore still advance from here.
-		if (questCheck)
+		if (lastQuestHint)
 		{
 			this.diaConstruct_HeadingToRhunden();
 		}
-		else if (questCheck2)
+		else if (investigateGhosts)
 		{
 			this.diaConstruct_HeadingToRhunden();
 		}
-		else if (questCheck3)
+		else if (getToRhunden)
 		{
 			this.diaConstruct_HeadingToRhunden();
 		}
-		else if (questCheck4)
+		else if (getToLorwyckCastle)
 		{
 			this.diaConstruct_HeadingToLorwyckCastle();
 		}
-		else if (questCheck5)
+		else if (getToCoulstell)
 		{
 			this.diaConstruct_HeadingToCoulstell();
 		}
-		else if (flag)
+		else if (getToHalstormCastle)
 		{
 			this.diaConstruct_HeadingToHalstormCastle();
 		}
-		else if (flag2)
+		else if (getToBohghulMountain)
 		{
 			this.diaConstruct_HeadingToBohghulMountain();
 		}
-		else if (flag3)
+		else if (getToWarpPort)
 		{
 			this.diaConstruct_HeadingToScornOfHell();
 		}
-		else if (flag4)
+		else if (killedErthil)
 		{
 			this.diaConstruct_KilledErthil();
 		}
-		else if (flag5)
+		else if (complete)
 		{
 			this.diaConstruct_Complete();
 		}
