@@ -158,7 +158,7 @@ public class DBDialogueTQ : DBDialogue
     public static cDia rCardNPC_Grylin = new cDia_CardNPC_Grylin();
     public static cDia rCardNPC_Yonndil = new cDia_CardNPC_Yonndil();
     public static cDia rCardNPC_Lackshier = new cDia_CardNPC_Lackshier();
-    public static cDia rCardNPC_Flonyrin = new cDIa_CardNPC_Flonyrin();
+    public static cDia rCardNPC_Flonyrin = new cDia_CardNPC_Flonyrin();
     public static cDia rCardNPC_Gerrrny = new cDia_CardNPC_Gerrrny();
     public static cDia rCardNPC_Trelnin = new cDia_CardNPC_Trelnin();
     public static cDia rCardNPC_Loviebun = new cDia_CardNPC_Loviebun();

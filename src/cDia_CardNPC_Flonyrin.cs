@@ -6,7 +6,7 @@ using UnityEngine;
 /// Villager who asks for Naric scales. The quest stage decides the dialogue, and the card game is
 /// refused until the quest is complete.
 /// </summary>
-public class cDIa_CardNPC_Flonyrin : cDia
+public class cDia_CardNPC_Flonyrin : cDia
 {
     protected override void diaConstruct_Entry ()
 	{
