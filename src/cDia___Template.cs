@@ -1,7 +1,7 @@
 /// <summary>
 /// Placeholder for a merchant character whose lines depend on revival, then schedule state.
 /// </summary>
-public class cDia___Templace : cDia {
+public class cDia___Template : cDia {
 
 
 
