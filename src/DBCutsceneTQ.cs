@@ -388,13 +388,13 @@ public class DBCutsceneTQ : DBCutscene
         {
             // rAshwick_Flein.mLinkedPlaceholder is dereferenced without a null test, so the
             // placeholder must exist when this event fires.
-            cEntity elden = DBCharacterTQ.rAshwick_Flein.mLinkedPlaceholder.mLinkedEntity;
+            cEntity flein = DBCharacterTQ.rAshwick_Flein.mLinkedPlaceholder.mLinkedEntity;
 
-            if (elden != null)
+            if (flein != null)
             {
                 // Speedrun mode raises the walk speed from 0.49 to 1. The player route below
                 // likewise goes from 0.31 to 0.9.
-                elden.mLinkedPlaceholder.mCharacterData.GetWaypointCurrentlyFollowing(true).setWaypoint(ref elden.mLinkedPlaceholder.mCharacterData.mWaypointCurrentlyFollowing.mCurrent_Override, DBWaypointTQ.rAshwick_Flien_Intro, true, (cGameSettings.MODE_SPEEDRUN) ? 1f : 0.49f, true, 0f, true);
+                flein.mLinkedPlaceholder.mCharacterData.GetWaypointCurrentlyFollowing(true).setWaypoint(ref flein.mLinkedPlaceholder.mCharacterData.mWaypointCurrentlyFollowing.mCurrent_Override, DBWaypointTQ.rAshwick_Flien_Intro, true, (cGameSettings.MODE_SPEEDRUN) ? 1f : 0.49f, true, 0f, true);
             }
 
             cGameChanger.player_SetAllPlayerWaypoints(sourceEntity, DBWaypointTQ.rAshwick_Flien_Intro_PlayerRoute, (cGameSettings.MODE_SPEEDRUN) ? 0.9f : 0.31f, true, true);
