@@ -530,7 +530,7 @@ public class DBAchievementTQ : DBAchievement
             {
                 // This runs whenever any dungeon completes, so it also catches the case where the
                 // last incomplete dungeon is the one just finished.
-                bool yep = true;
+                bool allMet = true;
 
                 //check if all dungeons are complete:
                 for (int i = 0; i < DBPOI.mTotal; i++)
@@ -542,13 +542,13 @@ public class DBAchievementTQ : DBAchievement
                     {
                         if (DBPOI.mData[i].mProsperityData != null && DBPOI.mData[i].mProsperityData.mHasBeenMarkedAsComplete == false)
                         {
-                            yep = false;
+                            allMet = false;
                             break;
                         }
                     }
                 }
 
-                if(yep)
+                if(allMet)
                 {
                     processAchievement(aComplete_AllDungeons);
                 }
@@ -685,19 +685,19 @@ public class DBAchievementTQ : DBAchievement
     {
         if (aAbilities_UnlockAll.mHasBeenAchieved_ThisSession == false)
         {
-            bool yep = true;
+            bool allMet = true;
             // Every ability slot must be unlocked, whichever ability was just unlocked. An empty
             // mAbilityLocked array counts as all unlocked.
             for (int i = 0; i < p.mAbilityLocked.Length; i++)
             {
                 if (p.mAbilityLocked[i])
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
 
-            if(yep)
+            if(allMet)
             {
                 processAchievement(aAbilities_UnlockAll);
             }
@@ -711,7 +711,7 @@ public class DBAchievementTQ : DBAchievement
         if (aMisc_ReadAllBooks.mHasBeenAchieved_ThisSession)
             return;
 
-        bool yep = true;
+        bool allMet = true;
 
         // This range is inclusive because of the +1, covering rLeisure_Book through
         // rStoryOfOurDawn by database index. Items without a soul-bound reward are skipped, so
@@ -725,13 +725,13 @@ public class DBAchievementTQ : DBAchievement
             {
                 if(p.mSoulBindData[DBItem.mData[i].mSoulBound_IndexInArray].mHasGivenReward == false)
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
         }
 
-        if (yep)
+        if (allMet)
         {
             processAchievement(aMisc_ReadAllBooks);
         }
@@ -744,7 +744,7 @@ public class DBAchievementTQ : DBAchievement
         //Alchemy:
         if (aCraft_MakeAll_Alchemy.mHasBeenAchieved_ThisSession == false && skillIn == DBSkillTQ.rCraft_Alchemy)
         {
-            bool yep = true;
+            bool allMet = true;
 
             // Each craft range is inclusive of both end recipes and assumes that craft's recipes
             // are next to each other in DBRecipe.mData. Mastery means successful creations reached
@@ -753,12 +753,12 @@ public class DBAchievementTQ : DBAchievement
             {
                 if(DBRecipe.mData[i].mNumberSuccessfullyCreated < DBRecipe.mData[i].mTotalNeededForMastery)
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
 
-            if(yep)
+            if(allMet)
             {
                 processAchievement(aCraft_MakeAll_Alchemy);
             }
@@ -767,18 +767,18 @@ public class DBAchievementTQ : DBAchievement
         //cooking:
         if (aCraft_MakeAll_Cooking.mHasBeenAchieved_ThisSession == false && skillIn == DBSkillTQ.rCraft_Cooking)
         {
-            bool yep = true;
+            bool allMet = true;
 
             for (int i = DBRecipeTQ.rCooking_SmellyBroth.mIndexInDatabase; i < DBRecipeTQ.rPlateOfTheDawnGods.mIndexInDatabase + 1; i++)
             {
                 if (DBRecipe.mData[i].mNumberSuccessfullyCreated < DBRecipe.mData[i].mTotalNeededForMastery)
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
 
-            if (yep)
+            if (allMet)
             {
                 processAchievement(aCraft_MakeAll_Cooking);
             }
@@ -787,18 +787,18 @@ public class DBAchievementTQ : DBAchievement
         //weaponsmith:
         if (aCraft_MakeAll_WeaponSmith.mHasBeenAchieved_ThisSession == false && skillIn == DBSkillTQ.rCraft_WeaponSmith)
         {
-            bool yep = true;
+            bool allMet = true;
 
             for (int i = DBRecipeTQ.rIron_Sword.mIndexInDatabase; i < DBRecipeTQ.rDawnWrecker.mIndexInDatabase + 1; i++)
             {
                 if (DBRecipe.mData[i].mNumberSuccessfullyCreated < DBRecipe.mData[i].mTotalNeededForMastery)
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
 
-            if (yep)
+            if (allMet)
             {
                 processAchievement(aCraft_MakeAll_WeaponSmith);
             }
@@ -807,18 +807,18 @@ public class DBAchievementTQ : DBAchievement
         //armoursmith:
         if (aCraft_MakeAll_ArmourSmith.mHasBeenAchieved_ThisSession == false && skillIn == DBSkillTQ.rCraft_ArmourSmith)
         {
-            bool yep = true;
+            bool allMet = true;
 
             for (int i = DBRecipeTQ.rSnakeSkin_Shield.mIndexInDatabase; i < DBRecipeTQ.rDawnRuler_Sabatons.mIndexInDatabase + 1; i++)
             {
                 if (DBRecipe.mData[i].mNumberSuccessfullyCreated < DBRecipe.mData[i].mTotalNeededForMastery)
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
 
-            if (yep)
+            if (allMet)
             {
                 processAchievement(aCraft_MakeAll_ArmourSmith);
             }
@@ -827,18 +827,18 @@ public class DBAchievementTQ : DBAchievement
         //jewelsmith:
         if (aCraft_MakeAll_JewelSmith.mHasBeenAchieved_ThisSession == false && skillIn == DBSkillTQ.rCraft_JewelSmith)
         {
-            bool yep = true;
+            bool allMet = true;
 
             for (int i = DBRecipeTQ.rJewelery_Weapon_ElementAttack_Physical.mIndexInDatabase; i < DBRecipeTQ.rJewelery_Generic_EXPBoost.mIndexInDatabase + 1; i++)
             {
                 if (DBRecipe.mData[i].mNumberSuccessfullyCreated < DBRecipe.mData[i].mTotalNeededForMastery)
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
 
-            if (yep)
+            if (allMet)
             {
                 processAchievement(aCraft_MakeAll_JewelSmith);
             }
@@ -846,18 +846,18 @@ public class DBAchievementTQ : DBAchievement
         //magic weaving:
         if (aCraft_MakeAll_MagicWeaving.mHasBeenAchieved_ThisSession == false && skillIn == DBSkillTQ.rCraft_MagicWeaving)
         {
-            bool yep = true;
+            bool allMet = true;
 
             for (int i = DBRecipeTQ.rSilk_Hat.mIndexInDatabase; i < DBRecipeTQ.rDawnWarlock_GemBoots.mIndexInDatabase + 1; i++)
             {
                 if (DBRecipe.mData[i].mNumberSuccessfullyCreated < DBRecipe.mData[i].mTotalNeededForMastery)
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
 
-            if (yep)
+            if (allMet)
             {
                 processAchievement(aCraft_MakeAll_MagicWeaving);
             }
@@ -899,20 +899,20 @@ public class DBAchievementTQ : DBAchievement
         if(aCard_CollectAllShinies.mHasBeenAchieved_ThisSession == false)
         {
             //check shiny card quantities:
-            bool yep = true;
+            bool allMet = true;
             // Only every third slot is checked, starting at index 2. These are the shiny entries,
             // one per card type (for a length of 9, indices 2, 5 and 8). An empty or too-short
-            // array leaves yep true and awards the achievement.
+            // array leaves allMet true and awards the achievement.
             for (int i = 2; i < playerCardInv.mCardQuantities.Length; i+=3) //+3 for each type
             {
                 if(playerCardInv.mCardQuantities[i] <= 0) //shiney card
                 {
-                    yep = false;
+                    allMet = false;
                     break;
                 }
             }
 
-            if (yep)
+            if (allMet)
             {
                 processAchievement(aCard_CollectAllShinies);
             }
