@@ -1037,11 +1037,11 @@ public class DBCharacterTQ : DBCharacter {
 	/// </summary>
 	public static bool parseFromSaveString_(BinaryReader reader, int vNum) {
 		try {
-			int lver = reader.ReadInt32();
-			cUtil.log("vnum=" + lver);
+			int lVersion = reader.ReadInt32();
+			cUtil.log("vnum=" + lVersion);
 			// Version 2 records have no schedule-ignore flag, so that field keeps its
 			// loaded-database value.
-			if (lver == 2) {
+			if (lVersion == 2) {
 				// The loop count comes from the file rather than mTotal. Each record is applied to
 				// mData at the same index it was written from.
 				int lTotal = reader.ReadInt32();
@@ -1065,7 +1065,7 @@ public class DBCharacterTQ : DBCharacter {
 					}
 				}
 			}
-			else if (lver == 3) {
+			else if (lVersion == 3) {
 				int lTotal = reader.ReadInt32();
 				cUtil.log("Loading Character total=" + lTotal + ", should be =" + DBCharacterTQ.mTotal);
 				cCharacterData curr = null;
