@@ -867,38 +867,38 @@ public class DBCharacterTQ : DBCharacter {
 
 		lRegion = null;
 		// All characters in this block share map index 50.
-		int pRK = 50;
-		lCharacter = crC(ref rRogue_Cooking, 0, "Cooky", DBEntityTQ.de_Human_Cook, 1, pRK, 474, 145, 306, lRegion);
+		int hubMapIndex = 50;
+		lCharacter = crC(ref rRogue_Cooking, 0, "Cooky", DBEntityTQ.de_Human_Cook, 1, hubMapIndex, 474, 145, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_5", cColor.mColor_HairColor_02);
-		lCharacter = crC(ref rRogue_BlackSmith, 5, "Smithy", DBEntityTQ.de_Human_Smith, 1, pRK, 456, 155, 306, lRegion);
+		lCharacter = crC(ref rRogue_BlackSmith, 5, "Smithy", DBEntityTQ.de_Human_Smith, 1, hubMapIndex, 456, 155, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_9", cColor.mColor_HairColor_00);
 		// This schedule reuses another character's waypoints and hours, so both characters follow
 		// the same timetable and waypoints.
 		util_AutoSched(lCharacter, 5, DBWaypointTQ.rRhunden_Thenoth_GoToWork, 10, 17, DBWaypointTQ.rRhunden_Thenoth_DayOffLeisure, 12, 20);
 
-		lCharacter = crC(ref rRogue_Weapon, 2, "Weapon Woman", DBEntityTQ.de_Human_Smith, 1, pRK, 459, 147, 306, lRegion);
+		lCharacter = crC(ref rRogue_Weapon, 2, "Weapon Woman", DBEntityTQ.de_Human_Smith, 1, hubMapIndex, 459, 147, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_10", cColor.mColor_HairColor_10);
 		util_AutoSched(lCharacter, 5, DBWaypointTQ.rRhunden_Firsteph_GoToWork, 11, 18, DBWaypointTQ.rRhunden_Firsteph_DayOffLeisure, 11, 17);
 
-		lCharacter = crC(ref rRogue_CreatureShop, 7, "Creatury", DBEntityTQ.de_Human_CreatureManager, 1, pRK, 469, 162, 306, lRegion);
+		lCharacter = crC(ref rRogue_CreatureShop, 7, "Creatury", DBEntityTQ.de_Human_CreatureManager, 1, hubMapIndex, 469, 162, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_9", cColor.mColor_HairColor_01);
 		util_AutoSched(lCharacter, 3, DBWaypointTQ.rRhunden_Dlemnir_GoToWork, 10, 20, DBWaypointTQ.rRhunden_Dlemnir_DayOffLeisure, 12, 19);
 
-		lCharacter = crC(ref rRogue_Alchemy, 6, "Alchemo", DBEntityTQ.de_Human_Alchemist, 1, pRK, 463, 159, 306, lRegion);
+		lCharacter = crC(ref rRogue_Alchemy, 6, "Alchemo", DBEntityTQ.de_Human_Alchemist, 1, hubMapIndex, 463, 159, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_12", cColor.mColor_HairColor_07);
 		util_AutoSched(lCharacter, 4, DBWaypointTQ.rRhunden_Chemson_GoToWork, 10, 20, DBWaypointTQ.rRhunden_Chemson_DayOffLeisure, 12, 19);
 
-		lCharacter = crC(ref rRogue_Jewel, 2, "Julie", DBEntityTQ.de_Human_Jeweler, 1, pRK, 470, 175, 306, lRegion);
+		lCharacter = crC(ref rRogue_Jewel, 2, "Julie", DBEntityTQ.de_Human_Jeweler, 1, hubMapIndex, 470, 175, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_13", cColor.mColor_HairColor_03);
 		util_AutoSched(lCharacter, 0, DBWaypointTQ.rRhunden_Jheniver_GoToWork, 11, 16, DBWaypointTQ.rRhunden_Jheniver_DayOffLeisure, 13, 21);
 
-		lCharacter = crC(ref rRogue_Armour, 2, "Armour Man", DBEntityTQ.de_Human_Armourer, 1, pRK, 480, 168, 306, lRegion);
+		lCharacter = crC(ref rRogue_Armour, 2, "Armour Man", DBEntityTQ.de_Human_Armourer, 1, hubMapIndex, 480, 168, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_2", cColor.mColor_HairColor_06);
 		util_AutoSched(lCharacter, 5, DBWaypointTQ.rRhunden_Poudlah_GoToWork, 13, 20, DBWaypointTQ.rRhunden_Poudlah_DayOffLeisure, 10, 19);
 
-		lCharacter = crC(ref rRogue_MagicWeave, 2, "Weavy", DBEntityTQ.de_Human_MagicWeaver, 1, pRK, 447, 163, 306, lRegion);
+		lCharacter = crC(ref rRogue_MagicWeave, 2, "Weavy", DBEntityTQ.de_Human_MagicWeaver, 1, hubMapIndex, 447, 163, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_5", cColor.mColor_HairColor_02);
-		lCharacter = crC(ref rRogue_OldMan, 9, "Oldy", DBEntityTQ.de_Human_Village, 1, pRK, 435, 128, 306, lRegion);
+		lCharacter = crC(ref rRogue_OldMan, 9, "Oldy", DBEntityTQ.de_Human_Village, 1, hubMapIndex, 435, 128, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().
 			setHair("de_Human_hair_4", cColor.mColor_HairColor_02).
 			setBody("de_Human_dress_body", DBEntityTQ.mCol_Yellow).
@@ -907,7 +907,7 @@ public class DBCharacterTQ : DBCharacter {
 		;
 		// Banker for this block; its home settlement is set to Rhunden rather than lRegion, which
 		// is null.
-		lCharacter = crBanker(ref rRogue_Rogihr, -1, "Rogihr", DBEntityTQ.de_Grintel_Banker, 1, pRK, 473, 149, 306, DBPOITQ.rSettlement_Rhunden);
+		lCharacter = crBanker(ref rRogue_Rogihr, -1, "Rogihr", DBEntityTQ.de_Grintel_Banker, 1, hubMapIndex, 473, 149, 306, DBPOITQ.rSettlement_Rhunden);
 
 		// Must run after every character has been created, because it finalises the table that the
 		// save code indexes into.
