@@ -153,7 +153,7 @@ public class DBCharacter
             return;
         }
 
-        cEntityData eva = null;
+        cEntityData entityData = null;
         int idA = 0;
         for (; idA < mTotal; idA++)
         {
@@ -168,13 +168,13 @@ public class DBCharacter
                 {
                     if (cGameChangerTQ.mGameBool_CharactersShouldBeGhosts &&
                         cGameChangerTQ.character_ShouldBeEndGameGhost(mData[idA])){
-                        eva = DBEntityTQ.de_Ghost_Rena;
+                        entityData = DBEntityTQ.de_Ghost_Rena;
                     }else{
-                        eva = mData[idA].mEntityData;
+                        entityData = mData[idA].mEntityData;
                     }
                     mData[idA].mLinkedPlaceholder
                         = cMapManager.spawnEntityPlaceholder_Manual
-                            (eva, mData[idA].mMapPosition_Current_,
+                            (entityData, mData[idA].mMapPosition_Current_,
                             mData[idA]);
                     mData[idA].mLinkedPlaceholder.mCurrentState
                         = mData[idA].mEntityState_Current;
