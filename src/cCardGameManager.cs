@@ -1745,7 +1745,7 @@ public class cCardGameManager
                 }
                 else if (mState_Sub == 1)
                 {
-                    float lasta = cCardGameManager.mTurnDecider_CurrentAngle_Deg;
+                    float lastAngle = cCardGameManager.mTurnDecider_CurrentAngle_Deg;
 
                     cCardGameManager.mTurnDecider_Velocity = cCardGameManager.mTurnDecider_Velocity - Time.deltaTime * 1f;
                     if (cCardGameManager.mTurnDecider_Velocity <= 0f)
@@ -1773,7 +1773,7 @@ public class cCardGameManager
                         }
                         if (cCardGameManager.mTurnDecider_PlayNextSpinSFXWhenAngleGoesOver == 180f)
                         {
-                            if(lasta > 180f && cCardGameManager.mTurnDecider_CurrentAngle_Deg <= 180f)
+                            if(lastAngle > 180f && cCardGameManager.mTurnDecider_CurrentAngle_Deg <= 180f)
                             {
                                 cCardGameManager.sfx_TurnDecider_Spin((cCardGameManager.mTurnDecider_Velocity+0.5f)/1.6f);
                                 cCardGameManager.mTurnDecider_PlayNextSpinSFXWhenAngleGoesOver = 0;
@@ -1781,7 +1781,7 @@ public class cCardGameManager
                         }
                         else
                         {
-                            if (lasta > 0f)
+                            if (lastAngle > 0f)
                             {
                                 if(cCardGameManager.mTurnDecider_CurrentAngle_Deg == 0 || cCardGameManager.mTurnDecider_CurrentAngle_Deg > 180)
                                 {
