@@ -578,19 +578,19 @@ public class cWindow_Fullmap : cWindow
                 }
                 else
                 {
-                    cMapObjectPlaceholder mop;
+                    cMapObjectPlaceholder ladder;
                     cGUIButton_MapCursor c;
                     //IS DUNGEON, SHOW ALL LADDERS
                     for (int i = 0; i < cMapManager.mLaddersOnMap_Total; i++)
                     {
-                        mop = cMapManager.mLaddersOnMap[i];
-                        if (mop != null)
+                        ladder = cMapManager.mLaddersOnMap[i];
+                        if (ladder != null)
                         {
                             c = mCursorSet_POI.findFree();
                             c.setSprite(DBPOI.mInstance.mSprite_DungeonLadder);
                             c.setScale(1f / mapData.mFullMap_ZoomMult);
                             c.mLinkedPOIData = null;
-                            cGUIModule_FullMapCursorSet.setPosition(this, c, mop.mMapPosition, 0, 0);
+                            cGUIModule_FullMapCursorSet.setPosition(this, c, ladder.mMapPosition, 0, 0);
                         }
                     }
                 }
