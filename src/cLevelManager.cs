@@ -345,11 +345,11 @@ public class cLevelManager : MonoBehaviour {
             for (int i = 0; i < mapObjectList.Length; i++) {
                 sortingGroupTemp = mapObjectList[i].GetComponent<UnityEngine.Rendering.SortingGroup>();
                 spriteRendererTemp = mapObjectList[i].GetComponent<SpriteRenderer>();
-                float ytoolift = 0;
+                float yOffset = 0;
                 if (sortingGroupTemp != null) {
-                    sortingGroupTemp.sortingOrder = cUtil.calcSortingOrderFromUnityPosition(sortingGroupTemp.transform.position.y + ytoolift);
+                    sortingGroupTemp.sortingOrder = cUtil.calcSortingOrderFromUnityPosition(sortingGroupTemp.transform.position.y + yOffset);
                 } else if(spriteRendererTemp != null) {
-                    spriteRendererTemp.sortingOrder = cUtil.calcSortingOrderFromUnityPosition(spriteRendererTemp.transform.position.y + ytoolift);
+                    spriteRendererTemp.sortingOrder = cUtil.calcSortingOrderFromUnityPosition(spriteRendererTemp.transform.position.y + yOffset);
                 }
             }
         } //Only do it in topdown cuz the player can actually jump now btw (like ontop of buildings). So the sorting order has to change then when the player leaves the ground from up to down
