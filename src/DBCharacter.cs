@@ -148,7 +148,7 @@ public class DBCharacter
     public static void spawn_CharactersOnMap(int mapIndexIn)
     {
         // In roguelike mode, characters spawn only on map 50.
-        if (cGameSettings.MODE_ROGUELIKE && mapIndexIn != 50)
+        if (cGameSettings.MODE_ROGUELIKE && mapIndexIn != cRogueManager.HUBWORLD_MAPINDEX)
         {
             return;
         }

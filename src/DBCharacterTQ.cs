@@ -867,7 +867,7 @@ public class DBCharacterTQ : DBCharacter {
 
 		lRegion = null;
 		// All characters in this block share map index 50.
-		int hubMapIndex = 50;
+		int hubMapIndex = cRogueManager.HUBWORLD_MAPINDEX;
 		lCharacter = crC(ref rRogue_Cooking, 0, "Cooky", DBEntityTQ.de_Human_Cook, 1, hubMapIndex, 474, 145, 306, lRegion);
 		lCharacter.crSpineHumanNPCSkinOverride().setHair("de_Human_hair_5", cColor.mColor_HairColor_02);
 		lCharacter = crC(ref rRogue_BlackSmith, 5, "Smithy", DBEntityTQ.de_Human_Smith, 1, hubMapIndex, 456, 155, 306, lRegion);
