@@ -124,7 +124,7 @@ public class cJoypadDevice
 		}
 		if (cUtil.isNvidiaShield())
 		{
-			setMapping_NvideaShield();
+			setMapping_NvidiaShield();
 		}
 	}
 
@@ -390,7 +390,7 @@ public class cJoypadDevice
 		mButton_R3.setMappingName("Joypad_ios_R3", 0);
 	}
 
-	public void setMapping_NvideaShield()
+	public void setMapping_NvidiaShield()
 	{
 		int num = mJoypadIndexID + 1;
 		mAxisName_MovementX = "JoypadCore_" + num + "_Axis_1";
