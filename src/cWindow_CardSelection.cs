@@ -1336,7 +1336,7 @@ public class cWindow_CardSelection : cWindow
         cardPicker_SyncCurrentCardInfo(false, false, false);
         cCardGameManager.sfx_Card_Selected(0.4f);
     }
-    private void button_HandleCardButtonClicked_SendStraightToDeck(cCard_GameObject cardObject, cGUIButton bIn, cClickInfo clickInfoIn, cCardData cardDaraOverride=null)
+    private void button_HandleCardButtonClicked_SendStraightToDeck(cCard_GameObject cardObject, cGUIButton bIn, cClickInfo clickInfoIn, cCardData cardDataOverride=null)
     {
         // Outside a game there is no deck to send cards to.
         if (mLinkedCardPlayer == null)
@@ -1345,16 +1345,16 @@ public class cWindow_CardSelection : cWindow
         }
         // An explicit card wins; otherwise the grid object's data is used. The Use button passes
         // no object, so the grid sync below flashes no single card.
-        cardDaraOverride = cardDaraOverride != null ? cardDaraOverride : cardObject != null ? cardObject.mCardData : null;
-        if (cardDaraOverride == null)
+        cardDataOverride = cardDataOverride != null ? cardDataOverride : cardObject != null ? cardObject.mCardData : null;
+        if (cardDataOverride == null)
         {
             return;
         }
-        if (getCardInventory_Player().canUseAnotherCardOfThisType(cardDaraOverride, mLinkedCardPlayer.mDeck) == true)
+        if (getCardInventory_Player().canUseAnotherCardOfThisType(cardDataOverride, mLinkedCardPlayer.mDeck) == true)
         {
             // The deck changes first so the info panel, the grid and the accept button below all
             // read the new counts.
-            mLinkedCardPlayer.mDeck.cardPicking_ProcessPickedCard(cardDaraOverride);
+            mLinkedCardPlayer.mDeck.cardPicking_ProcessPickedCard(cardDataOverride);
             cardPicker_SyncCurrentCardInfo(false, true);  // Do autofind the best card of the current now, because last of a card went to deck.
             //
             cardPicker_SyncGrid(false, cardObject);
