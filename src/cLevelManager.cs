@@ -419,7 +419,7 @@ public class cLevelManager : MonoBehaviour {
             if ((mapObjectTemp != null) && (mapObjectTemp.mGeneratedMapObject != null) && (mapObjectTemp.mGeneratedMapObject.mMapObjectData != null) ) {
                 cMapObjectData data = mapObjectTemp.mGeneratedMapObject.mMapObjectData;
                 
-                if (data.mBaseType == 33) {
+                if (data.mBaseType == DBMapObject.BASETYPE_GATE_LEVELTEMPORARY) {
                     if (mapObjectTemp.mGeneratedMapObject.getFlag_Int1() == s.mIndexInDatabase) {
                         if (s.mIsActive == true) { //We open it (if the switch is LIT)
                             mapObjectTemp.mGeneratedMapObject.mSpineHelper.play("open", false);
@@ -430,7 +430,7 @@ public class cLevelManager : MonoBehaviour {
                     }
                 }
 
-                if (data.mBaseType == 32) {
+                if (data.mBaseType == DBMapObject.BASETYPE_SWITCH_LEVELTEMPORARY) {
                     if (mapObjectTemp.mGeneratedMapObject.getFlag_Int1() == s.mIndexInDatabase) {
                         if (s.mIsActive == true) { //We open it (if the switch is LIT)
                             mapObjectTemp.mGeneratedMapObject.mSpineHelper.play("open", false);
