@@ -254,7 +254,7 @@ public class cLevelManager : MonoBehaviour {
         mCurrentLevelData = DBLevel.getSafe(levelIndexIn);
 
         //Exit the carry overs from mounts
-        for (int i = 0; i < (int)mCarryOverEntityList_Total; i++) {
+        for (int i = 0; i < mCarryOverEntityList_Total; i++) {
             cGameChanger.mount_ExitIMMEDIATELY_NoAnimation(mCarryOverEntityList[i]);
         }
 
