@@ -102,7 +102,7 @@ public class cWindow_CardGame : cWindow
 
         //buttonSetup
         backdrop_Create(transform.Find("backdrop"), null);
-        mButton_Close = button_CreateFromUIImageTransform(transform.Find("buttonClose"), null, -1, (int)enClickPriority.cWindow_Generic_CloseButton);
+        mButton_Close = button_CreateFromUIImageTransform(transform.Find("buttonClose"), null, -1, enClickPriority.cWindow_Generic_CloseButton);
 
         mUnityAnimationHelper_GameMessage = new cUnityAnimationHelper(mGameMessage_Animator);
         mGameMessage_Animator.gameObject.SetActive(false); //Stop it kicking off animations as the the GUI repaints the first time.
@@ -140,13 +140,13 @@ public class cWindow_CardGame : cWindow
             mCanvasFader_Winner_P2.requestHidden(true, 1f);
 
         //Takeacard
-        mTakeACard_Button_Cancel = button_CreateFromUIImageTransform(mTakeACard_Transform_Button_Cancel, null, -1, (int)enClickPriority.cWindow_CardGame_Button_TakeACard_CancelCard_Priority);
-        mTakeACard_Button_Confirm = button_CreateFromUIImageTransform(mTakeACard_Transform_Button_Confirm, null, -1, (int)enClickPriority.cWindow_CardGame_Button_TakeACard_ConfirmCard_Priority);
+        mTakeACard_Button_Cancel = button_CreateFromUIImageTransform(mTakeACard_Transform_Button_Cancel, null, -1, enClickPriority.cWindow_CardGame_Button_TakeACard_CancelCard_Priority);
+        mTakeACard_Button_Confirm = button_CreateFromUIImageTransform(mTakeACard_Transform_Button_Confirm, null, -1, enClickPriority.cWindow_CardGame_Button_TakeACard_ConfirmCard_Priority);
         takeACard_Hide(true);
 
         //Rematch button
-        mRematch_Button_Cancel = button_CreateFromUIImageTransform(mRematch_Transform_Button_Cancel, null, -1, (int)enClickPriority.cWindow_CardGame_Button_TakeACard_CancelCard_Priority);
-        mRematch_Button_Confirm = button_CreateFromUIImageTransform(mRematch_Transform_Button_Confirm, null, -1, (int)enClickPriority.cWindow_CardGame_Button_TakeACard_ConfirmCard_Priority);
+        mRematch_Button_Cancel = button_CreateFromUIImageTransform(mRematch_Transform_Button_Cancel, null, -1, enClickPriority.cWindow_CardGame_Button_TakeACard_CancelCard_Priority);
+        mRematch_Button_Confirm = button_CreateFromUIImageTransform(mRematch_Transform_Button_Confirm, null, -1, enClickPriority.cWindow_CardGame_Button_TakeACard_ConfirmCard_Priority);
         rematch_Hide(true);
 
         //Create the spine helpers
