@@ -444,11 +444,11 @@ public class cWindow_Fullmap : cWindow
         {
             // Context buttons appear only on base type 0 maps and only in the normal and fishing
             // contexts.
-            mButton_Context_Places.setActive(cMapManager.mCurrentMapData.mBaseType == 0 && (mContext_Requested == CONTEXT_NORMAL || mContext_Requested == CONTEXT_FISHINGMAP));
+            mButton_Context_Places.setActive(cMapManager.mCurrentMapData.mBaseType == DBMap.BASETYPE_OVERWORLD && (mContext_Requested == CONTEXT_NORMAL || mContext_Requested == CONTEXT_FISHINGMAP));
         }
         if (mButton_Context_Fishing != null)
         {
-            mButton_Context_Fishing.setActive(cMapManager.mCurrentMapData.mBaseType == 0 && (mContext_Requested == CONTEXT_NORMAL || mContext_Requested == CONTEXT_FISHINGMAP));
+            mButton_Context_Fishing.setActive(cMapManager.mCurrentMapData.mBaseType == DBMap.BASETYPE_OVERWORLD && (mContext_Requested == CONTEXT_NORMAL || mContext_Requested == CONTEXT_FISHINGMAP));
         }
        
         cMapData mapData = cMapManager.mCurrentMapData;
@@ -493,7 +493,7 @@ public class cWindow_Fullmap : cWindow
                 else if (mContext_Requested == CONTEXT_QUESTMARKER)
                 {
                     //Is the player on the WORLD or CAVE map
-                    if (cMapManager.mCurrentMapData.mBaseType != 0)
+                    if (cMapManager.mCurrentMapData.mBaseType != DBMap.BASETYPE_OVERWORLD)
                     {
                         //Player on CAVE, so must display on World:
                         Sprite currSprite = mImage_Map.sprite;
@@ -528,7 +528,7 @@ public class cWindow_Fullmap : cWindow
                         cGUIModule_FullMapCursorSet.setPosition(this, mCursor_QuestOrigin, mPOI_QuestOrigin.getMapPositionForWorldMap(), 0, -7);
                     }
                 }
-                else if (cMapManager.mCurrentMapData.mBaseType == 0)
+                else if (cMapManager.mCurrentMapData.mBaseType == DBMap.BASETYPE_OVERWORLD)
                 {
                     cPOIData poi;
                     cGUIButton_MapCursor c;
