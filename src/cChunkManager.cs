@@ -59,11 +59,11 @@ public class cChunkManager
         }
 
         mHasBeenInit = true;
-        mChunkData = new cChunk[77, 77];
+        mChunkData = new cChunk[cGameSettings.MAPPING_CHUNKSINMAP, cGameSettings.MAPPING_CHUNKSINMAP];
 
-        for ( int iCountX = 0; iCountX < 77; ++iCountX )
+        for ( int iCountX = 0; iCountX < cGameSettings.MAPPING_CHUNKSINMAP; ++iCountX )
         {
-            for (int iCountY = 0; iCountY < 77; ++iCountY)
+            for (int iCountY = 0; iCountY < cGameSettings.MAPPING_CHUNKSINMAP; ++iCountY)
             {
                 mChunkData[ iCountX, iCountY ] = new cChunk();
             }
@@ -77,9 +77,9 @@ public class cChunkManager
     /// </summary>
     public static void resetAll_PrepareForMapLoading()
     {
-        for (int iCountX = 0; iCountX < 77; ++iCountX)
+        for (int iCountX = 0; iCountX < cGameSettings.MAPPING_CHUNKSINMAP; ++iCountX)
         {
-            for (int iCountY = 0; iCountY < 77; ++iCountY)
+            for (int iCountY = 0; iCountY < cGameSettings.MAPPING_CHUNKSINMAP; ++iCountY)
             {
                 mChunkData[iCountX, iCountY].reset();
             }
@@ -94,7 +94,7 @@ public class cChunkManager
 
     public static cChunk getSafe( int x, int y )
     {
-        if ( x < 0 || y < 0 || x >= 77 || y >= 77 )
+        if ( x < 0 || y < 0 || x >= cGameSettings.MAPPING_CHUNKSINMAP || y >= cGameSettings.MAPPING_CHUNKSINMAP )
         {
             return null;
         }
@@ -111,12 +111,12 @@ public class cChunkManager
     {
         // The cast to int comes before the division; truncation towards zero makes -5 become chunk
         // 0, so small negative positions land in the first chunk instead of being rejected.
-        int posX = (int)placeholderIn.mMapPosition.mX / 13;
-        int posY = (int)placeholderIn.mMapPosition.mY / 13;
+        int posX = (int)placeholderIn.mMapPosition.mX / cGameSettings.MAPPING_TILESINCHUNK;
+        int posY = (int)placeholderIn.mMapPosition.mY / cGameSettings.MAPPING_TILESINCHUNK;
 
 
         //Ignore invalid positions.
-        if (posX < 0 || posY < 0 || posX >= 77 || posY >= 77)
+        if (posX < 0 || posY < 0 || posX >= cGameSettings.MAPPING_CHUNKSINMAP || posY >= cGameSettings.MAPPING_CHUNKSINMAP)
         {
             return;
         }
