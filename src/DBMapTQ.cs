@@ -16,7 +16,7 @@ public class DBMapTQ : DBMap
     public override void loadDatabase()
     {
         // Indices 0 to 101 must fit; the loop fills 1 to 100, so slot 101 is never set up here.
-        DBMap.setArraySize(102);
+        DBMap.setArraySize(cGameSettings.MAPPING_MAXMAPS);
 
         // Slot 0 is the world map entry that mWorldMapIndex points to below.
         DBMap.cr(0, 0, new cColor(0f, 0f, 0f, 0f), 1, true, cAudioMusicTQ.mMusic_Overworld);  //misc random stuff
