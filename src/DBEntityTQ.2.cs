@@ -15,8 +15,8 @@ public partial class DBEntityTQ : DBEntity
         int defaultMonsterAI = 100;
         // AI type numbers that the entries below pass in. Plain monsters mostly pass the literal
         // 100, which equals defaultMonsterAI.
-        int defaultBossAI = 201;
-        int defaultNPCAI = 300;
+        int defaultBossAI = cAIManager.AITYPE_BOSS;
+        int defaultNPCAI = cAIManager.AITYPE_NPC_GENERIC;
         int defaultPlayerAI = 305;
         int defaultRogueAI = 101;
 

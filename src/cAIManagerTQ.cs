@@ -223,7 +223,7 @@ public class cAIManagerTQ : cAIManager
         }
         // This block is the same as 100, with a boss health window notice added. It passes false
         // for ranged, because aiTypeIn is 201 here.
-        if (aiTypeIn == 201)
+        if (aiTypeIn == AITYPE_BOSS)
         {
             cAIManagerTQ.aiMacro_RandomiseFollowTargetOffsets(e);
             if (e.hasStatus(DBStatusTQ.rCreature_Pacified))
