@@ -1531,7 +1531,7 @@ public class cAIManagerTQ : cAIManager
             mAI_WanderPosition2.mY += cUtil.randomFloat(0f, 6f * rangeMultIn) - 3f * rangeMultIn;
             // Walkers reject goals on pits or invalid tiles. Base type 1 only needs a tile to
             // exist there.
-            if (e.mEntityData.mBaseType != 1)
+            if (e.mEntityData.mBaseType != DBEntity.BASETYPE_FLYING)
             {
                 if (cMapManager.isTile_PitOrInvalid_Safe((int)e.mAI_WanderPosition.mX, (int)e.mAI_WanderPosition.mY))
                 {
@@ -1585,7 +1585,7 @@ public class cAIManagerTQ : cAIManager
         e.setRigidbyVelocity(ref direction, speedMultIn);
         // Flying or other base type 1 entities, and callers that allow it, skip the pit test and
         // accept any position.
-        if (allowMoveIntoPit || e.mEntityData.mBaseType == 1)
+        if (allowMoveIntoPit || e.mEntityData.mBaseType == DBEntity.BASETYPE_FLYING)
         {
             cAIManager.mWorkingPosition.setFromUnityPosition(e.transform.position);
         }
