@@ -9,7 +9,7 @@ public partial class cGameChanger
 	{
 		// Base type 46 is handled as a map-object mount (the minecart path): the ride is a
 		// cMapObject, not a cMount from mount_Get.
-		if (sourceMapObject.mMapObjectData.mBaseType == 46)
+		if (sourceMapObject.mMapObjectData.mBaseType == DBMapObject.BASETYPE_MINECARTMOUNT)
 		{
 			e.mountExtension_Get().setMount_MapObject(sourceMapObject);
 
@@ -45,7 +45,7 @@ public partial class cGameChanger
 		// recursing.
 		if (isFromManualPlayerRequest && cPlayer.m2PlayerModeActive)
 		{
-			if (sourceMapObject.mMapObjectData.mBaseType == 46)
+			if (sourceMapObject.mMapObjectData.mBaseType == DBMapObject.BASETYPE_MINECARTMOUNT)
 			{
 				mount_PutAllOtherPlayerEntitiesInMounts_Minecart(e, sourceMapObject);
 			}
