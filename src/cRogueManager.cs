@@ -1014,11 +1014,11 @@ public class cRogueManager {
 
 	public static bool isDoorOrWall(cTile t){
 		// A tile linked to a map object whose data has mBaseType 1 counts as a door.
-		return (t != null) && (t.mRogueType == rogueType.wall || (t.mRogueLinkedMapObjectPlaceholder != null && t.mRogueLinkedMapObjectPlaceholder.mMapObjectData.mBaseType == 1));
+		return (t != null) && (t.mRogueType == rogueType.wall || (t.mRogueLinkedMapObjectPlaceholder != null && t.mRogueLinkedMapObjectPlaceholder.mMapObjectData.mBaseType == DBMapObject.BASETYPE_AUTODOOR));
 	}
 
 	public static bool isDoor(cTile t){
-		return (t != null) && (t.mRogueLinkedMapObjectPlaceholder != null && t.mRogueLinkedMapObjectPlaceholder.mMapObjectData.mBaseType == 1);
+		return (t != null) && (t.mRogueLinkedMapObjectPlaceholder != null && t.mRogueLinkedMapObjectPlaceholder.mMapObjectData.mBaseType == DBMapObject.BASETYPE_AUTODOOR);
 	}
 
 	/// <summary>
