@@ -462,8 +462,7 @@ public class cMapObject : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D(Collider2D c) {
-		// Base type 0 is treated as none here, matching the BASETYPE_NONE check on collision.
-		if (!mIsActive || mMapObjectData.mBaseType == 0) {
+		if (!mIsActive || mMapObjectData.mBaseType == cMapObjectType.BASETYPE_NONE) {
 			return;
 		}
 
