@@ -132,13 +132,13 @@ public partial class DBMapObjectTQ: DBMapObject
     {
         switch (moIn.mBaseType)
         {
-            case 28: refSkillData = DBSkillTQ.rCraft_Cooking; return w.mModule_Cooking;
-            case 37: refSkillData = DBSkillTQ.rCraft_Alchemy; return w.mModule_Alchemy;
-            case 38: refSkillData = DBSkillTQ.rCraft_Smelting; return w.mModule_Smelting;
-            case 39: refSkillData = DBSkillTQ.rCraft_WeaponSmith; return w.mModule_WeaponSmith;
-            case 40: refSkillData = DBSkillTQ.rCraft_ArmourSmith; return w.mModule_ArmourSmith;
-            case 41: refSkillData = DBSkillTQ.rCraft_JewelSmith; return w.mModule_JewelCraft;
-            case 42: refSkillData = DBSkillTQ.rCraft_MagicWeaving; return w.mModule_MagicWeaving;
+            case DBMapObject.BASETYPE_COOKER: refSkillData = DBSkillTQ.rCraft_Cooking; return w.mModule_Cooking;
+            case DBMapObject.BASETYPE_ALCHEMYBENCH: refSkillData = DBSkillTQ.rCraft_Alchemy; return w.mModule_Alchemy;
+            case DBMapObject.BASETYPE_SMELTING: refSkillData = DBSkillTQ.rCraft_Smelting; return w.mModule_Smelting;
+            case DBMapObject.BASETYPE_WEAPONSMITH: refSkillData = DBSkillTQ.rCraft_WeaponSmith; return w.mModule_WeaponSmith;
+            case DBMapObject.BASETYPE_ARMOURSMITH: refSkillData = DBSkillTQ.rCraft_ArmourSmith; return w.mModule_ArmourSmith;
+            case DBMapObject.BASETYPE_JEWELCRAFT: refSkillData = DBSkillTQ.rCraft_JewelSmith; return w.mModule_JewelCraft;
+            case DBMapObject.BASETYPE_MAGICWEAVING: refSkillData = DBSkillTQ.rCraft_MagicWeaving; return w.mModule_MagicWeaving;
         }
         return null;
     }
