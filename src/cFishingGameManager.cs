@@ -738,7 +738,7 @@ public class cFishingGameManager
 			cTile lTile = cMapManager.getTileSafe((int)lMapPosition.mX, (int)lMapPosition.mY);
 			// The lure must land on a tile whose terrain base type is 2. Anything else, including
 			// off-map, fails the cast.
-			if (lTile == null || lTile.mTerrainData == null || lTile.mTerrainData.mBaseType != 2)
+			if (lTile == null || lTile.mTerrainData == null || lTile.mTerrainData.mBaseType != DBTerrain.BASETYPE_WATER)
 			{
 				cFishingGameManager.deactivate_Now(f, cLanguage.FISHING_FAILED_INVALID_TERRAIN);
 				return;

@@ -68,7 +68,7 @@ public class cRogueFogOfWar
 					{
 						cRogueFogOfWar.mColorBlock[pixelIndex] = cRogueManager.mMinimapColor[(int)tile.mRogueType].mColor;
 					}
-					else if (tile.mTerrainData.mBaseType == 1)
+					else if (tile.mTerrainData.mBaseType == DBTerrain.BASETYPE_WALL)
 					{
 						cRogueFogOfWar.mColorBlock[pixelIndex] = colorBaseType;
 					}

@@ -1029,7 +1029,7 @@ public class cRogueManager {
 		for (int x = BOUNDARY_X1-1; x <= BOUNDARY_X2; x++) {
 			for (int y = BOUNDARY_Y1-1; y <= BOUNDARY_Y2; y++) {
 				cTile t = cMapManager.getTile (x, y);
-				if (t.mTerrainData != DBTerrainTQ.rEmptyMap && t.mTerrainData.mBaseType != 1) {
+				if (t.mTerrainData != DBTerrainTQ.rEmptyMap && t.mTerrainData.mBaseType != DBTerrain.BASETYPE_WALL) {
 					for (int xr = -1; xr < 2; xr++) {
 						for (int yr = -1; yr < 2; yr++) {
 							if (xr != 0 || yr != 0) {
@@ -1136,7 +1136,7 @@ public class cRogueManager {
 				if (t.mRogueType != cRogueManager.rogueType.empty) {
 					if (cUtil.randomChance (MAPOBJECT_COLOUREDLIGHT_BASECHANCE)) {
 						mapObject_SpawnFinal (x, y, mMapObjects_Lights_Color.resolve(), t, true, false);
-					}else if (t.mTerrainData.mBaseType == 0 && cUtil.randomChance (MAPOBJECT_DECORATION_BASECHANCE)) {
+					}else if (t.mTerrainData.mBaseType == DBTerrain.BASETYPE_GROUND && cUtil.randomChance (MAPOBJECT_DECORATION_BASECHANCE)) {
 						mapObject_SpawnFinal (x, y, mMapObjects_Decoration.resolve(), t, true, false);
 					}
 				}
@@ -1155,7 +1155,7 @@ public class cRogueManager {
 		}
 
 		if (t.mRogueType == rogueType.floor || t.mRogueType == rogueType.path) {
-			if (t.mTerrainData.mBaseType != 1) {
+			if (t.mTerrainData.mBaseType != DBTerrain.BASETYPE_WALL) {
 				if (isWall (cMapManager.getTileSafe (x - 1, y)) && isWall (cMapManager.getTileSafe (x + 1, y)) && 
 					!isDoorOrWall (cMapManager.getTileSafe (x, y - 1)) && !isDoorOrWall (cMapManager.getTileSafe (x, y + 1))) {
 					for (int xr = -2; xr < 3; xr++) {
@@ -1328,7 +1328,7 @@ public class cRogueManager {
 	}
 
 	public static bool entity_CanSpawnHere(int x, int y, cTile t){
-		return t.mRogueLinkedMapObjectPlaceholder == null && t.mTerrainData.mBaseType == 0;
+		return t.mRogueLinkedMapObjectPlaceholder == null && t.mTerrainData.mBaseType == DBTerrain.BASETYPE_GROUND;
 	}
 
 	public static void entity_SpawnFinal(int x, int y, cEntityData data, cTile t = null){
@@ -1380,7 +1380,7 @@ public class cRogueManager {
 					pixels [i] = blackColor;
 				} else if (t.mRogueType != rogueType.empty) {
 					pixels [i] = mMinimapColor [(int)t.mRogueType].mColor;
-				} else if (t.mTerrainData.mBaseType == 1) {
+				} else if (t.mTerrainData.mBaseType == DBTerrain.BASETYPE_WALL) {
 					pixels [i] = wallColor.mColor;
 				} else {
 					pixels [i] = earthColor.mColor;
