@@ -225,7 +225,7 @@ public class DBPOI : MonoBehaviour {
 
         cMapData pMapData = DBMap.getSafe(mapPositionIn.mMapIndex);
         // Only maps with base type 0 are searched; any other map, or an unknown index, gives null.
-        if(pMapData == null || pMapData.mBaseType != 0) {
+        if(pMapData == null || pMapData.mBaseType != DBMap.BASETYPE_OVERWORLD) {
             return null;
         }
 

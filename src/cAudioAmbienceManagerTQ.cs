@@ -45,7 +45,7 @@ public class cAudioAmbienceManagerTQ : cAudioAmbienceManager
 			{
 				// Only maps with base type 1 get the occasional dungeon sound, at a random volume
 				// between 0.1 and 1.
-				if (cMapManager.mCurrentMapData != null && cMapManager.mCurrentMapData.mBaseType == 1)
+				if (cMapManager.mCurrentMapData != null && cMapManager.mCurrentMapData.mBaseType == DBMap.BASETYPE_DUNGEON)
 				{
 					cAudioSFX.play(cAudioSFXTQ.sAmbience_DungeonSounds, cUtil.randomFloat(0.1f, 1.0f));
 				}

@@ -30,7 +30,7 @@ public class cLightManager {
             return;
         }
 
-        if(m.mBaseType == 0) {
+        if(m.mBaseType == DBMap.BASETYPE_OVERWORLD) {
             float darknessMappingLevel = Mathf.Clamp(cWeatherManager.getCurrentWeatherDarkness_0IsNone() + DBPOI.mDarknessValFromRegion_0IsNone, 0, 1);
             mWorkingColor.special_SetFromColor_AverageBetweenDarknessValueIn_ForLighting(cTimeOfDayManager.mCurrentLightingColor, darknessMappingLevel);
             setColor(mWorkingColor, !immediatelyIn);

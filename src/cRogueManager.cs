@@ -414,7 +414,7 @@ public class cRogueManager {
 		// The hub starts as floor 0, so the shared map data is pointed at index 0 before the tiles
 		// are cleared.
 		mMapData.mIndexInDatabase	= mCurrentFloor;
-		mMapData.mBaseType			= 1;
+		mMapData.mBaseType			= DBMap.BASETYPE_DUNGEON;
 		cMapManager.mCurrentMapData	= mMapData;
 		cMapManager.mCurrentMapIndex= mCurrentFloor;
 
@@ -507,7 +507,7 @@ public class cRogueManager {
 
 		mCurrentFloor 		= indexIn;
 		mMapData.mIndexInDatabase	= mCurrentFloor;
-		mMapData.mBaseType			= 1;
+		mMapData.mBaseType			= DBMap.BASETYPE_DUNGEON;
 		cMapManager.mCurrentMapData	= mMapData;
 		cMapManager.mCurrentMapIndex= mCurrentFloor;
 
@@ -519,7 +519,7 @@ public class cRogueManager {
 		if (mCurrentFloor == HUBWORLD_FLOORLEVEL || mCurrentFloor == HUBWORLD_MAPINDEX_FAKE){
 			mCurrentFloor 				= 0;
 			mMapData.mIndexInDatabase	= mCurrentFloor;
-			mMapData.mBaseType			= 0;
+			mMapData.mBaseType			= DBMap.BASETYPE_OVERWORLD;
 			cMapManager.mCurrentMapData	= mMapData;
 			cMapManager.mCurrentMapIndex= HUBWORLD_MAPINDEX;
 
@@ -548,7 +548,7 @@ public class cRogueManager {
 		if (mCurrentFloor == BOSSARENA_MAPINDEX_FAKE){
 			mCurrentFloor 			= 0;
 			mMapData.mIndexInDatabase= BOSSARENA_MAPINDEX;
-			mMapData.mBaseType		= 1;
+			mMapData.mBaseType		= DBMap.BASETYPE_DUNGEON;
 			cMapManager.mCurrentMapData	= mMapData;
 			cMapManager.mCurrentMapIndex= BOSSARENA_MAPINDEX;
 
@@ -576,7 +576,7 @@ public class cRogueManager {
 			//Lets go to boss room
 			mCurrentFloor 			= 0;
 			mMapData.mIndexInDatabase= mCurrentFloor;
-			mMapData.mBaseType		= 1;
+			mMapData.mBaseType		= DBMap.BASETYPE_DUNGEON;
 			cMapManager.mCurrentMapData	= mMapData;
 			cMapManager.mCurrentMapIndex= HUBWORLD_MAPINDEX;
 

@@ -209,14 +209,14 @@ public class cWindow_Minimap : cWindow
         }
         else
         {
-            if (!cGameSettings.MODE_ROGUELIKE && mWorldMapSprite != null && mapDataIn.mBaseType == 0)
+            if (!cGameSettings.MODE_ROGUELIKE && mWorldMapSprite != null && mapDataIn.mBaseType == DBMap.BASETYPE_OVERWORLD)
             {
                 cWindow_Fullmap.mSpecificClassInstance.mImage_Map.sprite = mWorldMapSprite;
             }
 
             cWindow_Fullmap.mSpecificClassInstance.mImage_Map.sprite = cUtil.sprite_LoadFromResources("Map_Graphics/" + (mapDataIn.mIndexInDatabase < 10 ? "0" + mapDataIn.mIndexInDatabase : ("" + mapDataIn.mIndexInDatabase)) + "_terrain");
 
-            if (!cGameSettings.MODE_ROGUELIKE && mWorldMapSprite == null && mapDataIn.mBaseType == 0)
+            if (!cGameSettings.MODE_ROGUELIKE && mWorldMapSprite == null && mapDataIn.mBaseType == DBMap.BASETYPE_OVERWORLD)
             {
                 mWorldMapSprite = cWindow_Fullmap.mSpecificClassInstance.mImage_Map.sprite;
             }
@@ -225,7 +225,7 @@ public class cWindow_Minimap : cWindow
         // When there is no sprite the texture is null, and the map shows nothing.
         mRawImage_Map.texture = (cWindow_Fullmap.mSpecificClassInstance.mImage_Map.sprite) ? cWindow_Fullmap.mSpecificClassInstance.mImage_Map.sprite.texture : null;
 
-        if (mapDataIn.mBaseType == 0)
+        if (mapDataIn.mBaseType == DBMap.BASETYPE_OVERWORLD)
         {
             mRawImage_Map.color = new Color(1, 1, 1, 0.8f);
             mUV_W = 0.1f;
