@@ -316,7 +316,7 @@ public partial class cGameChanger
 		
 		// Only the first fit gem slots are checked and used. This assumes the filled gem slots
 		// come first in mGemSlots.
-		int fit = (int)Mathf.Min((int)slotsFree, (int)gemCount);
+		int fit = Mathf.Min(slotsFree, gemCount);
 		
 		
 		cWindow_Message_Entry msg_gemsIncompatible = null;
@@ -388,7 +388,7 @@ public partial class cGameChanger
 		
 		int gemCount = w.getTotalPowerGems();
 		
-		int fit = (int)Mathf.Min((int)slotsFree, (int)gemCount);
+		int fit = Mathf.Min(slotsFree, gemCount);
 		if (fit <= 0)
 		return;
 		
