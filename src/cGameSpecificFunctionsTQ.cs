@@ -19,8 +19,8 @@ public class cGameSpecificFunctionsTQ : cGameSpecificFunctions
 
     public override void itemDrops_ProcessGenericDrops_Enemy_Instance(cEntity e)
     {
-        // Level is truncated to an int before every threshold and amount below.
-        int wLevel = (int)e.mEntityData.mLevel;
+        // The entity level sets every threshold and amount below.
+        int wLevel = e.mEntityData.mLevel;
 
         // Gold
         if (cUtil.randomChance(0.1f))
