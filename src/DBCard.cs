@@ -11,7 +11,7 @@ public class DBCard
 
 	public static int mTotal;
 
-	public const int RARITY_NORMAL = (int) 0;
+	public const int RARITY_NORMAL = 0;
 
 	public static DBCard mInstance = null;
 
