@@ -177,7 +177,7 @@ public class cPathFinding_2DTopDown {
     /// Manhattan distance times 10, e.g. 3 across and 2 down gives 50.
     /// </summary>
     private static void mainAlgorithm_Process_CalcValues(cTile t, int targetX, int targetY, bool isDiagonalIn) {
-        t.mPathFinding_G = (isDiagonalIn ? (14 + (int)(t.mPathFinding_ParentTile.mPathFinding_G)) : (10 + (int)(t.mPathFinding_ParentTile.mPathFinding_G)));
+        t.mPathFinding_G = (isDiagonalIn ? (14 + t.mPathFinding_ParentTile.mPathFinding_G) : (10 + t.mPathFinding_ParentTile.mPathFinding_G));
         t.mPathFinding_H = ((cUtil.getPositiveInt(t.mGridLoc_X - targetX)) * 10) + ((cUtil.getPositiveInt(t.mGridLoc_Y - targetY)) * 10);
         t.mPathFinding_F = (t.mPathFinding_G + t.mPathFinding_H);
     }
@@ -187,7 +187,7 @@ public class cPathFinding_2DTopDown {
     /// less.
     /// </summary>
     public static void mainAlgorithm_Process_CheckIfBetterPath(cTile currentTile, cTile testTile, bool isDiagonalIn) { 
-        int newGIfPathWasBetter = (isDiagonalIn ? (14 + (int)(currentTile.mPathFinding_G)) : (10 + (int)(currentTile.mPathFinding_G)));
+        int newGIfPathWasBetter = (isDiagonalIn ? (14 + currentTile.mPathFinding_G) : (10 + currentTile.mPathFinding_G));
         if (newGIfPathWasBetter < testTile.mPathFinding_G) {
             testTile.mPathFinding_G = newGIfPathWasBetter;
             testTile.mPathFinding_F = newGIfPathWasBetter + testTile.mPathFinding_H;
