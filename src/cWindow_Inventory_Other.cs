@@ -10,8 +10,8 @@ public class cWindow_Inventory_Other : cWindow_Inventory
 	{
 		mOriginalLocalScale = this.transform.localScale;
 
-		mWindowType = (int)eWindowType.inventory;
-		mInventoryWindowType = (int)eInventoryWindowType.other;
+		mWindowType = eWindowType.inventory;
+		mInventoryWindowType = eInventoryWindowType.other;
 	}
 
 	private void Start()

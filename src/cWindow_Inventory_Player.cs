@@ -10,8 +10,8 @@ public class cWindow_Inventory_Player : cWindow_Inventory
 	{
 		mOriginalLocalScale = this.transform.localScale;
 
-		mWindowType = (int)eWindowType.inventory;
-		mInventoryWindowType = (int)eInventoryWindowType.player;
+		mWindowType = eWindowType.inventory;
+		mInventoryWindowType = eInventoryWindowType.player;
 		// Detail box goes on this window's left; the other-container window leaves this flag
 		// unset.
 		mSmartBox_ShouldBeToTheLeft = true;
