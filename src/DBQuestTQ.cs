@@ -1770,8 +1770,8 @@ public class DBQuestTQ : DBQuest {
         // (3) as a long.
         DBQuest.cr(null, ref DBQuestTQ.rCoulstell_Ressem, "A Great Challenge",
             rCoulstell_Ressem.getName()+" has given you an ultimate "+rCraft_Cooking.getName()+" challenge. You are "+
-            "to cook the following dishes: "+rCooking_FeastOfFish.getName((long)qty_3b)+"\n"+rCooking_FeastOfMeat.getName((long)qty_3b)+"\n"+
-            rCooking_FeastOfVeg.getName((long)qty_3b)+"!",
+            "to cook the following dishes: "+rCooking_FeastOfFish.getName(qty_3b)+"\n"+rCooking_FeastOfMeat.getName(qty_3b)+"\n"+
+            rCooking_FeastOfVeg.getName(qty_3b)+"!",
             rSettlement_Coulstell
         ).addComplete(new cQuestData(1,
             "Champion Chef",
