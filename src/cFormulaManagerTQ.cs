@@ -155,11 +155,11 @@ public class cFormulaManagerTQ : cFormulaManager
 			wasCraftTypeMatched = true;
 			// Matching craft type gives full points; any other type gives 32%. Example: 3 items of
 			// potency 2 give 60, or 19.2 unmatched.
-			return (float)itemQuantityIn * (float)c.mPotency * 10.0f * prodBase;
+			return (float)itemQuantityIn * c.mPotency * 10.0f * prodBase;
 		}
 		else
 		{
-			return (float)itemQuantityIn * (float)c.mPotency * 10.0f * 0.32f * prodBase;
+			return (float)itemQuantityIn * c.mPotency * 10.0f * 0.32f * prodBase;
 		}
 	}
 
