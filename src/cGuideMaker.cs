@@ -152,8 +152,7 @@ public class cGuideMaker
 		cPOIData r = DBPOI.getRegionFromMapIndex_ForGuideMaker(mapIndexIn);
 		if(r == null) {return null;}
 
-		cGuideMaker_RegionEntry re = mPOIDataArray[r.mIndexInDatabase];
-		return re;
+		return mPOIDataArray[r.mIndexInDatabase];
 	}
 
 
