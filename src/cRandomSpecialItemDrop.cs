@@ -63,8 +63,7 @@ public class cRandomSpecialItemDrop
             levelTemp += (int)(sourcePlayerData.mLevel * 0.6f); //Floor
         }
 
-        var itemData = spawn_Request_ResolveItemDataFromDeadEntity(deadEntity, levelTemp);
-        return itemData;
+        return spawn_Request_ResolveItemDataFromDeadEntity(deadEntity, levelTemp);
     }
 
     public static void giveItemBuffs_ReplacesAll(cItem itemIn, cItemData itemData, int baseLevelIn_Max310, bool doMakeAwesomeCheck, 
