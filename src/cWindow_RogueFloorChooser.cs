@@ -69,8 +69,7 @@ public class cWindow_RogueFloorChooser : cWindow {
 
 	public int getFloorIndexFromButtonIndex(int indexIn) {
 		// Button i starts at floor (i + 1) * 5, so button 0 is floor 5 and button 3 is floor 20.
-		int floorIndex = (indexIn + 1) * 5;
-		return floorIndex;
+		return (indexIn + 1) * 5;
 	}
 
 	public bool getFloorButtonAvailable(int buttonIn) {
