@@ -7,7 +7,7 @@ public class CardsMountsRogueTests
 	static void Click(Transform t) => Play.Do("click " + (int)t.position.x + " " + (int)t.position.y);
 
 	[Fact]
-	public void Job15_CardGameWithAnNpcThenPlayer2_StarterCardsDeckPickedAndMatchesPlayedToTheirEnd() => Fresh.Run(() =>
+	public void CardGameWithAnNpcThenPlayer2_StarterCardsDeckPickedAndMatchesPlayedToTheirEnd() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cGameChanger.teleport_SendAllPlayerEntitiesTo(380.5f, 611.5f, 0, null);
@@ -121,7 +121,7 @@ public class CardsMountsRogueTests
 	}
 
 	[Fact]
-	public void Job18_MinecartRunsToTheTrackEnd_CalledCamelCarriesTheRiderAndInteractLeaves() => Fresh.Run(() =>
+	public void MinecartRunsToTheTrackEnd_CalledCamelCarriesTheRiderAndInteractLeaves() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		// Next to the minecart on map 1 (track tiles 345-355 at y 696).
@@ -153,7 +153,7 @@ public class CardsMountsRogueTests
 	});
 
 	[Fact]
-	public void Job19_RoguelikeNewGame_GeneratedFloorsLadderHubFloorChooserAndBoss() => Fresh.Run(() =>
+	public void RoguelikeNewGame_GeneratedFloorsLadderHubFloorChooserAndBoss() => Fresh.Run(() =>
 	{
 		cEntity hero = RoguelikeGame();
 		Assert.True(cGameSettings.MODE_ROGUELIKE);
@@ -237,7 +237,7 @@ public class CardsMountsRogueTests
 	}
 
 	[Fact]
-	public void Job27_GeneratedFloorWalkedByHeldKeysFromItsEntryToItsLadderDown() => Fresh.Run(() =>
+	public void GeneratedFloorWalkedByHeldKeysFromItsEntryToItsLadderDown() => Fresh.Run(() =>
 	{
 		cEntity hero = RoguelikeGame();
 		// The hero's centre may stand on a quarter-tile grid where its box (h tiles each side, with a margin) meets no wall or water tile
@@ -315,7 +315,7 @@ public class CardsMountsRogueTests
 	}
 
 	[Fact]
-	public void Job23_SecondPlayerJoinsByPad_UsesOwnWindows_LeavesAndDropsOutOnDisconnect() => Fresh.Run(() =>
+	public void SecondPlayerJoinsByPad_UsesOwnWindows_LeavesAndDropsOutOnDisconnect() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayer p2 = JoinPlayer2();

@@ -20,7 +20,7 @@ public class CombatTests
 	}
 
 	[Fact]
-	public void Job08_HeldMouseKillsARat_ALaidLegTrapTheSlimeThatChasesTheHero_AHotbarFireBallBurnsTheNext() => Fresh.Run(() =>
+	public void HeldMouseKillsARat_ALaidLegTrapTheSlimeThatChasesTheHero_AHotbarFireBallBurnsTheNext() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		Play.Do("hold D 1120");
@@ -75,7 +75,7 @@ public class CombatTests
 	});
 
 	[Fact]
-	public void Job28_MouseAttacksFromTheNextTileBreakARoguelikeFloorsBarrelOrCrate() => Fresh.Run(() =>
+	public void MouseAttacksFromTheNextTileBreakARoguelikeFloorsBarrelOrCrate() => Fresh.Run(() =>
 	{
 		// A roguelike floor scatters barrels and crates; the hero stands on the centre of a ground tile beside one, with no
 		// other map object within a tile, and attacks it (the terrain tells ground, as a generated floor's tiles bake none).
@@ -105,7 +105,7 @@ public class CombatTests
 	});
 
 	[Fact]
-	public void Job09_DeathRespawnsAtTheSpawnPointAndExpLevelsUpIntoAttributePointsSpentInTheMenu() => Fresh.Run(() =>
+	public void DeathRespawnsAtTheSpawnPointAndExpLevelsUpIntoAttributePointsSpentInTheMenu() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerData pd = hero.mPlayerData;

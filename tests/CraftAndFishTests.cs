@@ -34,7 +34,7 @@ public class CraftAndFishTests
 	}
 
 	[Fact]
-	public void Job13_CookAtTheFire_CraftAPowerGemAtTheJewellersTable_EnchantTheAxeWithIt() => Fresh.Run(() =>
+	public void CookAtTheFire_CraftAPowerGemAtTheJewellersTable_EnchantTheAxeWithIt() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
@@ -137,7 +137,7 @@ public class CraftAndFishTests
 	});
 
 	[Fact]
-	public void Job16_CastAtThePondWaitForABiteAndReelInAFish() => Fresh.Run(() =>
+	public void CastAtThePondWaitForABiteAndReelInAFish() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		hero.mInventory.addItem(DBItemTQ.rFishingRod_Basic, 1, true);

@@ -8,7 +8,7 @@ public class CreatureTests
 	static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
 
 	[Fact]
-	public void Job17_TrapsCatchARatIntoThePartyTheWindowsStoreAndReturnItAndTabSwitchesToTheCompanion() => Fresh.Run(() =>
+	public void TrapsCatchARatIntoThePartyTheWindowsStoreAndReturnItAndTabSwitchesToTheCompanion() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayer pl = hero.mControlledByPlayer;
@@ -90,7 +90,7 @@ public class CreatureTests
 	});
 
 	[Fact]
-	public void Job09_DeathWithACrystalBeanOffersARevivalWhereTheHeroFell_DeclinedAtTheSpawnPoint() => Fresh.Run(() =>
+	public void DeathWithACrystalBeanOffersARevivalWhereTheHeroFell_DeclinedAtTheSpawnPoint() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		hero.mInventory.addItem(DBItem.mDefaultItemCrystalBean, 2);
@@ -118,7 +118,7 @@ public class CreatureTests
 	});
 
 	[Fact]
-	public void Job09_PermadeathEndsAtTheMenuAndTheDeadSaveOnlyOffersDeletion() => Fresh.Run(() =>
+	public void PermadeathEndsAtTheMenuAndTheDeadSaveOnlyOffersDeletion() => Fresh.Run(() =>
 	{
 		const string OK = "click 490 210", SLOT0 = "click 190 360";
 		Play.Boot();

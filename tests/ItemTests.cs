@@ -17,7 +17,7 @@ public class ItemTests
 	static cGUIButton Named(cWindow w, string name, int nth = 0) => w.mButtons.Where(b => b != null && b.mGameObject.name == name).ElementAt(nth);
 
 	[Fact]
-	public void Job10_InventoryUseEquipDropPickUpAndHotbar() => Fresh.Run(() =>
+	public void InventoryUseEquipDropPickUpAndHotbar() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
@@ -57,7 +57,7 @@ public class ItemTests
 	});
 
 	[Fact]
-	public void Job11_ChestTakeAllMiniBossSpecialDropAndRewardWindow() => Fresh.Run(() =>
+	public void ChestTakeAllMiniBossSpecialDropAndRewardWindow() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;
@@ -97,7 +97,7 @@ public class ItemTests
 	});
 
 	[Fact]
-	public void Job12_ShopBuysAndSellsAtTheTradersPricesAndTheBankKeepsItems() => Fresh.Run(() =>
+	public void ShopBuysAndSellsAtTheTradersPricesAndTheBankKeepsItems() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerWindowCollection pw = hero.mControlledByPlayer.mPlayerWindow;

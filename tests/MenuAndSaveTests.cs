@@ -31,7 +31,7 @@ public class MenuAndSaveTests
 	}
 
 	[Fact]
-	public void Job02_ModeButtonsInPlayerCreationReachTheGameSettings() => Fresh.Run(() =>
+	public void ModeButtonsInPlayerCreationReachTheGameSettings() => Fresh.Run(() =>
 	{
 		Play.Boot();
 		Play.Do("press Return", SLOT0, "wait 30", "click 190 560", OK, "click 190 480", OK, "click 190 400", OK, "click 190 320", OK,
@@ -45,7 +45,7 @@ public class MenuAndSaveTests
 	});
 
 	[Fact]
-	public void Job03_ASavedGameLoadsFromItsSlotAndADeletedOneIsGone() => Fresh.Run(() =>
+	public void ASavedGameLoadsFromItsSlotAndADeletedOneIsGone() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame("Loader");
 		cItemData apple = DBItem.getFromName("Apple");
@@ -75,7 +75,7 @@ public class MenuAndSaveTests
 	});
 
 	[Fact]
-	public void Job04_OptionsSaveQuickSaveAndAutosaveWriteTheHerosPlace() => Fresh.Run(() =>
+	public void OptionsSaveQuickSaveAndAutosaveWriteTheHerosPlace() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		Play.Do("hold D 60", "press F5", "wait 10");
@@ -103,7 +103,7 @@ public class MenuAndSaveTests
 	});
 
 	[Fact]
-	public void Job05_OptionsSettingsAreKeptInTheConfigAndExitLeadsToTheMainMenu() => Fresh.Run(() =>
+	public void OptionsSettingsAreKeptInTheConfigAndExitLeadsToTheMainMenu() => Fresh.Run(() =>
 	{
 		Play.NewGame();
 		bool shake = cGameSettings.CAMERA_SHAKE_ENABLED, vibration = cGameSettings.VIBRATION_ENABLED, aim = cGameSettings.COMBAT_INVERTAIM;

@@ -5,7 +5,7 @@ using Xunit;
 public class StartTests
 {
 	[Fact]
-	public void Job01_LauncherSplashLoadsEveryStageAndReachesTheMainMenu() => Fresh.Run(() =>
+	public void LauncherSplashLoadsEveryStageAndReachesTheMainMenu() => Fresh.Run(() =>
 	{
 		Play.Boot();
 		Assert.True(cCore.mHasLoadedAppResources);
@@ -21,7 +21,7 @@ public class StartTests
 	});
 
 	[Fact]
-	public void Job02_NewGameFromAnEmptySlotEntersMap1WithTheTypedName() => Fresh.Run(() =>
+	public void NewGameFromAnEmptySlotEntersMap1WithTheTypedName() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame("Tester");
 		Assert.True(cCore.isInGame());

@@ -27,7 +27,7 @@ public class StoryTests
 	}
 
 	[Fact]
-	public void Job17_MaxTheLostCatFollowsTheHeroHomeAndIsHandedInToSteeph() => Fresh.Run(() =>
+	public void MaxTheLostCatFollowsTheHeroHomeAndIsHandedInToSteeph() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		// Blossun, at work in the morning, offers her quest beside her shop; choosing it plays her request, which starts it.
@@ -83,7 +83,7 @@ public class StoryTests
 	}
 
 	[Fact]
-	public void Job14_SignAndBook_TheCooksQuestInTheQuestLog_FlienLeadsTheHeroToGhenril() => Fresh.Run(() =>
+	public void SignAndBook_TheCooksQuestInTheQuestLog_FlienLeadsTheHeroToGhenril() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		// The book text north-west of the start and the gate's sign on map 1.
@@ -155,7 +155,7 @@ public class StoryTests
 	}
 
 	[Fact]
-	public void Job22_TypedCommandsGiveItemsCoinsACreatureOpenTheGateAndSetHardMode() => Fresh.Run(() =>
+	public void TypedCommandsGiveItemsCoinsACreatureOpenTheGateAndSetHardMode() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cItemData broth = DBItemTQ.rCooking_SmellyBroth;

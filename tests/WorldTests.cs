@@ -7,7 +7,7 @@ public class WorldTests
 	static cMapPresenterTile ShownTile(int x, int y) => cMapPresenter.mMapPresenterTile[x - cMapPresenter.mSync_LastSyncedCameraTileX + cMapPresenter.mTilesOnShowMidpointX, y - cMapPresenter.mSync_LastSyncedCameraTileY + cMapPresenter.mTilesOnShowMidpointY];
 
 	[Fact]
-	public void Job06_WalkRollCameraLineOfSightAndWorldMap() => Fresh.Run(() =>
+	public void WalkRollCameraLineOfSightAndWorldMap() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		float x0 = hero.mMapPosition.mX;
@@ -50,7 +50,7 @@ public class WorldTests
 	});
 
 	[Fact]
-	public void Job07_LadderTakesTheHeroToMap0AndBack() => Fresh.Run(() =>
+	public void LadderTakesTheHeroToMap0AndBack() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cGameChanger.teleport_SendEntityTo(hero, 370.5f, 701f);
@@ -67,7 +67,7 @@ public class WorldTests
 	static void Click(cGUIButton b) => Play.Do("click " + (int)b.getScreenCentre().x + " " + (int)b.getScreenCentre().y, "wait 5");
 
 	[Fact]
-	public void Job07_SpawnPointPortalStoneHomeOnTheSameMapAndPortalToTheWorld() => Fresh.Run(() =>
+	public void SpawnPointPortalStoneHomeOnTheSameMapAndPortalToTheWorld() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		// The spawn point west of the start: Interact makes it the hero's spawn.
@@ -99,7 +99,7 @@ public class WorldTests
 	});
 
 	[Fact]
-	public void Job07_WalkingPastTwoTravelPostsThenTheTravelMasterFliesTheHeroForItsFee() => Fresh.Run(() =>
+	public void WalkingPastTwoTravelPostsThenTheTravelMasterFliesTheHeroForItsFee() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPOIData ashwick = DBPOI.getSafe(1), elmson = DBPOI.getSafe(2);
@@ -134,7 +134,7 @@ public class WorldTests
 	});
 
 	[Fact]
-	public void Job20_SleepingInTheBedRestoresTheHeroAndTurnsDayToNight() => Fresh.Run(() =>
+	public void SleepingInTheBedRestoresTheHeroAndTurnsDayToNight() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		Assert.True(cTimeOfDayManager.isDaytime());
@@ -155,7 +155,7 @@ public class WorldTests
 	});
 
 	[Fact]
-	public void Job21_KeyDoorOpensOnlyWithItsKeyAndLevelDoorStaysLockedAtLevel0() => Fresh.Run(() =>
+	public void KeyDoorOpensOnlyWithItsKeyAndLevelDoorStaysLockedAtLevel0() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cMapObjectPlaceholder keyDoor = null, levelDoor = null;
@@ -200,7 +200,7 @@ public class WorldTests
 	}
 
 	[Fact]
-	public void Job21_LeverOpensItsGateOrbChallengeAndFloorSpike() => Fresh.Run(() =>
+	public void LeverOpensItsGateOrbChallengeAndFloorSpike() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		// The floor lever (switch 4) is turned on by Interact and opens its gate four tiles north.
@@ -234,7 +234,7 @@ public class WorldTests
 	});
 
 	[Fact]
-	public void Job21_AfterTheSkinMorphersFeeTheMagicMirrorChangesTheLook() => Fresh.Run(() =>
+	public void AfterTheSkinMorphersFeeTheMagicMirrorChangesTheLook() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		hero.mInventory.addItem(DBItem.mCurrencyItemData, 10000);
