@@ -173,7 +173,7 @@ public static class GameHost
 	}
 
 	// D-pad directions, read by the game as Joypad_N_DPadY below -0.5 for up, above 0.5 for down, DPadX likewise for left
-	// and right (cJoypadDevice.cs:96-99).
+	// and right (cJoypadDevice's mButton_DPad_U, _D, _L and _R).
 	static readonly string[] DPAD = { "up", "down", "left", "right" };
 
 	// Button names per cJoypadDevice: Cross 0, Circle 1, Square 2, Triangle 3, L1 4, R1 5, Select 6, Start 7, L3 8, R3 9; or a number.
