@@ -27,7 +27,7 @@ public class StoryTests
 	}
 
 	[Fact]
-	public void MaxTheLostCatFollowsTheHeroHomeAndIsHandedInToSteeph() => Fresh.Run(() =>
+	public void QuestsStartAndEnd_BlossunsRequest_MaxTheLostCatHandedInToSteeph_BlonirTakesTheTenSnakeSkins() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		// Blossun, at work in the morning, offers her quest beside her shop; choosing it plays her request, which starts it.
