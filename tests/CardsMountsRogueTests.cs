@@ -218,13 +218,25 @@ public class CardsMountsRogueTests
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 
-	// E on the floor's ladder down (at the end of its path) takes the hero to the next floor.
+	// E on the floor's ladder down (at the end of its path) takes the hero to the next floor. Where the prompt offers
+	// another object beside the ladder (an ability coin, a chest), Escape closes what is open and the hero steps around
+	// the ladder (up to 0.8 tiles off) until the prompt is the ladder's.
 	internal static void LadderDown(cEntity hero)
 	{
 		int next = cRogueManager.mCurrentFloor + 1;
-		cGameChanger.teleport_SendEntityTo(hero, cRogueManager.mMapPosition_EndPoint.mX, cRogueManager.mMapPosition_EndPoint.mY);
-		Play.Do("wait 30", "press E");
-		Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == next && hero.mMapPosition.mMapIndex == next, 300));
+		cMapPosition ladder = cRogueManager.mMapPosition_EndPoint;
+		cInteractionManager sensor = hero.mPlayerData.mInteractionManager;
+		bool down = false;
+		for (int i = 0; i < 9 && !down; i++)
+		{
+			if (sensor.arePlayerWindowsOpen() || cWindow_Message.mSpecificClassInstance.mIsActive) { Play.Do("press Escape", "wait 10"); }
+			cGameChanger.teleport_SendEntityTo(hero, ladder.mX + (i % 3 - 1) * 0.8f, ladder.mY + (i / 3 - 1) * 0.8f);
+			Play.Do("wait 30");
+			if (sensor.mCurrentEntry?.mMapObject == null || sensor.mCurrentEntry.mMapObject.mMapPosition.mX != ladder.mX || sensor.mCurrentEntry.mMapObject.mMapPosition.mY != ladder.mY) { continue; }
+			Play.Do("press E");
+			down = Play.Until(() => cRogueManager.mCurrentFloor == next && hero.mMapPosition.mMapIndex == next, 300);
+		}
+		Assert.True(down);
 	}
 
 	// A new game with the RogueLike mode ticked (its warning confirmed) starts on generated floor 1.
