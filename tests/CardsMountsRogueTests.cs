@@ -290,9 +290,9 @@ public class CardsMountsRogueTests
 			}
 			return null;
 		}
-		// Breakables are smashed rather than walked past: a floor whose every route meets one is left by its ladder.
+		// Breakables are smashed rather than walked past: a floor whose every route meets one (most floors) is left by its ladder.
 		var route = Route();
-		for (int f = 2; route == null && f < 30; f++)
+		for (int f = 2; route == null && f < 60; f++)
 		{
 			LadderDown(hero);
 			Play.Do("wait 30");
@@ -311,8 +311,9 @@ public class CardsMountsRogueTests
 			}
 			Assert.True(Mathf.Abs(route[i].Item1 / 4f - hero.mMapPosition.mX) < 0.05f && Mathf.Abs(route[i].Item2 / 4f - hero.mMapPosition.mY) < 0.05f, "stopped at " + hero.mMapPosition.mX + "," + hero.mMapPosition.mY + " on the way to " + route[i].Item1 / 4f + "," + route[i].Item2 / 4f);
 		}
-		Play.Do("press E");
-		Assert.True(Play.Until(() => cRogueManager.mCurrentFloor == floor + 1 && hero.mMapPosition.mMapIndex == floor + 1, 300));
+		// At the ladder, E takes it (LadderDown steps round it where an object beside it holds the prompt).
+		LadderDown(hero);
+		Assert.Equal(floor + 1, cRogueManager.mCurrentFloor);
 	});
 
 	// Pad 2's Start asks to join and opens the assign window; two more presses move it to player 2; the main player confirms.
