@@ -227,6 +227,7 @@ public class cGuideMaker
 				{
 					e.mEntityData.mExtension_GuideMaker.mTotalInGame ++;
 				}
+				if(e.mEntityData == null) {continue;}
 
 
 				// On the world map one loaded map spans many regions, so each placeholder is
@@ -260,6 +261,7 @@ public class cGuideMaker
 			{
 				e.mEntityData.mExtension_GuideMaker.mTotalInGame ++;
 			}
+			if(e.mEntityData == null) {continue;}
 			// The region's entry is found by the entity's mIndexInContainer, so mEntityDataArray
 			// must have one slot per container index.
 			r.mEntityDataArray[e.mEntityData.mIndexInContainer].mTotalFound++;
@@ -539,12 +541,13 @@ public class cGuideMaker
 	{
 		if(r == null) {return;}
 
+		float levelAverage = r.mEntity_LevelAverage;
 		if(r.mEntity_Total > 0)
 		{
 			// Turns the sum of levels into a mean. Example: levels 4, 6 and 11 over 3 entities
-			// give 7. The value is changed in place, so calling this twice for one region (master
-			// list, then its own page) divides again and shows a smaller average the second time.
-			r.mEntity_LevelAverage = r.mEntity_LevelAverage / r.mEntity_Total;
+			// give 7. The sum is left as it is, as this runs twice for one region (master list,
+			// then its own page).
+			levelAverage = r.mEntity_LevelAverage / r.mEntity_Total;
 		}
 
 		
@@ -558,7 +561,7 @@ public class cGuideMaker
 		 	html_Table_NextRow();
 		 	html_Table_AddItem("Max Level:", 0.5f); 	 html_Table_AddItem((r.mEntity_LevelHighest > 0 ? "" + r.mEntity_LevelHighest : "-"));
 		 	html_Table_NextRow();
-		 	html_Table_AddItem("Average Level:", 0.5f);  html_Table_AddItem((((int)r.mEntity_LevelAverage) > 0 ? "" + ((int)r.mEntity_LevelAverage) : "-"));
+		 	html_Table_AddItem("Average Level:", 0.5f);  html_Table_AddItem((((int)levelAverage) > 0 ? "" + ((int)levelAverage) : "-"));
 		 	html_Table_NextRow();
 		html_Table_Complete(true);
 
