@@ -242,11 +242,11 @@ public class cProjectile : MonoBehaviour
                 if (mProjectileData.mAppearance_Spine_ExtraAnimation != null)           { mProjectileData.mAppearance_Spine_ExtraAnimation.play(mAnimation_SpineHelper); }
             }
         }
-        if (mParticleSystem)                                    { mParticleSystem.Play(); }
         // The create sound is held back for delayed shots and played when the delay ends.
         if (mDelayTillStartMS <= 0)                             { playSound_Create(); }
         // done
         setActive(true);
+        if (mParticleSystem)                                    { mParticleSystem.Play(); }
         //
         return          true;
     }

@@ -19,9 +19,9 @@ public class cQuickEffect:MonoBehaviour{
 		if(mIsActive==valIn && mIsActive_HasBeenSet)return;
 		mIsActive_HasBeenSet=true;
 		mIsActive=valIn;
-		// Play runs before the object is activated.
-		if(valIn && mParticleSystem)mParticleSystem.Play();
+		// The object is activated before Play, as a particle system on an inactive object doesn't play.
 		gameObject.SetActive(valIn);
+		if(valIn && mParticleSystem)mParticleSystem.Play();
 	}
 	public void OnParticleSystemStopped(){
 		setActive(false);
