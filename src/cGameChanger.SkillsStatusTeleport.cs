@@ -192,9 +192,8 @@ public partial class cGameChanger
 			validGet++;
 		}
 		
-		// multIn is applied here and again inside skill_GiveExp, so each recipient gets it twice.
-		// With several players the pool is split and boosted by 1.4: 100 exp across 2 players
-		// gives each 70.
+		// multIn is applied here once, so skill_GiveExp is given 1. With several players the pool
+		// is split and boosted by 1.4: 100 exp across 2 players gives each 70.
 		amountIn *= multIn;
 		if(validGet > 1)
 		{
@@ -206,7 +205,7 @@ public partial class cGameChanger
 		for(int i=0;i<validGet;i++)
 		{
 			eWorking = cGameSaveManager.mPlayerEntitiesInGameSave_WORKING_USEWITHLOOPS[i];
-			workingFloat = skill_GiveExp(eWorking, eWorking.mPlayerData.mSkill[skillDataIn.mIndexInDatabase], amountIn, multIn, false);
+			workingFloat = skill_GiveExp(eWorking, eWorking.mPlayerData.mSkill[skillDataIn.mIndexInDatabase], amountIn, 1f, false);
 			if(workingFloat > max)
 				max = workingFloat;
 		}

@@ -105,7 +105,7 @@ public class CombatTests
 	});
 
 	[Fact]
-	public void DeathRespawnsAtTheSpawnPointAndExpLevelsUpIntoAttributePointsSpentInTheMenu() => Fresh.Run(() =>
+	public void DeathRespawnsAtTheSpawnPoint_ExpLevelsUpIntoAttributePointsSpentInTheMenu_SharedSkillExpTakesItsMultiplierOnce() => Fresh.Run(() =>
 	{
 		cEntity hero = Play.NewGame();
 		cPlayerData pd = hero.mPlayerData;
@@ -138,6 +138,9 @@ public class CombatTests
 		Play.Do("press Escape", "wait 5", "press C", "wait 30");
 		Play.Click(System.Array.Find(pw.mWindow_PlayerMenu.mPlayerMenuButtons, b => b.mActive && b.mCurrentRelatedContext == cWindow_PlayerMenu.BUTTON_CONTEXT_PLAYER_ABILITIES).mButton);
 		Assert.True(pw.mWindow_Ability.mIsActive);
+
+		// Skill experience shared by all players takes its multiplier once: 5 at twice gives 10.
+		Assert.Equal(10f * pd.mBuff_SkillEXPGainMult, cGameChanger.skill_GiveExp_All(hero, DBSkillTQ.rCraft_Cooking, 5f, 2f), 2);
 		Assert.Empty(EngineLoop.ErrorLog);
 	});
 }
