@@ -223,11 +223,8 @@ public class cGuideMaker
 			for(int i = 0; i < cEntityPlaceholder.mStaticArrayTotal; i++)
 			{
 				e = cEntityPlaceholder.mStaticArray[i];
-				if(e.mEntityData != null)
-				{
-					e.mEntityData.mExtension_GuideMaker.mTotalInGame ++;
-				}
 				if(e.mEntityData == null) {continue;}
+				e.mEntityData.mExtension_GuideMaker.mTotalInGame ++;
 
 
 				// On the world map one loaded map spans many regions, so each placeholder is
@@ -257,11 +254,8 @@ public class cGuideMaker
 		for(int i = 0; i < cEntityPlaceholder.mStaticArrayTotal; i++)
 		{
 			e = cEntityPlaceholder.mStaticArray[i];
-			if(e.mEntityData != null)
-			{
-				e.mEntityData.mExtension_GuideMaker.mTotalInGame ++;
-			}
 			if(e.mEntityData == null) {continue;}
+			e.mEntityData.mExtension_GuideMaker.mTotalInGame ++;
 			// The region's entry is found by the entity's mIndexInContainer, so mEntityDataArray
 			// must have one slot per container index.
 			r.mEntityDataArray[e.mEntityData.mIndexInContainer].mTotalFound++;
